@@ -1,0 +1,41 @@
+using Autofac.Features.Indexed;
+using Zalmero.XF.Pages;
+using VellaTix.Sdk.Abstractions.Infrastructure;
+using VellaTix.Sdk.Abstractions.Models;
+using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.XF.Services.Implementations;
+using System;
+using System.Collections.Generic;
+using Xamarin.Forms;
+
+namespace Zalmero.XF.Services
+{
+    public class ZalmeroFormsPagesConfigurationManager : FormsPagesConfigurationManager
+    {
+        public ZalmeroFormsPagesConfigurationManager(IIndex<string, IPagesConfig> pagesConfigs, IUserManager userManager, ITilesLayoutService tilesLayoutService)
+            :base(pagesConfigs, userManager, tilesLayoutService)
+        {
+        }
+
+        protected override IDictionary<string, (Type, BaseViewParameters)> GetPageTypesMap()
+        {
+            var typesMap = base.GetPageTypesMap();
+
+            // A null map from the base is returned as is, with no settings entry.
+            if (typesMap != null)
+            {
+                // With the master-detail option on, the landscape page is used on every platform,
+                // Android included; otherwise iOS gets the portrait page and every other platform
+                // the Android page. The indexer adds or replaces the entry.
+                typesMap["MySettings"] = isMasterDetailSettingsPageEnabled
+                   ? (typeof(SettingsIosLandscapePage), new BaseViewParameters("Settings"))
+                   : Device.RuntimePlatform == Device.iOS
+                       ? (typeof(SettingsIosPortraitPage), new BaseViewParameters("Settings"))
+                       : (typeof(SettingsAndroidPage), new BaseViewParameters("Settings"));
+
+            }
+            return typesMap;
+        }
+    
+    }
+}

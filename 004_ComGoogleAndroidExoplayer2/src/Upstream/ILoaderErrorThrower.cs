@@ -1,0 +1,19 @@
+using Android.Runtime;
+
+namespace Com.Google.Android.Exoplayer2.Upstream
+{
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.exoplayer2.upstream']/interface[@name='LoaderErrorThrower']"
+	[Register ("com/google/android/exoplayer2/upstream/LoaderErrorThrower", "", "Com.Google.Android.Exoplayer2.Upstream.ILoaderErrorThrowerInvoker")]
+	public interface ILoaderErrorThrower : global::Android.Runtime.IJavaObject
+	{
+		
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer2.upstream']/interface[@name='LoaderErrorThrower']/method[@name='maybeThrowError' and count(parameter)=0]"
+		[Register ("maybeThrowError", "()V", "GetMaybeThrowErrorHandler:Com.Google.Android.Exoplayer2.Upstream.ILoaderErrorThrowerInvoker, Dordenor.Player.Native.Droid.Core")]
+		void MaybeThrowError ();
+		
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer2.upstream']/interface[@name='LoaderErrorThrower']/method[@name='maybeThrowError' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("maybeThrowError", "(I)V", "GetMaybeThrowError_IHandler:Com.Google.Android.Exoplayer2.Upstream.ILoaderErrorThrowerInvoker, Dordenor.Player.Native.Droid.Core")]
+		void MaybeThrowError (int minRetryCount);
+		
+	}
+}
