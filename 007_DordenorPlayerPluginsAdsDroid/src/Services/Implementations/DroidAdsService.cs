@@ -7,6 +7,7 @@ using Com.Google.Ads.Interactivemedia.V3.Api;
 using Com.Google.Android.Exoplayer2;
 using Com.Google.Android.Exoplayer2.Source;
 using Com.Google.Android.Exoplayer2.Source.Ads;
+using IAdsLoader = Com.Google.Android.Exoplayer2.Source.Ads.IAdsLoader;
 using Com.Google.Android.Exoplayer2.Ext.Ima;
 using Com.Google.Android.Exoplayer2.UI;
 using Dordenor.Player.Plugins.Abstractions.Data;
@@ -35,7 +36,7 @@ namespace Dordenor.Player.Plugins.Ads.Droid.Services.Implementations
 			{ AdEventAdEventType.Loaded,                AdvertEventType.Loaded },
 			{ AdEventAdEventType.ContentPauseRequested, AdvertEventType.ContentPauseRequested },
 			{ AdEventAdEventType.Started,               AdvertEventType.Started },
-			{ AdEventAdEventType.AdProgress,            AdvertEventType.AdProgress },
+			{ AdEventAdEventType.AdProgress,            AdvertEventType.AdProgressUpdated },
 			{ AdEventAdEventType.Paused,                AdvertEventType.Paused },
 			{ AdEventAdEventType.Resumed,               AdvertEventType.Resumed },
 			{ AdEventAdEventType.Completed,             AdvertEventType.Completed },
