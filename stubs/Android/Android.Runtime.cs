@@ -118,8 +118,9 @@ namespace Android.Runtime
 				var designer = assembly.GetCustomAttributes<ResourceDesignerAttribute>().FirstOrDefault(a => a.IsApplication);
 				if (designer == null)
 					continue;
-				assembly.GetType(designer.FullName)?.GetMethod("UpdateIdValues", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)?.Invoke(null, null);
+				// Marked first: the refresh reads designer classes whose static constructors call back here.
 				updated = true;
+				assembly.GetType(designer.FullName)?.GetMethod("UpdateIdValues", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)?.Invoke(null, null);
 			}
 		}
 	}

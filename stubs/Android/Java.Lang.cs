@@ -50,6 +50,15 @@ namespace Java.Lang
 
 	public class Throwable : System.Exception, IJavaObject, IJavaPeerable
 	{
+		public Throwable()
+		{
+		}
+
+		public Throwable(string message)
+			: base(message)
+		{
+		}
+
 		public IntPtr Handle => IntPtr.Zero;
 
 		public void Dispose()
@@ -59,6 +68,14 @@ namespace Java.Lang
 
 	public class Exception : Throwable
 	{
+		public Exception()
+		{
+		}
+
+		public Exception(string message)
+			: base(message)
+		{
+		}
 	}
 
 	public sealed class Float : Object

@@ -11,6 +11,7 @@ using VellaTix.Sdk.Portable.Extensions;
 using VellaTix.Sdk.Portable.Infrastructure.InAppBilling;
 using VellaTix.Sdk.Portable.Models;
 using VellaTix.Sdk.XF.Controllers;
+using VellaTix.Sdk.XF.Models;
 using VellaTix.Sdk.XF.Services;
 using VellaTix.Sdk.XF.Services.Implementations;
 using VellaTix.Sdk.XF.Tiles.Models;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Zalmero.Portable.Data;
 using Zalmero.XF.Models;
-using Dordenor.Modules.Mobile.Patches.UserTransactions;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
 using VellaTix.Sdk.Abstractions.Data;
 using VellaTix.Sdk.Abstractions.Infrastructure;

@@ -15,7 +15,6 @@ using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
 using VellaTix.Sdk.Portable.Infrastructure;
 using VellaTix.Sdk.Portable.Infrastructure.InAppBilling;
-using VellaTix.Sdk.Portable.Pages;
 using VellaTix.Sdk.XF.Controllers;
 using VellaTix.Sdk.XF.Extensions;
 using VellaTix.Sdk.XF.Pages;

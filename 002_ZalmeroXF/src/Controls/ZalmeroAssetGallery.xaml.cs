@@ -1,9 +1,5 @@
 using Zalmero.XF.Converters;
-using Zalmero.XF.Utils;
 using FFImageLoading.Forms;
-using VellaTix.Sdk.Helpers;
-using VellaTix.Sdk.Infrastructure;
-using VellaTix.Sdk.Managers;
 using VellaTix.Sdk.XF.Abstractions;
 using VellaTix.Sdk.XF.Controls;
 using VellaTix.Sdk.XF.Controls.AssetPage;

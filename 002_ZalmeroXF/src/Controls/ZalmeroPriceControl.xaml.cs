@@ -8,6 +8,44 @@ namespace Zalmero.XF.Controls
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ZalmeroPriceControl : Grid
     {
+        #region Bindable properties
+
+        /// <summary>
+        /// propertyName must match the wrapper's name for bindings to resolve; nameof keeps the two
+        /// in step.
+        /// </summary>
+        public static readonly BindableProperty InAppSubscriptionDataProperty = BindableProperty.Create(
+             propertyName: nameof(InAppSubscriptionData),
+             returnType: typeof(InAppSubscriptionCoreModel),
+             declaringType: typeof(ZalmeroPriceControl));
+
+        /// <summary>
+        /// This property has no change callback, so setting it runs no code here.
+        /// </summary>
+        public static readonly BindableProperty SelfContentPriceTextProperty = BindableProperty.Create(
+             propertyName: nameof(SelfContentPriceText),
+             returnType: typeof(string),
+             declaringType: typeof(ZalmeroPriceControl));
+
+        #endregion
+
+        /// <summary>
+        /// Wrappers only forward to GetValue and SetValue, because XAML bindings set the bindable
+        /// property directly. Logic added here would be skipped, so react in the propertyChanged
+        /// callbacks instead.
+        /// </summary>
+        public InAppSubscriptionCoreModel InAppSubscriptionData
+        {
+            get => (InAppSubscriptionCoreModel)GetValue(InAppSubscriptionDataProperty);
+            set => SetValue(InAppSubscriptionDataProperty, value);
+        }
+
+        public string SelfContentPriceText
+        {
+            get => (string)GetValue(SelfContentPriceTextProperty);
+            set => SetValue(SelfContentPriceTextProperty, value);
+        }
+
         public static readonly BindableProperty PriceTextProperty = BindableProperty.Create(nameof(PriceText), typeof(string), typeof(ZalmeroPriceControl), string.Empty, BindingMode.TwoWay);
 
         public string PriceText

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using VellaTix.Sdk.Abstractions.Contracts.DeviceServices;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
 
 namespace Zalmero.XF.Models

@@ -5,10 +5,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
+using NavigationPage = Xamarin.Forms.NavigationPage;
 
 namespace Zalmero.XF.Pages
 {
-	[XamlFilePath( "Pages/DeleteAccountConfirmationPage.xaml" )]
 	public partial class DeleteAccountConfirmationPage : BaseContentPage, IRemoveCastFromNavigation
 	{
 		#region Fields

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Zalmero.XF.Pages
 {
-    [XamlFilePath("Pages/PostalDataPage.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PostalDataPage : BaseContentPage, IRemoveCastFromNavigation
     {

@@ -6,7 +6,6 @@ using iOSSpecific = Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page;
 
 namespace Zalmero.XF.Pages
 {
-    [XamlFilePath("Pages/ProductDetailsPage.xaml")]
     public partial class ProductDetailsPage : BaseTemplatedPage
     {
         public ProductDetailsPage(ZalmeroProductDetailsParameterModel parameter)

@@ -1,4 +1,3 @@
-using Zalmero.XF.AppPopups;
 using Zalmero.XF.Controllers;
 using VellaTix.Sdk.Abstractions.LiveData;
 using VellaTix.Sdk.XF.Controllers;

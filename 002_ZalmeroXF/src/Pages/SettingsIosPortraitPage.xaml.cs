@@ -1,5 +1,4 @@
 using Zalmero.XF.Controllers;
-using VellaTix.Sdk.Abstractions.Contracts.DeviceServices;
 using VellaTix.Sdk.XF.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 using VellaTix.Sdk.XF.Helpers;
 using VellaTix.Sdk.XF.Tiles.Models;
 using VellaTix.Sdk.XF.Controls;
-using Zalmero.Portable.Business.Payments;
 
 namespace Zalmero.XF.Tiles
 {

@@ -1,4 +1,3 @@
-using VellaTix.Sdk.Common.Infrastructure;
 using VellaTix.Sdk.XF.Infrastructure;
 using VellaTix.Sdk.XF.DordenorGridViewControl;
 using Xamarin.Forms.Xaml;

@@ -1,0 +1,8 @@
+namespace VellaTix.Sdk.Abstractions.Contracts.Messages
+{
+    public enum AgreementRule
+    {
+        Optional,
+        Required
+    }
+}

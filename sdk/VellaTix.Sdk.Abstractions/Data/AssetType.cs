@@ -1,0 +1,9 @@
+namespace VellaTix.Sdk.Abstractions.Data
+{
+    public enum AssetType
+    {
+        Live,
+        Channel,
+        Vod
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using VellaTix.Sdk.Abstractions.Contracts.Messages;
+
+namespace VellaTix.Sdk.Abstractions.Services
+{
+    /// <summary>
+    /// The user's session and profile: sign-in, registration and billing data.
+    /// </summary>
+    public interface IUserManager
+    {
+        bool IsLoggedIn { get; }
+
+        UserProfileResult UserProfile { get; }
+
+        Task<AuthenticationResult> AuthenticateAsync(string login, string password, Dictionary<string, string> additionalInfo, bool rememberUser);
+
+        Task<bool> RegisterAsync(string email, string password, Dictionary<string, bool> agreements, string socialToken, string socialProvider, BillingAddress billingAddress);
+
+        Task UpdateUserDataAsync(BillingAddress billingAddress);
+
+        Task<UserProfileResult> GetUserProfileAsync();
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using VellaTix.Sdk.Abstractions.Contracts.Messages;
+using VellaTix.Sdk.Abstractions.Models.ProductPurchase;
+
+namespace VellaTix.Sdk.Abstractions.Services
+{
+    /// <summary>
+    /// The user's purchases: owned products, content rights and purchase models for products on
+    /// sale.
+    /// </summary>
+    public interface IUserTransactionsService
+    {
+        Task<IEnumerable<UserProductResult>> GetUserProductsAsync();
+
+        IProductPurchaseModel GetProductPurchase(ProductResult product);
+
+        IProductPurchaseModel GetProductPurchase(ProductResult product, string assetCodename, string assetId, string assetTitle, string assetPageKey);
+
+        Task<CheckContentRightsResponse> CheckContentRightsAsync(string codename);
+    }
+}

@@ -1,0 +1,108 @@
+namespace VellaTix.Sdk.Abstractions.Services
+{
+    // Services that the app's files only hand on to the SDK's base classes.
+
+    public interface IResponseHandler
+    {
+    }
+
+    public interface IUserAgreementService
+    {
+    }
+
+    public interface IStartupPagesManager
+    {
+    }
+
+    public interface IExternalLinksService
+    {
+    }
+
+    public interface ILocalizationService
+    {
+    }
+
+    public interface IServerTime
+    {
+    }
+
+    public interface IPlayerEventFactory
+    {
+    }
+
+    public interface IUserStateManager
+    {
+    }
+
+    public interface IRegionManager
+    {
+    }
+
+    public interface IDevicesService
+    {
+    }
+
+    public interface IParentalControlManager
+    {
+    }
+
+    public interface IPinDialogService
+    {
+    }
+
+    public interface IWatchingLimitsManager
+    {
+    }
+
+    public interface IMasterDetailPageiOSService
+    {
+    }
+
+    public interface IRatingService
+    {
+    }
+
+    public interface IAppUpdateService
+    {
+    }
+
+    public interface IChromecastService
+    {
+    }
+
+    public interface IConnectionStateManager
+    {
+    }
+
+    public interface IServiceModeService
+    {
+    }
+
+    public interface IRealTimeEpgService
+    {
+    }
+
+    public interface IContextMenuService
+    {
+    }
+
+    public interface IScreenDimensionsManager
+    {
+    }
+
+    public interface IPagesManager
+    {
+    }
+
+    public interface IPagesConfig
+    {
+    }
+
+    public interface ITilesLayoutService
+    {
+    }
+
+    public interface IPageApiService
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace VellaTix.Sdk.Portable.Models
+{
+    /// <summary>
+    /// Sent with a payment message.
+    /// </summary>
+    public class PaymentMessageModel
+    {
+    }
+}

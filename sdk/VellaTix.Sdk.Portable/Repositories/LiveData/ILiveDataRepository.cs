@@ -1,0 +1,6 @@
+namespace VellaTix.Sdk.Portable.Repositories.LiveData
+{
+    public interface ILiveDataRepository
+    {
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Threading.Tasks;
+using VellaTix.Sdk.Abstractions.AppStart;
+using VellaTix.Sdk.Abstractions.Data.AgeRating;
+using VellaTix.Sdk.Abstractions.Models;
+using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Data;
+using VellaTix.Sdk.Portable.Services;
+using VellaTix.Sdk.XF.Services;
+
+namespace VellaTix.Sdk.XF.AppStart
+{
+    /// <summary>
+    /// The app's start: the pages it opens with, and the data it loads first.
+    /// </summary>
+    public class IgoStartActions : IStartActions, IBootstrapData
+    {
+        protected readonly IAppUpdateService appUpdateService;
+        protected readonly IChromecastService chromecastService;
+        protected readonly IConnectionStateManager connectionStateManager;
+        protected readonly INavigationService navigationService;
+        protected readonly IServiceModeService serviceModeService;
+        protected readonly IClearCacheService clearCacheService;
+        protected readonly IAppDataContainer<VellaTixSdkAppData> vellaTixSdkAppDataContainer;
+        protected readonly IUserManager userManager;
+        protected readonly IStartupPagesManager startupPagesManager;
+        protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
+        protected readonly IRealTimeEpgService realTimeEpgService;
+        protected readonly IDeviceConfig deviceConfig;
+
+        private IAgeRatingConfiguration ageRatingConfiguration;
+
+        public IgoStartActions(IAppUpdateService appUpdateService, IChromecastService chromecastService,
+            IConnectionStateManager connectionStateManager, INavigationService navigationService,
+            IServiceModeService serviceModeService, IClearCacheService clearCacheService,
+            IAppDataContainer<VellaTixSdkAppData> vellaTixSdkAppDataContainer, IUserManager userManager,
+            IStartupPagesManager startupPagesManager, IConfigurationContainer<IgoSdkConfiguration> configurationContainer,
+            IRealTimeEpgService realTimeEpgService, IDeviceConfig deviceConfig)
+        {
+            this.appUpdateService = appUpdateService;
+            this.chromecastService = chromecastService;
+            this.connectionStateManager = connectionStateManager;
+            this.navigationService = navigationService;
+            this.serviceModeService = serviceModeService;
+            this.clearCacheService = clearCacheService;
+            this.vellaTixSdkAppDataContainer = vellaTixSdkAppDataContainer;
+            this.userManager = userManager;
+            this.startupPagesManager = startupPagesManager;
+            this.configurationContainer = configurationContainer;
+            this.realTimeEpgService = realTimeEpgService;
+            this.deviceConfig = deviceConfig;
+        }
+
+        /// <summary>
+        /// Sets how the app rates content by age.
+        /// </summary>
+        protected void LoadAgeRating(IAgeRatingConfiguration ageRatingConfiguration)
+        {
+            this.ageRatingConfiguration = ageRatingConfiguration;
+        }
+
+        public virtual Task ResetNavigationAsync()
+        {
+            // The start pages are built by the app's start path, which the next issue writes.
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace VellaTix.Sdk.XF.Constants
+{
+    /// <summary>
+    /// The keys under which the SDK's controllers open pages.
+    /// </summary>
+    public static class PageKeys
+    {
+        public const string PasswordReset = "PasswordReset";
+        public const string Register = "Register";
+        public const string DeleteAccountConfirmation = "DeleteAccountConfirmation";
+        public const string ProductDetails = "ProductDetails";
+        public const string Agreements = "Agreements";
+        public const string MySettings = "MySettings";
+    }
+}

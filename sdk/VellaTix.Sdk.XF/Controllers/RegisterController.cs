@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Ipott.Social.Abstractions.Infrastructure;
+using Ipott.Social.Abstractions.Services;
+using VellaTix.Sdk.Abstractions.AppStart;
+using VellaTix.Sdk.Abstractions.Contracts.Messages;
+using VellaTix.Sdk.Abstractions.Models;
+using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Data;
+using VellaTix.Sdk.Portable.Services;
+using VellaTix.Sdk.XF.Models;
+using VellaTix.Sdk.XF.Services;
+using Xamarin.Forms;
+
+namespace VellaTix.Sdk.XF.Controllers
+{
+    /// <summary>
+    /// Registration with e-mail, password and the agreements the user accepts.
+    /// </summary>
+    public class RegisterController : BaseController<RegisterModel>, IAuthHandler
+    {
+        private static readonly Regex EmailRegex = new Regex(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+
+        protected readonly IAnalyticsService analyticsService;
+        protected readonly IAlertService alertService;
+        protected readonly AppSettings appSettings;
+        protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
+        protected readonly INavigationService navigationService;
+        protected readonly ISettingsManager settingsManager;
+        protected readonly IStartActions startActions;
+        protected readonly IClearCacheService clearCacheService;
+        protected readonly IStartupPagesManager startupPagesManager;
+        protected readonly IStringsService stringsService;
+        protected readonly IUserAgreementService userAgreementService;
+        protected readonly IUserManager userManager;
+        protected readonly IAccountViewsService accountViewsService;
+        protected readonly ISocialConfigurationManager socialConfigurationManager;
+
+        /// <summary>
+        /// Lets one registration run at a time.
+        /// </summary>
+        protected readonly SemaphoreSlim registerSemaphore = new SemaphoreSlim(1, 1);
+
+        private ICommand inputChangedCommand;
+        private ICommand registerCommand;
+
+        public RegisterController(IAnalyticsService analyticsService, IAlertService alertService,
+            AppSettings appSettings, IConfigurationContainer<IgoSdkConfiguration> configurationContainer,
+            INavigationService navigationService, ISettingsManager settingsManager, IStartActions startActions,
+            IClearCacheService clearCacheService, IStartupPagesManager startupPagesManager,
+            IStringsService stringsService, IUserAgreementService userAgreementService, IUserManager userManager,
+            IAccountViewsService accountViewsService, ISocialConfigurationManager socialConfigurationManager)
+        {
+            this.analyticsService = analyticsService;
+            this.alertService = alertService;
+            this.appSettings = appSettings;
+            this.configurationContainer = configurationContainer;
+            this.navigationService = navigationService;
+            this.settingsManager = settingsManager;
+            this.startActions = startActions;
+            this.clearCacheService = clearCacheService;
+            this.startupPagesManager = startupPagesManager;
+            this.stringsService = stringsService;
+            this.userAgreementService = userAgreementService;
+            this.userManager = userManager;
+            this.accountViewsService = accountViewsService;
+            this.socialConfigurationManager = socialConfigurationManager;
+
+            SetCommands();
+        }
+
+        public ICommand InputChangedCommand
+        {
+            get => inputChangedCommand;
+            private set
+            {
+                inputChangedCommand = value;
+                OnPropertyChanged(nameof(InputChangedCommand));
+            }
+        }
+
+        public ICommand RegisterCommand
+        {
+            get => registerCommand;
+            private set
+            {
+                registerCommand = value;
+                OnPropertyChanged(nameof(RegisterCommand));
+            }
+        }
+
+        protected override void SetCommands()
+        {
+            InputChangedCommand = new Command(UpdateRegisterButtonEnabledState);
+            RegisterCommand = new Command(async () => await RegisterAsync());
+        }
+
+        /// <summary>
+        /// Fills Model.AgreementsList with the agreements the server defines.
+        /// </summary>
+        protected Task DownloadAgreementsListAsync()
+        {
+            // The agreement definitions come from the backend, which a later issue connects.
+            throw new NotImplementedException();
+        }
+
+        protected bool CheckIfEmailIsValid(string email)
+        {
+            return !string.IsNullOrWhiteSpace(email) && EmailRegex.IsMatch(email);
+        }
+
+        protected virtual async Task RegisterAsync()
+        {
+            await registerSemaphore.WaitAsync();
+
+            try
+            {
+                if (!Model.IsRegisterButtonEnabled || userManager.IsLoggedIn)
+                {
+                    return;
+                }
+
+                Model.IsIndicatorVisible = true;
+                UpdateRegisterButtonEnabledState();
+
+                var agreements = new Dictionary<string, bool>();
+                foreach (var agreementModel in Model.AgreementsList)
+                {
+                    agreements[agreementModel.DefinitionCodename] = agreementModel.AgreementValue;
+                }
+
+                var isSuccess = await userManager.RegisterAsync(Model.Email, Model.Password, agreements, null, null, null);
+                if (isSuccess)
+                {
+                    clearCacheService.ClearCacheBeforeResetNavigation();
+                    await navigationService.GoBackAsync();
+                    Model.Email = null;
+                    Model.Password = null;
+                    MessagingCenter.Send<IAuthHandler>(this, "LogIn");
+                }
+                else
+                {
+                    analyticsService.SendEvent("Error", "Appeared", "Register");
+                    Model.Password = string.Empty;
+                }
+
+                Model.IsIndicatorVisible = false;
+                UpdateRegisterButtonEnabledState();
+            }
+            finally
+            {
+                registerSemaphore.Release();
+            }
+        }
+
+        /// <summary>
+        /// Registration needs a valid e-mail, a password and every required agreement.
+        /// </summary>
+        protected virtual void UpdateRegisterButtonEnabledState()
+        {
+            var allRequiredChecked = Model.AgreementsList
+                .Where(x => x.DefinitionRule == AgreementRule.Required)
+                .All(x => x.AgreementValue);
+
+            Model.IsRegisterButtonEnabled = !Model.IsIndicatorVisible
+                                            && CheckIfEmailIsValid(Model.Email)
+                                            && !string.IsNullOrWhiteSpace(Model.Password)
+                                            && allRequiredChecked;
+            Model.FacebookLoginModel.IsButtonEnabled = !Model.IsIndicatorVisible;
+            Model.GoogleLoginModel.IsButtonEnabled = !Model.IsIndicatorVisible;
+        }
+
+        protected virtual void OnRegistrationCompleted(RegisterResponse registerResponse)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace VellaTix.Sdk.XF.LiveContentSelector
+{
+    /// <summary>
+    /// A carousel of search results: one group, opened in full by its concrete group page.
+    /// </summary>
+    public class SearchCarouselLiveData
+    {
+        public string HeaderText { get; set; }
+    }
+}

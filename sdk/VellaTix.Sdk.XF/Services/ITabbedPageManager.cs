@@ -1,0 +1,9 @@
+namespace VellaTix.Sdk.XF.Services
+{
+    /// <summary>
+    /// Builds the app's tabbed main page.
+    /// </summary>
+    public interface ITabbedPageManager
+    {
+    }
+}

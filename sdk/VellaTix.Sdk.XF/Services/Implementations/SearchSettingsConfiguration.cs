@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using VellaTix.Sdk.Abstractions.Data;
+using VellaTix.Sdk.Abstractions.Services;
+
+namespace VellaTix.Sdk.XF.Services.Implementations
+{
+    /// <summary>
+    /// The groups of search results by codename.
+    /// </summary>
+    public class SearchSettingsConfiguration : ISearchSettingsConfiguration<SearchGroupDefinition>
+    {
+        protected readonly ISettingsManager settingsManager;
+
+        public SearchSettingsConfiguration(ISettingsManager settingsManager)
+        {
+            this.settingsManager = settingsManager;
+        }
+
+        // The SDK's default groups are search settings of the backend, which a later issue
+        // connects.
+        public virtual Dictionary<string, SearchGroupDefinition> GroupCodenamesDictionary =>
+            throw new NotImplementedException();
+    }
+}

@@ -1,0 +1,72 @@
+using Ipott.Social.Abstractions.Services;
+using VellaTix.Sdk.Abstractions.Models;
+using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Data;
+using VellaTix.Sdk.XF.Constants;
+using VellaTix.Sdk.XF.Pages;
+using Xamarin.Forms;
+
+namespace VellaTix.Sdk.XF.Services.Implementations
+{
+    /// <summary>
+    /// Builds the app's tabbed main page and its toolbar.
+    /// </summary>
+    public class TabbedPageManager : ITabbedPageManager
+    {
+        protected readonly IAppDataContainer<VellaTixSdkAppData> appDataContainer;
+        protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
+        protected readonly IContextMenuService contextMenuService;
+        protected readonly IExternalLinksService externalLinksService;
+        protected readonly INavigationService navigationService;
+        protected readonly IScreenDimensionsManager screenDimensionsManager;
+        protected readonly IStringsService stringsService;
+        protected readonly IViewsConfigurationManager<IViewDefinition> viewsConfigurationManager;
+        protected readonly IPagesManager pagesManager;
+        protected readonly IUserManager userManager;
+        protected readonly IAccountViewsService accountViewsService;
+        protected readonly IDeviceConfig deviceConfig;
+
+        /// <summary>
+        /// Settings are a master-detail page on iOS tablets.
+        /// </summary>
+        protected readonly bool isMasterDetailSettingsPageEnabled =
+            Device.RuntimePlatform == Device.iOS && Device.Idiom == TargetIdiom.Tablet;
+
+        public TabbedPageManager(IAppDataContainer<VellaTixSdkAppData> appDataContainer,
+            IConfigurationContainer<IgoSdkConfiguration> configurationContainer,
+            IContextMenuService contextMenuService, IExternalLinksService externalLinksService,
+            INavigationService navigationService, IScreenDimensionsManager screenDimensionsManager,
+            IStringsService stringsService, IViewsConfigurationManager<IViewDefinition> viewsConfigurationManager,
+            IPagesManager pagesManager, IUserManager userManager, IAccountViewsService accountViewsService,
+            IDeviceConfig deviceConfig)
+        {
+            this.appDataContainer = appDataContainer;
+            this.configurationContainer = configurationContainer;
+            this.contextMenuService = contextMenuService;
+            this.externalLinksService = externalLinksService;
+            this.navigationService = navigationService;
+            this.screenDimensionsManager = screenDimensionsManager;
+            this.stringsService = stringsService;
+            this.viewsConfigurationManager = viewsConfigurationManager;
+            this.pagesManager = pagesManager;
+            this.userManager = userManager;
+            this.accountViewsService = accountViewsService;
+            this.deviceConfig = deviceConfig;
+        }
+
+        /// <summary>
+        /// The toolbar button that opens the settings page.
+        /// </summary>
+        protected virtual ToolbarItem SettingsToolbarItem => new ToolbarItem
+        {
+            Order = ToolbarItemOrder.Primary,
+            IconImageSource = GetFontImageSource("FontIconSettings"),
+            Command = new Command(async () => await navigationService.NavigationPages.NavigateToAsync(PageKeys.MySettings))
+        };
+
+        protected FontImageSource GetFontImageSource(string resourceKey)
+        {
+            return PageResources.GetFontImageSource(resourceKey, 24, null);
+        }
+    }
+}

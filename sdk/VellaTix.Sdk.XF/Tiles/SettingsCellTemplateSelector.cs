@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using VellaTix.Sdk.XF.Infrastructure;
+using VellaTix.Sdk.XF.Tiles.Models;
+using Xamarin.Forms;
+
+namespace VellaTix.Sdk.XF.Tiles
+{
+    /// <summary>
+    /// Picks a settings row's cell: the platform's map turns the row's SettingsCellName into a
+    /// template key, and DataTemplates turns the key into the cell.
+    /// </summary>
+    public abstract class SettingsCellTemplateSelector : DataTemplateSelector
+    {
+        protected abstract Dictionary<SettingsCellName, string> AndroidTemplatesMap { get; }
+
+        protected abstract Dictionary<SettingsCellName, string> IOSTemplatesMap { get; }
+
+        protected abstract IDictionary<string, DataTemplate> DataTemplates { get; }
+
+        protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
+        {
+            var map = Device.RuntimePlatform == Device.iOS ? IOSTemplatesMap : AndroidTemplatesMap;
+            return DataTemplates[map[((SettingsCellModel)item).SettingsCellName]];
+        }
+    }
+}

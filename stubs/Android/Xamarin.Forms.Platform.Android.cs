@@ -1,0 +1,164 @@
+// Stand-in for Xamarin.Forms.Platform.Android (the Android part of the Xamarin.Forms package, which is
+// served only for MonoAndroid): Forms.Init, FormsAppCompatActivity, the renderer base classes and the
+// extension methods the app calls. It is headless: Forms.Init installs platform services whose main
+// thread is the thread that called it, with its work queue in Android.OS.Looper.MainLooper; no page is
+// drawn, and a renderer only builds its native control.
+using System;
+using Android.Content;
+using Android.OS;
+using Android.Graphics.Drawables;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
+using AColor = Android.Graphics.Color;
+using AView = Android.Views.View;
+
+namespace Xamarin.Forms
+{
+	public static class Forms
+	{
+		// The calling thread becomes the main thread, unless it already owns the main looper.
+		public static void Init(Context activity, Bundle bundle)
+		{
+			if (Looper.MainLooper == null || !Looper.MainLooper.IsCurrentThread)
+				Looper.PrepareMainLooper();
+			Device.PlatformServices = new AndroidPlatformServices(activity, new Handler(Looper.MainLooper));
+			Device.Info = new AndroidDeviceInfo(activity.Resources.DisplayMetrics);
+			Device.SetIdiom(TargetIdiom.Phone);
+			DependencyService.Register<ISystemResourcesProvider, AndroidSystemResourcesProvider>();
+		}
+	}
+}
+
+namespace Xamarin.Forms.Platform.Android
+{
+	public class FormsAppCompatActivity : AndroidX.AppCompat.App.AppCompatActivity
+	{
+		Application application;
+		bool started;
+
+		public static int ToolbarResource { get; set; }
+
+		public static int TabLayoutResource { get; set; }
+
+		// The Forms application becomes the running app; it starts when the activity does.
+		protected void LoadApplication(Application application)
+		{
+			this.application = application ?? throw new ArgumentNullException(nameof(application));
+			Application.SetCurrentApplication(application);
+		}
+
+		protected internal override void OnStart()
+		{
+			base.OnStart();
+			if (application == null || started)
+				return;
+			started = true;
+			application.SendStart();
+		}
+	}
+
+	public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
+	{
+		public ElementChangedEventArgs(TElement oldElement, TElement newElement)
+		{
+			OldElement = oldElement;
+			NewElement = newElement;
+		}
+
+		public TElement OldElement { get; }
+
+		public TElement NewElement { get; }
+	}
+
+	public abstract class VisualElementRenderer<TElement> : global::Android.Views.ViewGroup where TElement : VisualElement
+	{
+		protected VisualElementRenderer(Context context)
+			: base(context)
+		{
+		}
+
+		public TElement Element { get; private set; }
+
+		public void SetElement(TElement element)
+		{
+			var oldElement = Element;
+			Element = element;
+			OnElementChanged(new ElementChangedEventArgs<TElement>(oldElement, element));
+		}
+
+		protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
+		{
+		}
+	}
+
+	public abstract class ViewRenderer<TView, TNativeView> : VisualElementRenderer<TView> where TView : View where TNativeView : AView
+	{
+		protected ViewRenderer(Context context)
+			: base(context)
+		{
+		}
+
+		public TNativeView Control { get; private set; }
+
+		protected virtual TNativeView CreateNativeControl() => default;
+
+		protected void SetNativeControl(TNativeView control)
+		{
+			Control = control;
+			AddView(control);
+		}
+	}
+
+	public abstract class EntryRendererBase<TControl> : ViewRenderer<Entry, TControl> where TControl : AView
+	{
+		protected EntryRendererBase(Context context)
+			: base(context)
+		{
+		}
+
+		protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
+		{
+			base.OnElementChanged(e);
+			if (e.NewElement != null && Control == null)
+				SetNativeControl(CreateNativeControl());
+		}
+	}
+
+	public class EntryRenderer : EntryRendererBase<FormsEditText>
+	{
+		public EntryRenderer(Context context)
+			: base(context)
+		{
+		}
+
+		protected override FormsEditText CreateNativeControl() => new FormsEditText(Context);
+	}
+
+	public class FormsEditText : AndroidX.AppCompat.Widget.AppCompatEditText
+	{
+		public FormsEditText(Context context)
+			: base(context)
+		{
+		}
+	}
+
+	public static class ColorExtensions
+	{
+		public static AColor ToAndroid(this Color self)
+			=> new AColor(Channel(self.A) << 24 | Channel(self.R) << 16 | Channel(self.G) << 8 | Channel(self.B));
+
+		// Color.Default has negative channels; they count as 0.
+		static int Channel(double value) => (int)Math.Round(Math.Clamp(value, 0, 1) * 255);
+	}
+
+	public static class ContextExtensions
+	{
+		public static float ToPixels(this Context self, double dp)
+			=> (float)Math.Round(dp * self.Resources.DisplayMetrics.Density);
+	}
+
+	public static class ViewExtensions
+	{
+		public static void SetBackground(this AView view, Drawable drawable) => view.Background = drawable;
+	}
+}

@@ -1,0 +1,22 @@
+// Stand-in for the FFImageLoading, FFImageLoading.Work and FFImageLoading.Transformations namespaces:
+// the app's files import them but call none of their members, so each holds only one empty class.
+namespace FFImageLoading
+{
+	public class ImageService
+	{
+	}
+}
+
+namespace FFImageLoading.Work
+{
+	public class TaskParameter
+	{
+	}
+}
+
+namespace FFImageLoading.Transformations
+{
+	public class CircleTransformation
+	{
+	}
+}

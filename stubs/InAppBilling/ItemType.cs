@@ -1,0 +1,10 @@
+// Stand-in for Plugin.InAppBilling.ItemType: the kinds of product the app store sells.
+namespace Plugin.InAppBilling
+{
+	public enum ItemType
+	{
+		InAppPurchase,
+		InAppPurchaseConsumable,
+		Subscription
+	}
+}
