@@ -1,8 +1,9 @@
-// Stand-in for Mono.Android's Android.App: the manifest attributes, Application, Activity and the
+// Stand-in for Mono.Android's Android.App: the manifest attributes, Application, Activity, Dialog and the
 // Instrumentation through which Android drives their lifecycle. No device stands behind them: the
 // program that plays Android's part (stubs/Host, a test) creates the application and the activity and
 // calls the lifecycle through Instrumentation, as Android's ActivityThread does.
 using System;
+using System.Collections.Generic;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
@@ -81,12 +82,87 @@ namespace Android.App
 		{
 		}
 
+		// Nothing turns the screen, so the orientation is only kept.
+		public virtual ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
+
+		public bool IsInPictureInPictureMode { get; private set; }
+
+		// Android moves the activity into the small window and then tells it so.
+		public virtual void EnterPictureInPictureMode()
+		{
+			IsInPictureInPictureMode = true;
+			OnPictureInPictureModeChanged(true, new Android.Content.Res.Configuration());
+		}
+
 		public bool IsFinishing { get; private set; }
 
 		public virtual void Finish()
 		{
 			IsFinishing = true;
 		}
+	}
+
+	// A window over the activity. Nothing is drawn: a dialog is on screen between Show and Dismiss,
+	// and the stand-in-only Showing lists the dialogs on screen for the program that plays the user.
+	public class Dialog : Java.Lang.Object
+	{
+		static readonly List<Dialog> showing = new List<Dialog>();
+
+		public Dialog(Android.Content.Context context)
+		{
+			Context = context ?? throw new ArgumentNullException(nameof(context));
+		}
+
+		public static IReadOnlyList<Dialog> Showing
+		{
+			get
+			{
+				lock (showing)
+					return showing.ToArray();
+			}
+		}
+
+		public Android.Content.Context Context { get; }
+
+		public bool IsShowing { get; private set; }
+
+		public event EventHandler DismissEvent;
+
+		public virtual void Show()
+		{
+			if (IsShowing)
+				return;
+			IsShowing = true;
+			lock (showing)
+				showing.Add(this);
+		}
+
+		public virtual void Dismiss()
+		{
+			if (!IsShowing)
+				return;
+			IsShowing = false;
+			lock (showing)
+				showing.Remove(this);
+			DismissEvent?.Invoke(this, EventArgs.Empty);
+		}
+	}
+
+	public enum DialogButtonType
+	{
+		Neutral = -3,
+		Negative = -2,
+		Positive = -1,
+	}
+
+	public class DialogClickEventArgs : EventArgs
+	{
+		public DialogClickEventArgs(int which)
+		{
+			Which = which;
+		}
+
+		public int Which { get; }
 	}
 
 	public class Instrumentation : Java.Lang.Object

@@ -46,6 +46,15 @@ namespace Android.Content.PM
 		ScreenSize = 0x400,
 		SmallestScreenSize = 0x800,
 	}
+
+	public enum ScreenOrientation
+	{
+		Unspecified = -1,
+		Landscape = 0,
+		Portrait = 1,
+		SensorLandscape = 6,
+		SensorPortrait = 7,
+	}
 }
 
 namespace Android.Content.Res

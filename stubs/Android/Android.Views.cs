@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Views View, ViewGroup and LayoutInflater, and the Android.Widget
-// views the app uses. Nothing is drawn: a view keeps its id, padding, background and children, and the
+// views and toasts the app uses. Nothing is drawn: a view keeps its id, padding, background and children, and the
 // inflater builds a layout's views from the app's layout file, finding each view's class by the Java
 // name it is registered under.
 using System;
@@ -46,6 +46,16 @@ namespace Android.Views
 		}
 
 		public T FindViewById<T>(int id) where T : View => FindViewTraversal(id) as T;
+
+		public event EventHandler Click;
+
+		// Calls the click listener, as a tap would; true when there was one.
+		public virtual bool PerformClick()
+		{
+			var click = Click;
+			click?.Invoke(this, EventArgs.Empty);
+			return click != null;
+		}
 
 		internal virtual View FindViewTraversal(int id) => id == Id ? this : null;
 	}
@@ -171,6 +181,47 @@ namespace Android.Widget
 		}
 
 		public virtual void SetAllCaps(bool allCaps) => IsAllCaps = allCaps;
+	}
+
+	[Register("android/widget/Button", DoNotGenerateAcw = true)]
+	public class Button : TextView
+	{
+		public Button(Context context)
+			: base(context)
+		{
+		}
+	}
+
+	public enum ToastLength
+	{
+		Short = 0,
+		Long = 1,
+	}
+
+	// A short message over the app. Nothing is drawn: the stand-in-only LastShown is the toast shown
+	// last, for the program that plays the user.
+	public class Toast : Java.Lang.Object
+	{
+		Toast(string text, ToastLength duration)
+		{
+			Text = text;
+			Duration = duration;
+		}
+
+		public static Toast LastShown { get; private set; }
+
+		public string Text { get; }
+
+		public ToastLength Duration { get; }
+
+		public static Toast MakeText(Context context, string text, ToastLength duration)
+		{
+			if (context == null)
+				throw new ArgumentNullException(nameof(context));
+			return new Toast(text, duration);
+		}
+
+		public virtual void Show() => LastShown = this;
 	}
 
 	[Register("android/widget/EditText", DoNotGenerateAcw = true)]

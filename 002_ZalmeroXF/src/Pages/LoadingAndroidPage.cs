@@ -3,21 +3,13 @@ using Xamarin.Forms;
 namespace Zalmero.XF.Pages
 {
     /// <summary>
-    /// Page shown while the app starts: a running activity indicator in the given colour, centred
-    /// on the given background.
+    /// The brand's loading page from Android 12 on; it looks like the SDK's loading page.
     /// </summary>
-    public class LoadingAndroidPage : ContentPage
+    public class LoadingAndroidPage : VellaTix.Sdk.XF.Pages.LoadingAndroidPage
     {
         public LoadingAndroidPage(Color backgroundColor, Color indicatorColor)
+            : base(backgroundColor, indicatorColor)
         {
-            BackgroundColor = backgroundColor;
-            Content = new ActivityIndicator
-            {
-                Color = indicatorColor,
-                IsRunning = true,
-                HorizontalOptions = LayoutOptions.Center,
-                VerticalOptions = LayoutOptions.Center
-            };
         }
     }
 }

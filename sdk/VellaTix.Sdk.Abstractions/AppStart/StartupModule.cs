@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using Autofac;
 using VellaTix.Sdk.Abstractions.AppStart;
 
@@ -22,8 +23,15 @@ namespace Dordenor.Modules.Mobile.AppStart
         {
         }
 
+        /// <summary>
+        /// Registers the commands of the module's assembly under their class names, the names
+        /// that ICommandFactory and the XAML's CommandBinding ask for.
+        /// </summary>
         protected virtual void RegisterCommands(ContainerBuilder builder)
         {
+            builder.RegisterAssemblyTypes(GetType().Assembly)
+                .Where(type => typeof(ICommand).IsAssignableFrom(type))
+                .Named<ICommand>(type => type.Name);
         }
     }
 }

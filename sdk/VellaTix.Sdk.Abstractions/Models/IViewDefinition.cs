@@ -5,5 +5,9 @@ namespace VellaTix.Sdk.Abstractions.Models
     /// </summary>
     public interface IViewDefinition
     {
+        /// <summary>
+        /// The key of the view: the key its page type is mapped under.
+        /// </summary>
+        string Key { get; }
     }
 }

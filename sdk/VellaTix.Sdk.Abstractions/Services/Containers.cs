@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace VellaTix.Sdk.Abstractions.Services
 {
     /// <summary>
@@ -21,5 +24,14 @@ namespace VellaTix.Sdk.Abstractions.Services
     /// </summary>
     public interface IViewsConfigurationManager<T>
     {
+        /// <summary>
+        /// The views the app opens with, in order (the tabs of the main page).
+        /// </summary>
+        IReadOnlyList<T> Views { get; }
+
+        /// <summary>
+        /// The type of the page shown under the key.
+        /// </summary>
+        Type GetPageType(string key);
     }
 }

@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using VellaTix.Sdk.Abstractions.Models;
+
 namespace VellaTix.Sdk.Abstractions.Services
 {
     // Services that the app's files only hand on to the SDK's base classes.
@@ -10,8 +14,12 @@ namespace VellaTix.Sdk.Abstractions.Services
     {
     }
 
+    /// <summary>
+    /// Shows the pages the app opens with.
+    /// </summary>
     public interface IStartupPagesManager
     {
+        Task ShowMainPageAsync();
     }
 
     public interface IExternalLinksService
@@ -94,8 +102,12 @@ namespace VellaTix.Sdk.Abstractions.Services
     {
     }
 
+    /// <summary>
+    /// The pages configuration of a platform: the views the app opens with.
+    /// </summary>
     public interface IPagesConfig
     {
+        IReadOnlyList<IViewDefinition> Views { get; }
     }
 
     public interface ITilesLayoutService

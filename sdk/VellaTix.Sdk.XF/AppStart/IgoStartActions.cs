@@ -1,4 +1,3 @@
-using System;
 using System.Threading.Tasks;
 using VellaTix.Sdk.Abstractions.AppStart;
 using VellaTix.Sdk.Abstractions.Data.AgeRating;
@@ -59,10 +58,12 @@ namespace VellaTix.Sdk.XF.AppStart
             this.ageRatingConfiguration = ageRatingConfiguration;
         }
 
+        /// <summary>
+        /// Shows the app's main page in place of whatever is shown.
+        /// </summary>
         public virtual Task ResetNavigationAsync()
         {
-            // The start pages are built by the app's start path, which the next issue writes.
-            throw new NotImplementedException();
+            return startupPagesManager.ShowMainPageAsync();
         }
     }
 }

@@ -39,4 +39,12 @@ namespace VellaTix.Sdk.XF.Commands
     {
         public override Task ExecuteAsync(AssetLiveData parameter) => throw new NotImplementedException();
     }
+
+    /// <summary>
+    /// Adds the tile's asset to the user's favourites, or removes it.
+    /// </summary>
+    public class ToggleFavoriteCommand : AsyncCommand<AssetLiveData>
+    {
+        public override Task ExecuteAsync(AssetLiveData parameter) => throw new NotImplementedException();
+    }
 }

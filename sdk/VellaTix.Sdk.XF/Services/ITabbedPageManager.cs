@@ -1,3 +1,5 @@
+using Xamarin.Forms;
+
 namespace VellaTix.Sdk.XF.Services
 {
     /// <summary>
@@ -5,5 +7,6 @@ namespace VellaTix.Sdk.XF.Services
     /// </summary>
     public interface ITabbedPageManager
     {
+        TabbedPage CreateTabbedPage();
     }
 }

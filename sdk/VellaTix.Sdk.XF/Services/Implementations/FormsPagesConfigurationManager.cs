@@ -31,11 +31,25 @@ namespace VellaTix.Sdk.XF.Services.Implementations
             this.tilesLayoutService = tilesLayoutService;
         }
 
+        private IDictionary<string, (Type, BaseViewParameters)> pageTypesMap;
+
+        /// <summary>
+        /// The views of the pages configuration of the platform the app runs on.
+        /// </summary>
+        public IReadOnlyList<IViewDefinition> Views => pagesConfigs[Device.RuntimePlatform].Views;
+
+        public Type GetPageType(string key)
+        {
+            pageTypesMap = pageTypesMap ?? GetPageTypesMap();
+            return pageTypesMap[key].Item1;
+        }
+
+        /// <summary>
+        /// The page types by key. The SDK maps none of its own: the app's manager adds its pages.
+        /// </summary>
         protected virtual IDictionary<string, (Type, BaseViewParameters)> GetPageTypesMap()
         {
-            // The SDK's own pages are registered by the app's start path, which a later issue
-            // writes.
-            throw new NotImplementedException();
+            return new Dictionary<string, (Type, BaseViewParameters)>();
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Ipott.Social.Abstractions.Services;
 using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
@@ -52,6 +53,23 @@ namespace VellaTix.Sdk.XF.Services.Implementations
             this.userManager = userManager;
             this.accountViewsService = accountViewsService;
             this.deviceConfig = deviceConfig;
+        }
+
+        /// <summary>
+        /// One tab per view of the views configuration, in its order: the view's page in a
+        /// navigation page, with the settings button in its toolbar.
+        /// </summary>
+        public virtual TabbedPage CreateTabbedPage()
+        {
+            var tabbedPage = new TabbedPage();
+            foreach (var view in viewsConfigurationManager.Views)
+            {
+                var page = (Page)Activator.CreateInstance(viewsConfigurationManager.GetPageType(view.Key));
+                page.ToolbarItems.Add(SettingsToolbarItem);
+                tabbedPage.Children.Add(new NavigationPage(page) { Title = page.Title, IconImageSource = page.IconImageSource });
+            }
+
+            return tabbedPage;
         }
 
         /// <summary>

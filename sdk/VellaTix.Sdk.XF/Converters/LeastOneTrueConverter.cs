@@ -1,0 +1,17 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using Xamarin.Forms;
+
+namespace VellaTix.Sdk.XF.Converters
+{
+    /// <summary>
+    /// True when at least one bound value is true.
+    /// </summary>
+    public class LeastOneTrueConverter : IMultiValueConverter
+    {
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture) => values != null && values.Any(value => value is bool b && b);
+
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture) => throw new NotSupportedException();
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Globalization;
+using Xamarin.Forms;
+
+namespace VellaTix.Sdk.XF.Converters
+{
+    /// <summary>
+    /// Visible (true) on an iOS tablet when the page was opened from the settings (the value).
+    /// </summary>
+    public class VisibleOniOSTabletFromSettingsConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+            => Device.RuntimePlatform == Device.iOS && Device.Idiom == TargetIdiom.Tablet && value is bool fromSettings && fromSettings;
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using Android.OS;
+using Host;
+using VellaTix.Sdk.Abstractions.Models;
+using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Utils;
+using Xamarin.Forms;
+using Xunit;
+using Zalmero.App.XF.Droid.Services;
+using Zalmero.XF.Pages;
+
+namespace Zalmero.Tests
+{
+	public class AppStartTests
+	{
+		static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+
+		[Fact]
+		public void StartReplacesTheLoadingPageWithATabPerViewOfTheConfiguration()
+		{
+			RunApp((application, shown) =>
+			{
+				Assert.IsType<LoadingAndroidPage>(shown[0]);
+				var tabbedPage = Assert.IsType<TabbedPage>(Assert.Single(shown.Skip(1)));
+				var views = SingletonUtil.Resolve<IViewsConfigurationManager<IViewDefinition>>();
+				Assert.NotEmpty(views.Views);
+				var tabs = tabbedPage.Children.Cast<NavigationPage>().ToList();
+				Assert.Equal(views.Views.Select(view => views.GetPageType(view.Key)), tabs.Select(tab => tab.RootPage.GetType()));
+				Assert.All(tabs, tab => Assert.True(IsSettingsItem(Assert.Single(tab.RootPage.ToolbarItems))));
+			});
+		}
+
+		[Fact]
+		public void SettingsToolbarItemOpensTheAndroidSettingsPage()
+		{
+			RunApp((application, shown) =>
+			{
+				var tab = (NavigationPage)((TabbedPage)application.MainPage).CurrentPage;
+				tab.RootPage.ToolbarItems.Single().Command.Execute(null);
+				Assert.True(Looper.MainLooper.RunUntil(() => tab.Navigation.NavigationStack.Count == 2, Timeout));
+				Assert.IsType<SettingsAndroidPage>(tab.CurrentPage);
+			});
+		}
+
+		// ZalmeroXfDroidModule comes after VellaTixSdkXfDroidModule in the app's modules.
+		[Fact]
+		public void LaterModuleRegistrationsWin()
+		{
+			RunApp((application, shown) => Assert.IsType<ZalmeroDroidAlertService>(SingletonUtil.Resolve<IAlertService>()));
+		}
+
+		static bool IsSettingsItem(ToolbarItem item)
+			=> item.IconImageSource is FontImageSource icon && icon.Glyph == Application.Current.Resources["setting-icon"].ToString();
+
+		// Starts the app on a thread of its own, which becomes its main thread as in a new process,
+		// and runs the test there once the app has left its loading page.
+		static void RunApp(Action<Application, List<Page>> test)
+		{
+			ExceptionDispatchInfo failure = null;
+			var thread = new Thread(() =>
+			{
+				try
+				{
+					var shown = new List<Page>();
+					var application = AndroidLauncher.Launch(shown.Add, Timeout);
+					Assert.True(shown.Count > 1, "The app did not leave its loading page.");
+					test(application, shown);
+				}
+				catch (Exception e)
+				{
+					failure = ExceptionDispatchInfo.Capture(e);
+				}
+			});
+			thread.Start();
+			thread.Join();
+			failure?.Throw();
+		}
+	}
+}
