@@ -13,6 +13,7 @@ namespace VellaTix.Sdk.Abstractions.LiveData
         private string codename;
         private string title;
         private AssetType assetType;
+        private string type;
         private ChannelLiveData channelLiveData;
         private BannerLiveData bannerLiveData;
         private bool canPlay;
@@ -43,6 +44,11 @@ namespace VellaTix.Sdk.Abstractions.LiveData
         public string Title { get => title; set => Set(ref title, value); }
 
         public AssetType AssetType { get => assetType; set => Set(ref assetType, value); }
+
+        /// <summary>
+        /// The asset's type code as the tiles compare it, e.g. "chn" for a channel.
+        /// </summary>
+        public string Type { get => type; set => Set(ref type, value); }
 
         public ChannelLiveData ChannelLiveData { get => channelLiveData; set => Set(ref channelLiveData, value); }
 

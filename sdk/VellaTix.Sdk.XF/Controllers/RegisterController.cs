@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
@@ -22,7 +20,7 @@ namespace VellaTix.Sdk.XF.Controllers
     /// <summary>
     /// Registration with e-mail, password and the agreements the user accepts.
     /// </summary>
-    public class RegisterController : BaseController<RegisterModel>, IAuthHandler
+    public abstract class RegisterController : BaseController<RegisterModel>, IAuthHandler
     {
         private static readonly Regex EmailRegex = new Regex(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
 
@@ -114,66 +112,16 @@ namespace VellaTix.Sdk.XF.Controllers
             return !string.IsNullOrWhiteSpace(email) && EmailRegex.IsMatch(email);
         }
 
-        protected virtual async Task RegisterAsync()
-        {
-            await registerSemaphore.WaitAsync();
-
-            try
-            {
-                if (!Model.IsRegisterButtonEnabled || userManager.IsLoggedIn)
-                {
-                    return;
-                }
-
-                Model.IsIndicatorVisible = true;
-                UpdateRegisterButtonEnabledState();
-
-                var agreements = new Dictionary<string, bool>();
-                foreach (var agreementModel in Model.AgreementsList)
-                {
-                    agreements[agreementModel.DefinitionCodename] = agreementModel.AgreementValue;
-                }
-
-                var isSuccess = await userManager.RegisterAsync(Model.Email, Model.Password, agreements, null, null, null);
-                if (isSuccess)
-                {
-                    clearCacheService.ClearCacheBeforeResetNavigation();
-                    await navigationService.GoBackAsync();
-                    Model.Email = null;
-                    Model.Password = null;
-                    MessagingCenter.Send<IAuthHandler>(this, "LogIn");
-                }
-                else
-                {
-                    analyticsService.SendEvent("Error", "Appeared", "Register");
-                    Model.Password = string.Empty;
-                }
-
-                Model.IsIndicatorVisible = false;
-                UpdateRegisterButtonEnabledState();
-            }
-            finally
-            {
-                registerSemaphore.Release();
-            }
-        }
+        /// <summary>
+        /// Signs the user up with the form's e-mail, password and agreements; the app decides what
+        /// follows.
+        /// </summary>
+        protected abstract Task RegisterAsync();
 
         /// <summary>
-        /// Registration needs a valid e-mail, a password and every required agreement.
+        /// The app decides which fields registration needs.
         /// </summary>
-        protected virtual void UpdateRegisterButtonEnabledState()
-        {
-            var allRequiredChecked = Model.AgreementsList
-                .Where(x => x.DefinitionRule == AgreementRule.Required)
-                .All(x => x.AgreementValue);
-
-            Model.IsRegisterButtonEnabled = !Model.IsIndicatorVisible
-                                            && CheckIfEmailIsValid(Model.Email)
-                                            && !string.IsNullOrWhiteSpace(Model.Password)
-                                            && allRequiredChecked;
-            Model.FacebookLoginModel.IsButtonEnabled = !Model.IsIndicatorVisible;
-            Model.GoogleLoginModel.IsButtonEnabled = !Model.IsIndicatorVisible;
-        }
+        protected abstract void UpdateRegisterButtonEnabledState();
 
         protected virtual void OnRegistrationCompleted(RegisterResponse registerResponse)
         {
