@@ -3,7 +3,6 @@
 // program that plays Android's part (stubs/Host, a test) creates the application and the activity and
 // calls the lifecycle through Instrumentation, as Android's ActivityThread does.
 using System;
-using System.Collections.Generic;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
@@ -83,86 +82,34 @@ namespace Android.App
 		}
 
 		// Nothing turns the screen, so the orientation is only kept.
-		public virtual ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
-
-		public bool IsInPictureInPictureMode { get; private set; }
+		public virtual ScreenOrientation RequestedOrientation { get; set; }
 
 		// Android moves the activity into the small window and then tells it so.
 		public virtual void EnterPictureInPictureMode()
-		{
-			IsInPictureInPictureMode = true;
-			OnPictureInPictureModeChanged(true, new Android.Content.Res.Configuration());
-		}
-
-		public bool IsFinishing { get; private set; }
-
-		public virtual void Finish()
-		{
-			IsFinishing = true;
-		}
+			=> OnPictureInPictureModeChanged(true, new Android.Content.Res.Configuration());
 	}
 
-	// A window over the activity. Nothing is drawn: a dialog is on screen between Show and Dismiss,
-	// and the stand-in-only Showing lists the dialogs on screen for the program that plays the user.
+	// A window over the activity. Nothing is drawn and no user is here to close it, so a dialog that
+	// is shown stays open.
 	public class Dialog : Java.Lang.Object
 	{
-		static readonly List<Dialog> showing = new List<Dialog>();
-
 		public Dialog(Android.Content.Context context)
 		{
-			Context = context ?? throw new ArgumentNullException(nameof(context));
 		}
 
-		public static IReadOnlyList<Dialog> Showing
+		public event EventHandler DismissEvent
 		{
-			get
-			{
-				lock (showing)
-					return showing.ToArray();
-			}
+			add { }
+			remove { }
 		}
 
-		public Android.Content.Context Context { get; }
-
-		public bool IsShowing { get; private set; }
-
-		public event EventHandler DismissEvent;
-
-		public virtual void Show()
+		public void Show()
 		{
-			if (IsShowing)
-				return;
-			IsShowing = true;
-			lock (showing)
-				showing.Add(this);
 		}
-
-		public virtual void Dismiss()
-		{
-			if (!IsShowing)
-				return;
-			IsShowing = false;
-			lock (showing)
-				showing.Remove(this);
-			DismissEvent?.Invoke(this, EventArgs.Empty);
-		}
-	}
-
-	public enum DialogButtonType
-	{
-		Neutral = -3,
-		Negative = -2,
-		Positive = -1,
 	}
 
 	public class DialogClickEventArgs : EventArgs
 	{
-		public DialogClickEventArgs(int which)
-		{
-			Which = which;
-		}
-
-		public int Which { get; }
 	}
 
 	public class Instrumentation : Java.Lang.Object
@@ -174,10 +121,5 @@ namespace Android.App
 		public virtual void CallActivityOnStart(Activity activity) => activity.OnStart();
 
 		public virtual void CallActivityOnResume(Activity activity) => activity.OnResume();
-
-		public virtual void CallActivityOnUserLeaving(Activity activity) => activity.OnUserLeaveHint();
-
-		public virtual void CallActivityOnPictureInPictureModeChanged(Activity activity, bool inPictureInPictureMode, Android.Content.Res.Configuration newConfig)
-			=> activity.OnPictureInPictureModeChanged(inPictureInPictureMode, newConfig);
 	}
 }

@@ -31,10 +31,7 @@ namespace Android.Content.PM
 {
 	public enum LaunchMode
 	{
-		Multiple = 0,
-		SingleTop = 1,
 		SingleTask = 2,
-		SingleInstance = 3,
 	}
 
 	[Flags]
@@ -49,11 +46,8 @@ namespace Android.Content.PM
 
 	public enum ScreenOrientation
 	{
-		Unspecified = -1,
-		Landscape = 0,
 		Portrait = 1,
 		SensorLandscape = 6,
-		SensorPortrait = 7,
 	}
 }
 
@@ -127,18 +121,12 @@ namespace Android.Util
 	public sealed class DisplayMetrics : Java.Lang.Object
 	{
 		public float Density { get; } = 2f;
-		public float ScaledDensity { get; } = 2f;
 		public int WidthPixels { get; } = 720;
 		public int HeightPixels { get; } = 1280;
 	}
 
 	public enum ComplexUnitType
 	{
-		Px = 0,
-		Dip = 1,
 		Sp = 2,
-		Pt = 3,
-		In = 4,
-		Mm = 5,
 	}
 }

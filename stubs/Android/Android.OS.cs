@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's Android.OS Looper, Handler and Build. The main looper is a plain work
 // queue owned by the thread that prepared it; there is no Android message loop to run it, so the
-// program that plays Android's part runs it with the stand-in-only RunPending and RunUntil. Build
-// reports one fixed Android version.
+// program that plays Android's part runs it with the stand-in-only RunUntil. Build reports one fixed
+// Android version.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -11,9 +11,6 @@ namespace Android.OS
 {
 	public sealed class Looper : Java.Lang.Object
 	{
-		[ThreadStatic]
-		static Looper current;
-
 		static readonly TimeSpan PollInterval = TimeSpan.FromMilliseconds(50);
 
 		readonly Queue<Action> queue = new Queue<Action>();
@@ -26,14 +23,12 @@ namespace Android.OS
 
 		public static Looper MainLooper { get; private set; }
 
-		public static Looper MyLooper() => current;
-
 		// Makes the calling thread the app's main thread. Each call starts a new main looper with an
 		// empty queue, as a new process would, and routes the thread's awaits through it.
 		public static void PrepareMainLooper()
 		{
-			current = MainLooper = new Looper();
-			SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(current));
+			MainLooper = new Looper();
+			SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(MainLooper));
 		}
 
 		public bool IsCurrentThread => thread == Thread.CurrentThread;
@@ -47,31 +42,30 @@ namespace Android.OS
 			}
 		}
 
-		// Stand-in only: runs the queued work on the looper's thread, and the work that work queues,
-		// until the queue is empty.
-		public void RunPending()
+		// Runs the queued work, and the work that work queues, until the queue is empty.
+		void RunPending()
 		{
-			CheckThread();
 			while (TryDequeue(out var action))
 				action();
 		}
 
 		// Stand-in only: runs the queue, waiting for more work between runs, until done() is true or
-		// the timeout passes (Timeout.InfiniteTimeSpan waits for ever). Returns done().
+		// the timeout passes. Returns done().
 		public bool RunUntil(Func<bool> done, TimeSpan timeout)
 		{
-			CheckThread();
+			if (!IsCurrentThread)
+				throw new InvalidOperationException("A looper runs only on the thread that prepared it.");
 			var clock = Stopwatch.StartNew();
 			while (true)
 			{
 				RunPending();
 				if (done())
 					return true;
-				var left = timeout == Timeout.InfiniteTimeSpan ? Timeout.InfiniteTimeSpan : timeout - clock.Elapsed;
-				if (left != Timeout.InfiniteTimeSpan && left <= TimeSpan.Zero)
+				var left = timeout - clock.Elapsed;
+				if (left <= TimeSpan.Zero)
 					return false;
 				// Wakes at least every 50 ms, since done() may turn true off the main thread.
-				if (left == Timeout.InfiniteTimeSpan || left > PollInterval)
+				if (left > PollInterval)
 					left = PollInterval;
 				lock (queue)
 				{
@@ -85,12 +79,6 @@ namespace Android.OS
 		{
 			lock (queue)
 				return queue.TryDequeue(out action);
-		}
-
-		void CheckThread()
-		{
-			if (!IsCurrentThread)
-				throw new InvalidOperationException("A looper runs only on the thread that prepared it.");
 		}
 	}
 
@@ -151,9 +139,7 @@ namespace Android.OS
 
 	public enum BuildVersionCodes
 	{
-		R = 30,
 		S = 31,
-		SV2 = 32,
 		Tiramisu = 33,
 	}
 }

@@ -18,13 +18,9 @@ namespace Android.Runtime
 		public RegisterAttribute(string name, string signature, string connector)
 			: this(name)
 		{
-			Signature = signature;
-			Connector = connector;
 		}
 
 		public string Name { get; }
-		public string Signature { get; }
-		public string Connector { get; }
 		public bool DoNotGenerateAcw { get; set; }
 	}
 
@@ -45,7 +41,6 @@ namespace Android.Runtime
 	{
 		DoNotTransfer = 0,
 		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
 	}
 
 	public class XAPeerMembers : JniPeerMembers
@@ -86,7 +81,6 @@ namespace Android.Runtime
 		public static void CallVoidMethod(IntPtr handle, IntPtr methodId) => throw NoVm();
 		public static unsafe void CallVoidMethod(IntPtr handle, IntPtr methodId, JValue* args) => throw NoVm();
 		public static IntPtr CallObjectMethod(IntPtr handle, IntPtr methodId) => throw NoVm();
-		public static unsafe IntPtr CallObjectMethod(IntPtr handle, IntPtr methodId, JValue* args) => throw NoVm();
 		public static int CallIntMethod(IntPtr handle, IntPtr methodId) => throw NoVm();
 		public static IntPtr ToLocalJniHandle(IJavaObject value) => throw NoVm();
 	}

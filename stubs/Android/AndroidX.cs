@@ -1,20 +1,9 @@
-// Stand-in for AndroidX (Xamarin.AndroidX.Core.SplashScreen, Core, AppCompat with its alert dialog) and for the Android
-// namespace's own generated classes: the members the app calls. There is no screen, so the splash
-// screen has nothing to show.
+// Stand-in for AndroidX (Xamarin.AndroidX.Core.SplashScreen, Core, AppCompat with its alert dialog):
+// the members the app calls. There is no screen, so the splash screen has nothing to show.
 using System;
-using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
-using Android.Runtime;
-
-namespace Android
-{
-	// Android's own manifest names (permissions, features); the app names none of them yet.
-	public sealed class Manifest : Java.Lang.Object
-	{
-	}
-}
 
 namespace AndroidX.Core.SplashScreen
 {
@@ -47,77 +36,37 @@ namespace AndroidX.AppCompat.App
 	{
 	}
 
-	// A dialog with a title, a content view and buttons; a button runs its listener and then closes
-	// the dialog.
+	// A dialog with a title, a content view and a button; nothing is drawn, so the builder keeps
+	// none of them.
 	public class AlertDialog : Dialog
 	{
-		readonly Dictionary<int, Android.Widget.Button> buttons = new Dictionary<int, Android.Widget.Button>();
-
 		AlertDialog(Context context)
 			: base(context)
 		{
 		}
 
-		public Android.Views.View CustomTitle { get; private set; }
-
-		public Android.Views.View View { get; private set; }
-
-		// The button of the given DialogButtonType, or null when the dialog has none.
-		public Android.Widget.Button GetButton(int whichButton) => buttons.TryGetValue(whichButton, out var button) ? button : null;
-
 		public class Builder : Java.Lang.Object
 		{
 			readonly Context context;
-			Android.Views.View customTitle;
-			Android.Views.View view;
-			readonly List<(DialogButtonType Which, string Text, EventHandler<DialogClickEventArgs> Handler)> buttons = new List<(DialogButtonType, string, EventHandler<DialogClickEventArgs>)>();
 
 			public Builder(Context context)
 			{
-				this.context = context ?? throw new ArgumentNullException(nameof(context));
+				this.context = context;
 			}
 
-			public Builder SetCustomTitle(Android.Views.View customTitleView)
-			{
-				customTitle = customTitleView;
-				return this;
-			}
+			public Builder SetCustomTitle(Android.Views.View customTitleView) => this;
 
-			public Builder SetView(Android.Views.View view)
-			{
-				this.view = view;
-				return this;
-			}
+			public Builder SetView(Android.Views.View view) => this;
 
-			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
-			{
-				buttons.Add((DialogButtonType.Negative, text, handler));
-				return this;
-			}
+			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => this;
 
-			public AlertDialog Create()
-			{
-				var dialog = new AlertDialog(context) { CustomTitle = customTitle, View = view };
-				foreach (var (which, text, handler) in buttons)
-				{
-					var button = new Android.Widget.Button(context);
-					button.SetText(text, Android.Widget.TextView.BufferType.Normal);
-					button.Click += (sender, args) =>
-					{
-						handler?.Invoke(dialog, new DialogClickEventArgs((int)which));
-						dialog.Dismiss();
-					};
-					dialog.buttons[(int)which] = button;
-				}
-				return dialog;
-			}
+			public AlertDialog Create() => new AlertDialog(context);
 		}
 	}
 }
 
 namespace AndroidX.AppCompat.Widget
 {
-	[Register("androidx/appcompat/widget/AppCompatEditText", DoNotGenerateAcw = true)]
 	public class AppCompatEditText : Android.Widget.EditText
 	{
 		public AppCompatEditText(Context context)

@@ -12,10 +12,7 @@ namespace Java.Interop
 	{
 		public JavaTypeParametersAttribute(string[] typeParameters)
 		{
-			TypeParameters = typeParameters;
 		}
-
-		public string[] TypeParameters { get; }
 	}
 
 	public struct JniObjectReference
@@ -33,11 +30,9 @@ namespace Java.Interop
 	{
 		public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
 		{
-			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
 		}
 
-		public string JniPeerTypeName { get; }
 		public Type ManagedPeerType { get; }
 		public JniType JniPeerType { get; } = new JniType();
 	}

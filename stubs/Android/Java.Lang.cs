@@ -48,25 +48,7 @@ namespace Java.Lang
 			=> GetObject<T>(handle, transfer);
 	}
 
-	public class Throwable : System.Exception, IJavaObject, IJavaPeerable
-	{
-		public Throwable()
-		{
-		}
-
-		public Throwable(string message)
-			: base(message)
-		{
-		}
-
-		public IntPtr Handle => IntPtr.Zero;
-
-		public void Dispose()
-		{
-		}
-	}
-
-	public class Exception : Throwable
+	public class Exception : System.Exception
 	{
 		public Exception()
 		{

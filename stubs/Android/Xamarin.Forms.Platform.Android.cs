@@ -2,7 +2,7 @@
 // served only for MonoAndroid): Forms.Init, FormsAppCompatActivity, the renderer base classes and the
 // extension methods the app calls. It is headless: Forms.Init installs platform services whose main
 // thread is the thread that called it, with its work queue in Android.OS.Looper.MainLooper; no page is
-// drawn, and a renderer only builds its native control.
+// drawn and no renderer is created.
 using System;
 using Android.Content;
 using Android.OS;
@@ -21,7 +21,7 @@ namespace Xamarin.Forms
 		{
 			if (Looper.MainLooper == null || !Looper.MainLooper.IsCurrentThread)
 				Looper.PrepareMainLooper();
-			Device.PlatformServices = new AndroidPlatformServices(activity, new Handler(Looper.MainLooper));
+			Device.PlatformServices = new AndroidPlatformServices(new Handler(Looper.MainLooper));
 			Device.Info = new AndroidDeviceInfo(activity.Resources.DisplayMetrics);
 			Device.SetIdiom(TargetIdiom.Phone);
 			DependencyService.Register<ISystemResourcesProvider, AndroidSystemResourcesProvider>();
@@ -59,17 +59,10 @@ namespace Xamarin.Forms.Platform.Android
 
 	public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
 	{
-		public ElementChangedEventArgs(TElement oldElement, TElement newElement)
-		{
-			OldElement = oldElement;
-			NewElement = newElement;
-		}
-
-		public TElement OldElement { get; }
-
 		public TElement NewElement { get; }
 	}
 
+	// The platform would hand a renderer its element; no renderer is created here.
 	public abstract class VisualElementRenderer<TElement> : global::Android.Views.ViewGroup where TElement : VisualElement
 	{
 		protected VisualElementRenderer(Context context)
@@ -77,14 +70,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 		}
 
-		public TElement Element { get; private set; }
-
-		public void SetElement(TElement element)
-		{
-			var oldElement = Element;
-			Element = element;
-			OnElementChanged(new ElementChangedEventArgs<TElement>(oldElement, element));
-		}
+		public TElement Element { get; }
 
 		protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
 		{
@@ -109,29 +95,12 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
-	public abstract class EntryRendererBase<TControl> : ViewRenderer<Entry, TControl> where TControl : AView
-	{
-		protected EntryRendererBase(Context context)
-			: base(context)
-		{
-		}
-
-		protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
-		{
-			base.OnElementChanged(e);
-			if (e.NewElement != null && Control == null)
-				SetNativeControl(CreateNativeControl());
-		}
-	}
-
-	public class EntryRenderer : EntryRendererBase<FormsEditText>
+	public class EntryRenderer : ViewRenderer<Entry, FormsEditText>
 	{
 		public EntryRenderer(Context context)
 			: base(context)
 		{
 		}
-
-		protected override FormsEditText CreateNativeControl() => new FormsEditText(Context);
 	}
 
 	public class FormsEditText : AndroidX.AppCompat.Widget.AppCompatEditText
@@ -159,6 +128,9 @@ namespace Xamarin.Forms.Platform.Android
 
 	public static class ViewExtensions
 	{
-		public static void SetBackground(this AView view, Drawable drawable) => view.Background = drawable;
+		// Nothing is drawn, so the background is not kept.
+		public static void SetBackground(this AView view, Drawable drawable)
+		{
+		}
 	}
 }

@@ -10,7 +10,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using Android.Content;
 using Android.OS;
 using Xamarin.Forms.Internals;
 
@@ -20,12 +19,10 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		static readonly HttpClient http = new HttpClient();
 
-		readonly Context activity;
 		readonly Handler handler;
 
-		public AndroidPlatformServices(Context activity, Handler handler)
+		public AndroidPlatformServices(Handler handler)
 		{
-			this.activity = activity;
 			this.handler = handler;
 		}
 
@@ -87,7 +84,7 @@ namespace Xamarin.Forms.Platform.Android
 			}, (long)interval.TotalMilliseconds);
 		}
 
-		public void QuitApplication() => (activity as global::Android.App.Activity)?.Finish();
+		public void QuitApplication() => throw new NotSupportedException("The app does not quit itself here.");
 
 		public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(Size.Zero);
 	}
@@ -154,22 +151,10 @@ namespace Xamarin.Forms.Platform.Android
 			=> Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
 	}
 
-	// The Device.Styles that a page can name, sized like the rest of the platform's text.
+	// Every Forms application asks for the platform's resources; the app names none of the
+	// Device.Styles, so there are none.
 	sealed class AndroidSystemResourcesProvider : ISystemResourcesProvider
 	{
-		public IResourceDictionary GetSystemResources()
-		{
-			var dictionary = new ResourceDictionary();
-			Add(dictionary, Device.Styles.TitleStyleKey, NamedSize.Title);
-			Add(dictionary, Device.Styles.SubtitleStyleKey, NamedSize.Subtitle);
-			Add(dictionary, Device.Styles.BodyStyleKey, NamedSize.Body);
-			Add(dictionary, Device.Styles.CaptionStyleKey, NamedSize.Caption);
-			Add(dictionary, Device.Styles.ListItemTextStyleKey, NamedSize.Medium);
-			Add(dictionary, Device.Styles.ListItemDetailTextStyleKey, NamedSize.Small);
-			return dictionary;
-		}
-
-		static void Add(ResourceDictionary dictionary, string key, NamedSize size)
-			=> dictionary[key] = new Style(typeof(Label)) { Setters = { new Setter { Property = Label.FontSizeProperty, Value = Device.GetNamedSize(size, typeof(Label)) } } };
+		public IResourceDictionary GetSystemResources() => new ResourceDictionary();
 	}
 }

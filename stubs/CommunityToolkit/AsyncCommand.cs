@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.CommunityToolkit.ObjectModel.AsyncCommand and AsyncCommand<T>: ICommands that run
-// a Task-returning delegate. Execute starts the task and does not wait for it; ExecuteAsync returns it.
-// A fault is rethrown as XCT does when no exception handler is given.
+// a Task-returning delegate. Execute starts the task and does not wait for it; a fault is rethrown as
+// XCT does when no exception handler is given. The app builds a new command when what it may run
+// changes, so CanExecuteChanged is never raised.
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -18,37 +19,35 @@ namespace Xamarin.CommunityToolkit.ObjectModel
 			this.canExecute = canExecute;
 		}
 
-		public event EventHandler CanExecuteChanged;
+		public event EventHandler CanExecuteChanged
+		{
+			add { }
+			remove { }
+		}
 
 		public bool CanExecute(object parameter) => canExecute?.Invoke(parameter) ?? true;
 
-		public Task ExecuteAsync() => execute();
-
-		public async void Execute(object parameter) => await ExecuteAsync();
-
-		public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+		public async void Execute(object parameter) => await execute();
 	}
 
 	public class AsyncCommand<T> : ICommand
 	{
 		readonly Func<T, Task> execute;
-		readonly Func<object, bool> canExecute;
 
-		public AsyncCommand(Func<T, Task> execute, Func<object, bool> canExecute = null)
+		public AsyncCommand(Func<T, Task> execute)
 		{
 			this.execute = execute ?? throw new ArgumentNullException(nameof(execute));
-			this.canExecute = canExecute;
 		}
 
-		public event EventHandler CanExecuteChanged;
+		public event EventHandler CanExecuteChanged
+		{
+			add { }
+			remove { }
+		}
 
-		public bool CanExecute(object parameter) => canExecute?.Invoke(parameter) ?? true;
-
-		public Task ExecuteAsync(T parameter) => execute(parameter);
+		public bool CanExecute(object parameter) => true;
 
 		// A parameter that is not a T fails here, as in XCT.
-		public async void Execute(object parameter) => await ExecuteAsync((T)parameter);
-
-		public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+		public async void Execute(object parameter) => await execute((T)parameter);
 	}
 }

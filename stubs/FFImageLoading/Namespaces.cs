@@ -1,12 +1,5 @@
-// Stand-in for the FFImageLoading, FFImageLoading.Work and FFImageLoading.Transformations namespaces:
-// the app's files import them but call none of their members, so each holds only one empty class.
-namespace FFImageLoading
-{
-	public class ImageService
-	{
-	}
-}
-
+// Stand-in for the FFImageLoading.Work and FFImageLoading.Transformations namespaces: the app's files
+// import them but call none of their members, so each holds only one empty class.
 namespace FFImageLoading.Work
 {
 	public class TaskParameter

@@ -3,7 +3,6 @@ namespace Plugin.InAppBilling
 {
 	public enum ItemType
 	{
-		InAppPurchase,
 		InAppPurchaseConsumable,
 		Subscription
 	}

@@ -1,5 +1,4 @@
-// Stand-in for Xamarin.Essentials.Launcher: there is no browser or other app to open a URI with, so the
-// URI is only recorded (LastOpenedUri) for a test to read.
+// Stand-in for Xamarin.Essentials.Launcher: there is no browser or other app here to open a URI with.
 using System;
 using System.Threading.Tasks;
 
@@ -7,14 +6,6 @@ namespace Xamarin.Essentials
 {
 	public static class Launcher
 	{
-		public static Uri LastOpenedUri { get; private set; }
-
-		public static Task OpenAsync(string uri) => OpenAsync(new Uri(uri));
-
-		public static Task OpenAsync(Uri uri)
-		{
-			LastOpenedUri = uri ?? throw new ArgumentNullException(nameof(uri));
-			return Task.CompletedTask;
-		}
+		public static Task OpenAsync(Uri uri) => Task.CompletedTask;
 	}
 }

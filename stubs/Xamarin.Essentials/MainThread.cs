@@ -8,7 +8,7 @@ namespace Xamarin.Essentials
 {
 	public static class MainThread
 	{
-		public static bool IsMainThread => !Device.IsInvokeRequired;
+		static bool IsMainThread => !Device.IsInvokeRequired;
 
 		// Runs at once on the main thread, as Essentials does; from any other thread the action is queued.
 		public static void BeginInvokeOnMainThread(Action action)

@@ -13,7 +13,7 @@ namespace VellaTix.Sdk.XF.Droid
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            // Dialogs and the store need the activity that is showing.
+            // Alerts and picture-in-picture need the activity that is showing.
             Xamarin.Essentials.Platform.Init(this, savedInstanceState);
         }
 

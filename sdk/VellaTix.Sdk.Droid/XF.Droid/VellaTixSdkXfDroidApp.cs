@@ -6,20 +6,14 @@ using VellaTix.Sdk.Portable.Data;
 namespace VellaTix.Sdk.XF.Droid
 {
     /// <summary>
-    /// The Android application of an app built on the SDK. It keeps the settings the app was built
-    /// with; Current is the process's application once Android has created it.
+    /// The Android application of an app built on the SDK, created with the settings the app was
+    /// built with; nothing reads them here yet.
     /// </summary>
     public class VellaTixSdkXfDroidApp : Application
     {
         public VellaTixSdkXfDroidApp(IntPtr handle, JniHandleOwnership transfer, AppSettings appSettings)
             : base(handle, transfer)
         {
-            AppSettings = appSettings ?? throw new ArgumentNullException(nameof(appSettings));
-            Current = this;
         }
-
-        public static VellaTixSdkXfDroidApp Current { get; private set; }
-
-        public AppSettings AppSettings { get; }
     }
 }

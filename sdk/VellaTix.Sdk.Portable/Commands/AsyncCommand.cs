@@ -10,7 +10,10 @@ namespace VellaTix.Sdk.Portable.Commands
     /// </summary>
     public abstract class AsyncCommand<T> : ICommand
     {
-        public event EventHandler CanExecuteChanged;
+        /// <summary>
+        /// Never raised: CanExecute depends only on the parameter it is asked with.
+        /// </summary>
+        public event EventHandler CanExecuteChanged { add { } remove { } }
 
         public abstract Task ExecuteAsync(T parameter);
 
@@ -29,7 +32,5 @@ namespace VellaTix.Sdk.Portable.Commands
                 await ExecuteAsync(default);
             }
         }
-
-        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
     }
 }

@@ -17,24 +17,20 @@ namespace VellaTix.Sdk.Portable.RealmDb
     }
 
     /// <summary>
-    /// An item read from the local store; disposing it releases the read.
+    /// An item read from the local store; the store holds no read open, so disposing it frees
+    /// nothing.
     /// </summary>
     public sealed class RealmItem<T> : IDisposable
     {
-        private Action release;
-
-        public RealmItem(T item, Action release = null)
+        public RealmItem(T item)
         {
             Item = item;
-            this.release = release;
         }
 
         public T Item { get; }
 
         public void Dispose()
         {
-            release?.Invoke();
-            release = null;
         }
     }
 }

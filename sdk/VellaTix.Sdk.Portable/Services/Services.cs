@@ -9,8 +9,8 @@ namespace VellaTix.Sdk.Portable.Services
     }
 
     /// <summary>
-    /// Buys a product. As MessagingCenter sender (BasePurchaseCommandHandler) it sends
-    /// "PaymentStarted" and "PaymentCancelled".
+    /// Buys a product. The pages subscribe to the MessagingCenter messages "PaymentStarted" and
+    /// "PaymentCancelled" with BasePurchaseCommandHandler as sender; nothing sends them yet.
     /// </summary>
     public interface IPurchaseCommandHandler
     {

@@ -1,4 +1,3 @@
-using System;
 using Autofac;
 
 namespace VellaTix.Sdk.Portable.Utils
@@ -11,14 +10,6 @@ namespace VellaTix.Sdk.Portable.Utils
     {
         public static ILifetimeScope Container { get; set; }
 
-        public static T Resolve<T>()
-        {
-            if (Container == null)
-            {
-                throw new InvalidOperationException("The container is not built yet: SingletonUtil.Container is unset.");
-            }
-
-            return Container.Resolve<T>();
-        }
+        public static T Resolve<T>() => Container.Resolve<T>();
     }
 }

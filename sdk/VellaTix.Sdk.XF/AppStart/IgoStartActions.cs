@@ -14,18 +14,7 @@ namespace VellaTix.Sdk.XF.AppStart
     /// </summary>
     public class IgoStartActions : IStartActions, IBootstrapData
     {
-        protected readonly IAppUpdateService appUpdateService;
-        protected readonly IChromecastService chromecastService;
-        protected readonly IConnectionStateManager connectionStateManager;
-        protected readonly INavigationService navigationService;
-        protected readonly IServiceModeService serviceModeService;
-        protected readonly IClearCacheService clearCacheService;
-        protected readonly IAppDataContainer<VellaTixSdkAppData> vellaTixSdkAppDataContainer;
-        protected readonly IUserManager userManager;
         protected readonly IStartupPagesManager startupPagesManager;
-        protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
-        protected readonly IRealTimeEpgService realTimeEpgService;
-        protected readonly IDeviceConfig deviceConfig;
 
         private IAgeRatingConfiguration ageRatingConfiguration;
 
@@ -36,18 +25,7 @@ namespace VellaTix.Sdk.XF.AppStart
             IStartupPagesManager startupPagesManager, IConfigurationContainer<IgoSdkConfiguration> configurationContainer,
             IRealTimeEpgService realTimeEpgService, IDeviceConfig deviceConfig)
         {
-            this.appUpdateService = appUpdateService;
-            this.chromecastService = chromecastService;
-            this.connectionStateManager = connectionStateManager;
-            this.navigationService = navigationService;
-            this.serviceModeService = serviceModeService;
-            this.clearCacheService = clearCacheService;
-            this.vellaTixSdkAppDataContainer = vellaTixSdkAppDataContainer;
-            this.userManager = userManager;
             this.startupPagesManager = startupPagesManager;
-            this.configurationContainer = configurationContainer;
-            this.realTimeEpgService = realTimeEpgService;
-            this.deviceConfig = deviceConfig;
         }
 
         /// <summary>

@@ -31,7 +31,8 @@ namespace VellaTix.Sdk.XF.AppStart
             base.RegisterServices(builder);
             builder.RegisterType<NavigationService>().As<INavigationService>().SingleInstance();
             builder.RegisterType<StartupPagesManager>().As<IStartupPagesManager>().SingleInstance();
-            // The texts are loaded into this dictionary; until then a text shows as its key.
+            // Nothing in this build loads the app's texts, so the dictionary stays empty and a text
+            // shows as its key.
             builder.RegisterInstance(new StringsService(new Dictionary<string, string>())).As<IStringsService>();
             builder.RegisterType<CommandFactory>().As<ICommandFactory>().SingleInstance();
             builder.RegisterType<DeviceConfig>().As<IDeviceConfig>().SingleInstance();

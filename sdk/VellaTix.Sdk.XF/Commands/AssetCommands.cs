@@ -6,7 +6,7 @@ using VellaTix.Sdk.Portable.Commands;
 namespace VellaTix.Sdk.XF.Commands
 {
     // Commands of the tiles; they play assets or open what a banner points at, which the player and
-    // the start path of a later issue provide.
+    // the asset pages of a later issue provide.
 
     /// <summary>
     /// Plays the tile's asset.

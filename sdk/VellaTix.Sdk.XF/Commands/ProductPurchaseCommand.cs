@@ -17,10 +17,7 @@ namespace VellaTix.Sdk.XF.Commands
     {
         protected readonly IAlertService alertService;
         protected readonly IPurchaseCommandHandler purchaseCommandHandler;
-        protected readonly IDeviceConfig deviceConfig;
-        protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
         protected readonly IStringsService stringsService;
-        protected readonly IViewsConfigurationManager<IViewDefinition> viewsConfigurationManager;
         protected readonly INavigationService navigationService;
 
         public ProductPurchaseCommand(IAlertService alertService, IPurchaseCommandHandler purchaseCommandHandler,
@@ -30,10 +27,7 @@ namespace VellaTix.Sdk.XF.Commands
         {
             this.alertService = alertService;
             this.purchaseCommandHandler = purchaseCommandHandler;
-            this.deviceConfig = deviceConfig;
-            this.configurationContainer = configurationContainer;
             this.stringsService = stringsService;
-            this.viewsConfigurationManager = viewsConfigurationManager;
             this.navigationService = navigationService;
         }
 

@@ -8,8 +8,5 @@ namespace VellaTix.Sdk.XF.Constants
         public const string PasswordReset = "PasswordReset";
         public const string Register = "Register";
         public const string DeleteAccountConfirmation = "DeleteAccountConfirmation";
-        public const string ProductDetails = "ProductDetails";
-        public const string Agreements = "Agreements";
-        public const string MySettings = "MySettings";
     }
 }

@@ -14,17 +14,9 @@ namespace VellaTix.Sdk.XF.Controllers
     /// <summary>
     /// The user's agreements: ticking them, then saving (positive) or leaving (negative).
     /// </summary>
-    public class AgreementsController : BaseController<AgreementsModel>, IAppearingAsync
+    public abstract class AgreementsController : BaseController<AgreementsModel>, IAppearingAsync
     {
-        protected readonly IAlertService alertService;
-        protected readonly IAnalyticsService analyticsService;
         protected readonly INavigationService navigationService;
-        protected readonly IPlayerEventFactory playerEventFactory;
-        protected readonly IStringsService stringsService;
-        protected readonly IResponseHandler responseHandler;
-        protected readonly ITabbedPageManager tabbedPageManager;
-        protected readonly IUserManager userManager;
-        protected readonly IUserAgreementService userAgreementService;
 
         /// <summary>
         /// Set when the catch-up agreement changed, so saving announces its new value.
@@ -42,15 +34,7 @@ namespace VellaTix.Sdk.XF.Controllers
             ITabbedPageManager tabbedPageManager, IUserManager userManager,
             IUserAgreementService userAgreementService)
         {
-            this.alertService = alertService;
-            this.analyticsService = analyticsService;
             this.navigationService = navigationService;
-            this.playerEventFactory = playerEventFactory;
-            this.stringsService = stringsService;
-            this.responseHandler = responseHandler;
-            this.tabbedPageManager = tabbedPageManager;
-            this.userManager = userManager;
-            this.userAgreementService = userAgreementService;
 
             SetCommands();
         }
@@ -94,10 +78,11 @@ namespace VellaTix.Sdk.XF.Controllers
             CloseAlertNegativeCommand = new Command(async () => await navigationService.NavigationModals.CloseModalAsync());
         }
 
-        public virtual void AgreementItemTapAction(AgreementModel agreementModel)
-        {
-            UpdateButtonsVisibility();
-        }
+        /// <summary>
+        /// An agreement was ticked or unticked; the app updates the buttons with
+        /// UpdateButtonsVisibility.
+        /// </summary>
+        public abstract void AgreementItemTapAction(AgreementModel agreementModel);
 
         /// <summary>
         /// Saving is allowed once every required agreement is ticked.

@@ -19,25 +19,16 @@ namespace VellaTix.Sdk.XF.Controllers
     /// <summary>
     /// Login with e-mail and password.
     /// </summary>
-    public class LoginController : BaseController<LoginModel>, IAuthHandler
+    public abstract class LoginController : BaseController<LoginModel>, IAuthHandler
     {
         protected readonly IAnalyticsService analyticsService;
-        protected readonly AppSettings appSettings;
         protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
-        protected readonly IExternalLinksService externalLinksService;
-        protected readonly IStartupPagesManager startupPagesManager;
-        protected readonly IAppDataContainer<VellaTixSdkAppData> vellaTixAppDataContainer;
         protected readonly IClearCacheService clearCacheService;
         protected readonly INavigationService navigationService;
         protected readonly IStartActions startActions;
-        protected readonly ISettingsManager settingsManager;
         protected readonly IStringsService stringService;
-        protected readonly IAlertService alertService;
         protected readonly IToastService toastService;
         protected readonly IUserManager userManager;
-        protected readonly ILocalizationService localizationService;
-        protected readonly IServerTime serverTime;
-        protected readonly ISocialConfigurationManager socialConfigurationManager;
 
         /// <summary>
         /// Lets one login attempt run at a time.
@@ -60,22 +51,13 @@ namespace VellaTix.Sdk.XF.Controllers
             ISocialConfigurationManager socialConfigurationManager)
         {
             this.analyticsService = analyticsService;
-            this.appSettings = appSettings;
             this.configurationContainer = configurationContainer;
-            this.externalLinksService = externalLinksService;
-            this.startupPagesManager = startupPagesManager;
-            this.vellaTixAppDataContainer = vellaTixAppDataContainer;
             this.clearCacheService = clearCacheService;
             this.navigationService = navigationService;
             this.startActions = startActions;
-            this.settingsManager = settingsManager;
             this.stringService = stringService;
-            this.alertService = alertService;
             this.toastService = toastService;
             this.userManager = userManager;
-            this.localizationService = localizationService;
-            this.serverTime = serverTime;
-            this.socialConfigurationManager = socialConfigurationManager;
 
             Model.IsForgotPasswordVisible = true;
             Model.IsJoinUsVisible = true;
@@ -146,15 +128,15 @@ namespace VellaTix.Sdk.XF.Controllers
                 await navigationService.NavigationPages.NavigateToAsync(PageKeys.PasswordReset));
             OpenJoinUsPageCommand = new Command(async () =>
                 await navigationService.NavigationPages.NavigateToAsync(PageKeys.Register));
-            // The system page belongs to the app's start path, which a later issue writes.
+            // The system page that the login page's hidden corner button opens belongs to a later issue.
             GoToSystemPageCommand = new Command(() => throw new NotImplementedException());
         }
 
-        protected virtual Task<AuthenticationResult> LoginInternalAsync(string login, string password,
-            Dictionary<string, string> additionalInfo)
-        {
-            return userManager.AuthenticateAsync(login, password, additionalInfo, true);
-        }
+        /// <summary>
+        /// Logs the user in with the credentials; the app decides what follows.
+        /// </summary>
+        protected abstract Task<AuthenticationResult> LoginInternalAsync(string login, string password,
+            Dictionary<string, string> additionalInfo);
 
         /// <summary>
         /// Login needs both credentials, and no attempt may be running.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
-using VellaTix.Sdk.Abstractions.Data;
 using VellaTix.Sdk.Abstractions.Models.ProductPurchase.InApp;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
@@ -19,13 +18,10 @@ namespace VellaTix.Sdk.XF.Controllers
     /// <summary>
     /// The products the user can buy, and the state of a purchase in progress.
     /// </summary>
-    public class PriceListPageController : BaseController<PriceListModel>, IAppearingAsync
+    public abstract class PriceListPageController : BaseController<PriceListModel>, IAppearingAsync
     {
         protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
-        protected readonly ICurrencyFormatter currencyFormatter;
         protected readonly IStringsService stringsService;
-        protected readonly IUserStateManager userStateManager;
-        protected readonly IRegionManager regionManager;
         protected readonly IUserTransactionsService userTransactionsService;
         protected readonly IUserManager userManager;
         protected readonly IPaymentMessageHandler paymentMessageHandler;
@@ -38,10 +34,7 @@ namespace VellaTix.Sdk.XF.Controllers
             IUserManager userManager, IPaymentMessageHandler paymentMessageHandler)
         {
             this.configurationContainer = configurationContainer;
-            this.currencyFormatter = currencyFormatter;
             this.stringsService = stringsService;
-            this.userStateManager = userStateManager;
-            this.regionManager = regionManager;
             this.userTransactionsService = userTransactionsService;
             this.userManager = userManager;
             this.paymentMessageHandler = paymentMessageHandler;
@@ -78,28 +71,17 @@ namespace VellaTix.Sdk.XF.Controllers
             return FillDataAsync();
         }
 
-        protected virtual async Task FillDataAsync()
-        {
-            StartDataLoad(true);
-            var items = await GetPriceListItemsAsync();
-            Model.Products = new ThreadSafeObservableCollection<PriceItemTileModel>(items);
-            FinishDataLoad();
-        }
+        /// <summary>
+        /// Loads the products into Model.Products.
+        /// </summary>
+        protected abstract Task FillDataAsync();
 
         /// <summary>
-        /// A confirmed payment ends the transaction and reloads the products.
+        /// A confirmed payment ends the transaction; the app decides what follows.
         /// </summary>
-        protected virtual async Task PaymentProcessConfirmed()
-        {
-            IsProcessingTransaction = false;
-            await FillDataAsync();
-        }
+        protected abstract Task PaymentProcessConfirmed();
 
-        protected virtual async void OnSubscriptionChanged(object sender, IInAppProductPurchaseModel model)
-        {
-            IsProcessingTransaction = false;
-            await FillDataAsync();
-        }
+        protected abstract void OnSubscriptionChanged(object sender, IInAppProductPurchaseModel model);
 
         /// <summary>
         /// The tiles of the products for sale.
@@ -110,22 +92,11 @@ namespace VellaTix.Sdk.XF.Controllers
             throw new NotImplementedException();
         }
 
-        protected virtual PriceItemTileModel GetPriceItemTile(ProductResult product, bool hasGotSubscription)
-        {
-            var isBought = CheckIsProductBought(product.Codename);
-            return new PriceItemTileModel
-            {
-                Name = product.Name,
-                Description = product.Description,
-                LongDescription = product.LongDescription,
-                ImageUrl = product.ImageUrl,
-                IsBought = isBought,
-                IsBuyButtonVisible = product.Type == ProductType.Subscription ? !isBought && !hasGotSubscription : !isBought,
-                BuyButtonText = GetPriceLabel(product),
-                ProductPurchaseModel = userTransactionsService.GetProductPurchase(product),
-                ProductCodename = product.Codename
-            };
-        }
+        /// <summary>
+        /// The tile of a product for sale; hasGotSubscription tells whether the user already holds a
+        /// subscription.
+        /// </summary>
+        protected abstract PriceItemTileModel GetPriceItemTile(ProductResult product, bool hasGotSubscription);
 
         /// <summary>
         /// The price shown on the product's buy button.

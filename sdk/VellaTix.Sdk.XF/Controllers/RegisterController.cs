@@ -7,7 +7,6 @@ using Ipott.Social.Abstractions.Infrastructure;
 using Ipott.Social.Abstractions.Services;
 using VellaTix.Sdk.Abstractions.AppStart;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
-using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
 using VellaTix.Sdk.Portable.Services;
@@ -25,19 +24,12 @@ namespace VellaTix.Sdk.XF.Controllers
         private static readonly Regex EmailRegex = new Regex(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
 
         protected readonly IAnalyticsService analyticsService;
-        protected readonly IAlertService alertService;
-        protected readonly AppSettings appSettings;
         protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
         protected readonly INavigationService navigationService;
-        protected readonly ISettingsManager settingsManager;
         protected readonly IStartActions startActions;
         protected readonly IClearCacheService clearCacheService;
-        protected readonly IStartupPagesManager startupPagesManager;
         protected readonly IStringsService stringsService;
-        protected readonly IUserAgreementService userAgreementService;
         protected readonly IUserManager userManager;
-        protected readonly IAccountViewsService accountViewsService;
-        protected readonly ISocialConfigurationManager socialConfigurationManager;
 
         /// <summary>
         /// Lets one registration run at a time.
@@ -55,19 +47,12 @@ namespace VellaTix.Sdk.XF.Controllers
             IAccountViewsService accountViewsService, ISocialConfigurationManager socialConfigurationManager)
         {
             this.analyticsService = analyticsService;
-            this.alertService = alertService;
-            this.appSettings = appSettings;
             this.configurationContainer = configurationContainer;
             this.navigationService = navigationService;
-            this.settingsManager = settingsManager;
             this.startActions = startActions;
             this.clearCacheService = clearCacheService;
-            this.startupPagesManager = startupPagesManager;
             this.stringsService = stringsService;
-            this.userAgreementService = userAgreementService;
             this.userManager = userManager;
-            this.accountViewsService = accountViewsService;
-            this.socialConfigurationManager = socialConfigurationManager;
 
             SetCommands();
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Autofac;
-using VellaTix.Sdk.Abstractions.Data;
 using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
@@ -11,7 +10,6 @@ using VellaTix.Sdk.Portable.Infrastructure.InAppBilling;
 using VellaTix.Sdk.Portable.Models;
 using VellaTix.Sdk.Portable.RealmDb;
 using VellaTix.Sdk.Portable.Repositories;
-using VellaTix.Sdk.XF.Constants;
 using VellaTix.Sdk.XF.Infrastructure;
 using VellaTix.Sdk.XF.Models;
 using VellaTix.Sdk.XF.Pages;
@@ -24,36 +22,15 @@ namespace VellaTix.Sdk.XF.Controllers
     /// <summary>
     /// The settings page: its rows, and the row with the user's products.
     /// </summary>
-    public class SettingsController : BaseController<SettingsModel>, IAppearingAsync
+    public abstract class SettingsController : BaseController<SettingsModel>, IAppearingAsync
     {
-        protected readonly IAppDataContainer<VellaTixSdkAppData> vellaTixAppDataContainer;
-        protected readonly IAnalyticsService analyticsService;
-        protected readonly IPlaylistDtoRepository playlistDtoRepository;
-        protected readonly IAlertService alertService;
-        protected readonly IToastService toastService;
-        protected readonly IInAppBillingService inAppBilling;
         protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
-        protected readonly ILifetimeScope scope;
         protected readonly INavigationService navigationService;
         protected readonly IUserManager userManager;
-        protected readonly IDevicesService igoDevicesService;
         protected readonly ICmsApiService cmsApiService;
-        protected readonly ILocalizationService localizationService;
-        protected readonly IParentalControlManager parentalControlManager;
-        protected readonly IPinDialogService pinDialogService;
-        protected readonly IResponseHandler responseHandler;
-        protected readonly ISettingsManager settingsManager;
         protected readonly IStringsService stringsService;
-        protected readonly IUserAgreementService userAgreementService;
         protected readonly IUserTransactionsService userTransactionsService;
-        protected readonly IWatchingLimitsManager watchingLimitsManager;
-        protected readonly AppSettings appSettings;
         protected readonly IDeviceConfig deviceConfig;
-        protected readonly ITilesDtoDb tilesDtoDb;
-        protected readonly IInAppBillingService inAppBillingService;
-        protected readonly IMasterDetailPageiOSService masterDetailPageiOsService;
-        protected readonly IRatingService ratingService;
-        protected readonly IServerTime serverTime;
 
         /// <summary>
         /// The rows of the page by name; Model.SettingsItems holds them in display order.
@@ -86,34 +63,13 @@ namespace VellaTix.Sdk.XF.Controllers
             IMasterDetailPageiOSService masterDetailPageiOsService, IRatingService ratingService,
             IServerTime serverTime)
         {
-            this.vellaTixAppDataContainer = vellaTixAppDataContainer;
-            this.analyticsService = analyticsService;
-            this.playlistDtoRepository = playlistDtoRepository;
-            this.alertService = alertService;
-            this.toastService = toastService;
-            this.inAppBilling = inAppBilling;
             this.configurationContainer = configurationContainer;
-            this.scope = scope;
             this.navigationService = navigationService;
             this.userManager = userManager;
-            this.igoDevicesService = igoDevicesService;
             this.cmsApiService = cmsApiService;
-            this.localizationService = localizationService;
-            this.parentalControlManager = parentalControlManager;
-            this.pinDialogService = pinDialogService;
-            this.responseHandler = responseHandler;
-            this.settingsManager = settingsManager;
             this.stringsService = stringsService;
-            this.userAgreementService = userAgreementService;
             this.userTransactionsService = userTransactionsService;
-            this.watchingLimitsManager = watchingLimitsManager;
-            this.appSettings = appSettings;
             this.deviceConfig = deviceConfig;
-            this.tilesDtoDb = tilesDtoDb;
-            this.inAppBillingService = inAppBillingService;
-            this.masterDetailPageiOsService = masterDetailPageiOsService;
-            this.ratingService = ratingService;
-            this.serverTime = serverTime;
 
             SetCommands();
         }
@@ -136,7 +92,8 @@ namespace VellaTix.Sdk.XF.Controllers
         }
 
         /// <summary>
-        /// Puts the row of the user's products after the packages section.
+        /// Puts the row of the user's products after the row that GetCellIndexForPackagesSection
+        /// names.
         /// </summary>
         private async Task FillUserProductsAsync()
         {
@@ -165,28 +122,17 @@ namespace VellaTix.Sdk.XF.Controllers
             }
         }
 
-        protected virtual void UpdateUserProducts(UserProductsCellModel cell, List<ProductModel> packages)
-        {
-            cell.UserProducts = new ThreadSafeObservableCollection<UserProductOnSettingsModel>(
-                packages.Select(p => new UserProductOnSettingsModel
-                {
-                    Name = p.PackageName,
-                    ProductModel = p,
-                    ShortDescription = p.ShortDescription,
-                    Command = GetCommandForProduct(p)
-                }));
-        }
+        /// <summary>
+        /// Fills the row with the products that the app lists, each opened by its command.
+        /// </summary>
+        protected abstract void UpdateUserProducts(UserProductsCellModel cell, List<ProductModel> packages);
 
-        protected virtual Command GetCommandForProduct(ProductModel package)
-        {
-            return new Command(async () =>
-                await navigationService.NavigationPages.NavigateToAsync(PageKeys.ProductDetails, package));
-        }
+        protected abstract Command GetCommandForProduct(ProductModel package);
 
-        protected virtual int? GetCellIndexForPackagesSection()
-        {
-            return GetCellIndex(SettingsCellName.PackagesSection);
-        }
+        /// <summary>
+        /// The position of the row that the products row follows, or null to put it last.
+        /// </summary>
+        protected abstract int? GetCellIndexForPackagesSection();
 
         /// <summary>
         /// The position of the named row in the list, or null when it is not shown.
@@ -204,15 +150,15 @@ namespace VellaTix.Sdk.XF.Controllers
             return null;
         }
 
-        protected virtual void SetDetailPage(BaseContentPage detailPage)
-        {
-            this.detailPage = detailPage;
-        }
+        /// <summary>
+        /// Shows the page beside the settings list and keeps it in detailPage.
+        /// </summary>
+        protected abstract void SetDetailPage(BaseContentPage detailPage);
 
-        protected virtual async Task OpenAgreementsListPageActionAsync()
-        {
-            await navigationService.NavigationModals.OpenModalAsync(PageKeys.Agreements, true);
-        }
+        /// <summary>
+        /// Opens the user's agreements; the app decides where they show.
+        /// </summary>
+        protected abstract Task OpenAgreementsListPageActionAsync();
 
         /// <summary>
         /// Asks for the parental PIN and runs the action once it is confirmed.

@@ -4,7 +4,8 @@ using Xamarin.Forms;
 namespace VellaTix.Sdk.XF.Controls
 {
     /// <summary>
-    /// The play area of a tile or header: its icons run PlayCommand inside a TapAreaSize square.
+    /// The play area of a tile or header: the properties that its subclass's icons bind to, the
+    /// command they run, their size and the TapAreaSize square around them.
     /// </summary>
     public class PlayableControl : Grid
     {

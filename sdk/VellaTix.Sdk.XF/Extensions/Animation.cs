@@ -12,8 +12,6 @@ namespace VellaTix.Sdk.XF.Extensions
 
         public static bool GetIsVisibleWithAnimation(BindableObject view) => (bool)view.GetValue(IsVisibleWithAnimationProperty);
 
-        public static void SetIsVisibleWithAnimation(BindableObject view, bool value) => view.SetValue(IsVisibleWithAnimationProperty, value);
-
         private static async void OnIsVisibleWithAnimationChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var view = (VisualElement)bindable;

@@ -1,6 +1,5 @@
 using Rg.Plugins.Popup.Pages;
 using VellaTix.Sdk.Portable.Utils;
-using Xamarin.Forms;
 
 namespace VellaTix.Sdk.XF.Pages
 {
@@ -13,9 +12,6 @@ namespace VellaTix.Sdk.XF.Pages
         public string AnalyticsPageName { get; set; }
 
         protected T GetDependency<T>() => SingletonUtil.Resolve<T>();
-
-        protected FontImageSource GetFontImageSource(string resourceKey, double size = 24, Color? color = null)
-            => PageResources.GetFontImageSource(resourceKey, size, color);
 
         protected override void OnAppearing()
         {

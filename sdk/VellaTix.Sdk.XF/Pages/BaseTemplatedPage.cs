@@ -1,7 +1,8 @@
 namespace VellaTix.Sdk.XF.Pages
 {
     /// <summary>
-    /// A page whose layout may be replaced per brand; the name identifies the page's template.
+    /// A page whose layout may be replaced per brand. The pages name their template, which nothing
+    /// here reads.
     /// </summary>
     public class BaseTemplatedPage : BaseContentPage
     {
@@ -11,9 +12,6 @@ namespace VellaTix.Sdk.XF.Pages
 
         public BaseTemplatedPage(string templateName)
         {
-            TemplateName = templateName;
         }
-
-        public string TemplateName { get; }
     }
 }

@@ -1,5 +1,3 @@
-using VellaTix.Sdk.XF.Models;
-
 namespace VellaTix.Sdk.XF.Services
 {
     /// <summary>
@@ -7,10 +5,5 @@ namespace VellaTix.Sdk.XF.Services
     /// </summary>
     public interface ITemplateSelectorProvider
     {
-        TemplateSelectorData GetTemplateSelectorDataForEpgAsset();
-
-        TemplateSelectorData GetTemplateSelectorDataForVodAsset(AssetPageModel model);
-
-        TemplateSelectorData GetTemplateSelectorDataForSeriesAsset();
     }
 }

@@ -1,6 +1,6 @@
 namespace VellaTix.Sdk.XF.Themes
 {
-    // The app themes come with the start path; this keeps the namespace that Zalmero.XF imports.
+    // Zalmero.XF imports this namespace but uses none of its types; this keeps the import valid.
     internal static class ThemesNamespace
     {
     }

@@ -11,24 +11,10 @@ namespace VellaTix.Sdk.XF.ViewModels
     /// </summary>
     public class SectionContentViewModel : BaseController<SectionContentModel>
     {
-        protected readonly IPageApiService pageApiService;
-        protected readonly ILiveDataRepository liveDataRepository;
-        protected readonly ILiveDataDb liveDataDb;
-        protected readonly IToastService toastService;
-        protected readonly IStringsService stringsService;
-        protected readonly IResponseHandler responseHandler;
-
         public SectionContentViewModel(IPageApiService pageApiService, ILiveDataRepository liveDataRepository,
             ILiveDataDb liveDataDb, IToastService toastService, IStringsService stringsService,
             IResponseHandler responseHandler)
         {
-            this.pageApiService = pageApiService;
-            this.liveDataRepository = liveDataRepository;
-            this.liveDataDb = liveDataDb;
-            this.toastService = toastService;
-            this.stringsService = stringsService;
-            this.responseHandler = responseHandler;
-
             SetupDefaultLayout();
         }
 

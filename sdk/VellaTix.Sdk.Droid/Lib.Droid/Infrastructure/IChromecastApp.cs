@@ -1,10 +1,9 @@
 namespace VellaTix.Sdk.Lib.Droid.Infrastructure
 {
     /// <summary>
-    /// An application that casts: the id of its Cast receiver application.
+    /// Marks an application that casts.
     /// </summary>
     public interface IChromecastApp
     {
-        string CastAppId { get; }
     }
 }

@@ -6,9 +6,9 @@ using Xamarin.Forms.Platform.Android;
 namespace VellaTix.Sdk.Portable.Droid.Renderers
 {
     /// <summary>
-    /// Draws a FloatingLabel as a Material text field whose hint is the placeholder.
+    /// Draws a FloatingLabel as the Material text field that the app's renderer builds.
     /// </summary>
-    public class FloatingLabelRendererDroid : ViewRenderer<FloatingLabel, TextInputLayout>
+    public abstract class FloatingLabelRendererDroid : ViewRenderer<FloatingLabel, TextInputLayout>
     {
         public FloatingLabelRendererDroid(Context context) : base(context)
         {
@@ -30,11 +30,9 @@ namespace VellaTix.Sdk.Portable.Droid.Renderers
             }
         }
 
-        protected override TextInputLayout CreateNativeControl()
-        {
-            var textInputLayout = new TextInputLayout(Context);
-            textInputLayout.AddView(new TextInputEditText(Context) { Hint = Element.Placeholder });
-            return textInputLayout;
-        }
+        /// <summary>
+        /// The app's Material text field, whose hint is the placeholder.
+        /// </summary>
+        protected abstract override TextInputLayout CreateNativeControl();
     }
 }

@@ -16,9 +16,8 @@ namespace VellaTix.Sdk.XF.Droid.AppStart
         {
             base.RegisterServices(builder);
 
-            // One service for the whole app: the player and the activity reach the same one.
-            builder.RegisterType<PlayerDroidPictureInPictureService>().AsSelf().As<IPictureInPictureService>()
-                .SingleInstance();
+            // One service for the whole app.
+            builder.RegisterType<PlayerDroidPictureInPictureService>().As<IPictureInPictureService>().SingleInstance();
             builder.RegisterType<DroidAlertService>().As<IAlertService>().InstancePerLifetimeScope();
         }
     }

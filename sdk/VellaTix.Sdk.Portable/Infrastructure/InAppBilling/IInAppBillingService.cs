@@ -5,9 +5,9 @@ using Plugin.InAppBilling;
 namespace VellaTix.Sdk.Portable.Infrastructure.InAppBilling
 {
     /// <summary>
-    /// The app store. Besides answering product queries it sends, as MessagingCenter sender, the
-    /// messages "PaymentConfirmed" and "SubscriptionChanged" (IInAppProductPurchaseModel) and
-    /// "PaymentFailed" (PaymentMessageModel).
+    /// The app store. The pages also subscribe to its MessagingCenter messages "PaymentConfirmed"
+    /// and "SubscriptionChanged" (IInAppProductPurchaseModel) and "PaymentFailed"
+    /// (PaymentMessageModel); nothing sends them yet.
     /// </summary>
     public interface IInAppBillingService
     {

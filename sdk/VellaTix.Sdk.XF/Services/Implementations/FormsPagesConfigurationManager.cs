@@ -14,8 +14,6 @@ namespace VellaTix.Sdk.XF.Services.Implementations
     public class FormsPagesConfigurationManager : IViewsConfigurationManager<IViewDefinition>
     {
         protected readonly IIndex<string, IPagesConfig> pagesConfigs;
-        protected readonly IUserManager userManager;
-        protected readonly ITilesLayoutService tilesLayoutService;
 
         /// <summary>
         /// Settings are a master-detail page on iOS tablets.
@@ -27,8 +25,6 @@ namespace VellaTix.Sdk.XF.Services.Implementations
             ITilesLayoutService tilesLayoutService)
         {
             this.pagesConfigs = pagesConfigs;
-            this.userManager = userManager;
-            this.tilesLayoutService = tilesLayoutService;
         }
 
         private IDictionary<string, (Type, BaseViewParameters)> pageTypesMap;

@@ -10,11 +10,8 @@ namespace VellaTix.Sdk.XF.Services.Implementations
     /// </summary>
     public class SearchSettingsConfiguration : ISearchSettingsConfiguration<SearchGroupDefinition>
     {
-        protected readonly ISettingsManager settingsManager;
-
         public SearchSettingsConfiguration(ISettingsManager settingsManager)
         {
-            this.settingsManager = settingsManager;
         }
 
         // The SDK's default groups are search settings of the backend, which a later issue

@@ -3,7 +3,6 @@ using Ipott.Social.Abstractions.Services;
 using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
-using VellaTix.Sdk.XF.Constants;
 using VellaTix.Sdk.XF.Pages;
 using Xamarin.Forms;
 
@@ -12,20 +11,10 @@ namespace VellaTix.Sdk.XF.Services.Implementations
     /// <summary>
     /// Builds the app's tabbed main page and its toolbar.
     /// </summary>
-    public class TabbedPageManager : ITabbedPageManager
+    public abstract class TabbedPageManager : ITabbedPageManager
     {
-        protected readonly IAppDataContainer<VellaTixSdkAppData> appDataContainer;
-        protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
-        protected readonly IContextMenuService contextMenuService;
-        protected readonly IExternalLinksService externalLinksService;
         protected readonly INavigationService navigationService;
-        protected readonly IScreenDimensionsManager screenDimensionsManager;
-        protected readonly IStringsService stringsService;
         protected readonly IViewsConfigurationManager<IViewDefinition> viewsConfigurationManager;
-        protected readonly IPagesManager pagesManager;
-        protected readonly IUserManager userManager;
-        protected readonly IAccountViewsService accountViewsService;
-        protected readonly IDeviceConfig deviceConfig;
 
         /// <summary>
         /// Settings are a master-detail page on iOS tablets.
@@ -41,18 +30,8 @@ namespace VellaTix.Sdk.XF.Services.Implementations
             IPagesManager pagesManager, IUserManager userManager, IAccountViewsService accountViewsService,
             IDeviceConfig deviceConfig)
         {
-            this.appDataContainer = appDataContainer;
-            this.configurationContainer = configurationContainer;
-            this.contextMenuService = contextMenuService;
-            this.externalLinksService = externalLinksService;
             this.navigationService = navigationService;
-            this.screenDimensionsManager = screenDimensionsManager;
-            this.stringsService = stringsService;
             this.viewsConfigurationManager = viewsConfigurationManager;
-            this.pagesManager = pagesManager;
-            this.userManager = userManager;
-            this.accountViewsService = accountViewsService;
-            this.deviceConfig = deviceConfig;
         }
 
         /// <summary>
@@ -75,12 +54,7 @@ namespace VellaTix.Sdk.XF.Services.Implementations
         /// <summary>
         /// The toolbar button that opens the settings page.
         /// </summary>
-        protected virtual ToolbarItem SettingsToolbarItem => new ToolbarItem
-        {
-            Order = ToolbarItemOrder.Primary,
-            IconImageSource = GetFontImageSource("FontIconSettings"),
-            Command = new Command(async () => await navigationService.NavigationPages.NavigateToAsync(PageKeys.MySettings))
-        };
+        protected abstract ToolbarItem SettingsToolbarItem { get; }
 
         protected FontImageSource GetFontImageSource(string resourceKey)
         {

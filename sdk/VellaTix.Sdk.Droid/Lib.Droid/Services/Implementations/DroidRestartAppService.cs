@@ -1,18 +1,11 @@
-using System;
 using VellaTix.Sdk.Abstractions.Services;
 
 namespace VellaTix.Sdk.Lib.Droid.Services.Implementations
 {
     /// <summary>
-    /// Starts the app anew from its main activity.
+    /// Starts the app anew; the app's files only register it, with the type of its main activity.
     /// </summary>
     public class DroidRestartAppService : IRestartAppService
     {
-        protected readonly Type mainActivityType;
-
-        public DroidRestartAppService(Type mainActivityType)
-        {
-            this.mainActivityType = mainActivityType ?? throw new ArgumentNullException(nameof(mainActivityType));
-        }
     }
 }

@@ -14,15 +14,11 @@ namespace VellaTix.Sdk.XF.Droid.Services.Implementations
     public class DroidAlertService : IAlertService
     {
         protected readonly IDroidAlertDialogProvider droidAlertDialogProvider;
-        protected readonly IToastService toastService;
-        protected readonly IScreenService screenService;
 
         public DroidAlertService(IDroidAlertDialogProvider droidAlertDialogProvider, IToastService toastService,
             IScreenService screenService)
         {
             this.droidAlertDialogProvider = droidAlertDialogProvider;
-            this.toastService = toastService;
-            this.screenService = screenService;
         }
 
         /// <summary>

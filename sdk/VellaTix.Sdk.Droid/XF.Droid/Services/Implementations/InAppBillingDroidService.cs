@@ -14,8 +14,6 @@ namespace VellaTix.Sdk.XF.Droid.Services.Implementations
         protected InAppBillingDroidService(IStringsService stringsService, IDeviceConfig deviceConfig,
             IToastService toastService, IUserManager userManager, IUserTransactionsService userTransactionsService,
             IConfigurationContainer<IgoSdkConfiguration> configurationContainer, IAlertService alertService)
-            : base(stringsService, deviceConfig, toastService, userManager, userTransactionsService,
-                configurationContainer, alertService)
         {
         }
     }

@@ -11,11 +11,10 @@ namespace VellaTix.Sdk.XF.Droid.Services.Implementations
     public class PlayerDroidPictureInPictureService : IPictureInPictureService
     {
         /// <summary>
-        /// The player that is playing; the player sets it while it plays and clears it when it stops.
+        /// The player that is playing, set by the player while it plays; the video player is not in
+        /// this tree, so it stays unset and picture-in-picture is never available.
         /// </summary>
         public object Player { get; set; }
-
-        public bool IsInPictureInPictureMode { get; private set; }
 
         public bool IsAvailable() => Player != null && Platform.CurrentActivity != null;
 
@@ -29,9 +28,11 @@ namespace VellaTix.Sdk.XF.Droid.Services.Implementations
             return Task.CompletedTask;
         }
 
+        /// <summary>
+        /// The activity entered or left the small window; the service keeps no state of its own.
+        /// </summary>
         public void OnPictureInPictureModeChanged(bool isInPictureInPictureMode)
         {
-            IsInPictureInPictureMode = isInPictureInPictureMode;
         }
     }
 }
