@@ -16,6 +16,7 @@ using VellaTix.Sdk.XF.Pages;
 using VellaTix.Sdk.XF.Services;
 using VellaTix.Sdk.XF.Tiles.Models;
 using Xamarin.Forms;
+using VellaTix.Sdk.XF.Helpers;
 
 namespace VellaTix.Sdk.XF.Controllers
 {
@@ -43,11 +44,7 @@ namespace VellaTix.Sdk.XF.Controllers
         /// </summary>
         protected BaseContentPage detailPage;
 
-        /// <summary>
-        /// Settings are a master-detail page on iOS tablets.
-        /// </summary>
-        protected readonly bool isMasterDetailSettingsPageEnabled =
-            Device.RuntimePlatform == Device.iOS && Device.Idiom == TargetIdiom.Tablet;
+        protected readonly bool isMasterDetailSettingsPageEnabled = DeviceIdiomHelper.IsIosTablet;
 
         public SettingsController(IAppDataContainer<VellaTixSdkAppData> vellaTixAppDataContainer,
             IAnalyticsService analyticsService, IPlaylistDtoRepository playlistDtoRepository, IAlertService alertService,

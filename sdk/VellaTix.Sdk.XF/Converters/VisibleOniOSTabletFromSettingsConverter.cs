@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using VellaTix.Sdk.XF.Helpers;
 using Xamarin.Forms;
 
 namespace VellaTix.Sdk.XF.Converters
@@ -10,7 +11,7 @@ namespace VellaTix.Sdk.XF.Converters
     public class VisibleOniOSTabletFromSettingsConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-            => Device.RuntimePlatform == Device.iOS && Device.Idiom == TargetIdiom.Tablet && value is bool fromSettings && fromSettings;
+            => DeviceIdiomHelper.IsIosTablet && value is bool fromSettings && fromSettings;
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
     }

@@ -5,6 +5,7 @@ using VellaTix.Sdk.Abstractions.Infrastructure;
 using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
 using Xamarin.Forms;
+using VellaTix.Sdk.XF.Helpers;
 
 namespace VellaTix.Sdk.XF.Services.Implementations
 {
@@ -15,11 +16,7 @@ namespace VellaTix.Sdk.XF.Services.Implementations
     {
         protected readonly IIndex<string, IPagesConfig> pagesConfigs;
 
-        /// <summary>
-        /// Settings are a master-detail page on iOS tablets.
-        /// </summary>
-        protected readonly bool isMasterDetailSettingsPageEnabled =
-            Device.RuntimePlatform == Device.iOS && Device.Idiom == TargetIdiom.Tablet;
+        protected readonly bool isMasterDetailSettingsPageEnabled = DeviceIdiomHelper.IsIosTablet;
 
         public FormsPagesConfigurationManager(IIndex<string, IPagesConfig> pagesConfigs, IUserManager userManager,
             ITilesLayoutService tilesLayoutService)

@@ -5,6 +5,7 @@ using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
 using VellaTix.Sdk.XF.Pages;
 using Xamarin.Forms;
+using VellaTix.Sdk.XF.Helpers;
 
 namespace VellaTix.Sdk.XF.Services.Implementations
 {
@@ -16,11 +17,7 @@ namespace VellaTix.Sdk.XF.Services.Implementations
         protected readonly INavigationService navigationService;
         protected readonly IViewsConfigurationManager<IViewDefinition> viewsConfigurationManager;
 
-        /// <summary>
-        /// Settings are a master-detail page on iOS tablets.
-        /// </summary>
-        protected readonly bool isMasterDetailSettingsPageEnabled =
-            Device.RuntimePlatform == Device.iOS && Device.Idiom == TargetIdiom.Tablet;
+        protected readonly bool isMasterDetailSettingsPageEnabled = DeviceIdiomHelper.IsIosTablet;
 
         public TabbedPageManager(IAppDataContainer<VellaTixSdkAppData> appDataContainer,
             IConfigurationContainer<IgoSdkConfiguration> configurationContainer,
