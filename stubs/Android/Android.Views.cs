@@ -145,18 +145,19 @@ namespace Android.Widget
 		Short = 0,
 	}
 
-	// A short message over the app; nothing is drawn.
+	// A short message over the app; nothing is drawn, so showing it prints its text.
 	public class Toast : Java.Lang.Object
 	{
-		Toast()
+		readonly string text;
+
+		Toast(string text)
 		{
+			this.text = text;
 		}
 
-		public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast();
+		public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
 
-		public void Show()
-		{
-		}
+		public void Show() => System.Console.WriteLine($"Toast: {text}");
 	}
 
 	public class EditText : TextView

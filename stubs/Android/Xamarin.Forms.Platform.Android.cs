@@ -2,7 +2,7 @@
 // served only for MonoAndroid): Forms.Init, FormsAppCompatActivity, the renderer base classes and the
 // extension methods the app calls. It is headless: Forms.Init installs platform services whose main
 // thread is the thread that called it, with its work queue in Android.OS.Looper.MainLooper; no page is
-// drawn and no renderer is created.
+// drawn and no renderer is created, but the page shown appears and disappears as on a device.
 using System;
 using Android.Content;
 using Android.OS;
@@ -40,11 +40,49 @@ namespace Xamarin.Forms.Platform.Android
 
 		public static int TabLayoutResource { get; set; }
 
-		// The Forms application becomes the running app; it starts when the activity does.
+		Page shownPage;
+
+		// The Forms application becomes the running app; it starts when the activity does. From
+		// then on, as Android's renderers do when they attach a page's view, the page that the
+		// app shows appears, and the one it replaces disappears.
 		protected void LoadApplication(Application application)
 		{
 			this.application = application ?? throw new ArgumentNullException(nameof(application));
 			Application.SetCurrentApplication(application);
+			application.PropertyChanged += (sender, e) =>
+			{
+				if (e.PropertyName == nameof(Application.MainPage))
+					ShowPageLater();
+			};
+			application.DescendantAdded += OnDescendantChanged;
+			application.DescendantRemoved += OnDescendantChanged;
+			application.ModalPushed += (sender, e) => ShowPageLater();
+			application.ModalPopped += (sender, e) => ShowPageLater();
+		}
+
+		void OnDescendantChanged(object sender, ElementEventArgs e)
+		{
+			if (e.Element is MultiPage<Page> multiPage)
+				multiPage.CurrentPageChanged += (s, args) => ShowPageLater();
+			if (e.Element is Page)
+				ShowPageLater();
+		}
+
+		void ShowPageLater() => Device.BeginInvokeOnMainThread(ShowPage);
+
+		// The page on top: the last modal page, else the main page; in a tabbed page its current
+		// tab, in a navigation page the top of its stack.
+		void ShowPage()
+		{
+			var modalStack = application.MainPage?.Navigation.ModalStack;
+			var page = modalStack?.Count > 0 ? modalStack[modalStack.Count - 1] : application.MainPage;
+			while (page is IPageContainer<Page> container && container.CurrentPage != null)
+				page = container.CurrentPage;
+			if (page == shownPage)
+				return;
+			shownPage?.SendDisappearing();
+			shownPage = page;
+			page?.SendAppearing();
 		}
 
 		protected internal override void OnStart()

@@ -1,4 +1,5 @@
-// Stand-in for Xamarin.Essentials.Launcher: there is no browser or other app here to open a URI with.
+// Stand-in for Xamarin.Essentials.Launcher: there is no browser or other app here to open a URI with,
+// so the address it is asked to open is printed.
 using System;
 using System.Threading.Tasks;
 
@@ -6,6 +7,10 @@ namespace Xamarin.Essentials
 {
 	public static class Launcher
 	{
-		public static Task OpenAsync(Uri uri) => Task.CompletedTask;
+		public static Task OpenAsync(Uri uri)
+		{
+			Console.WriteLine($"Launcher: open {uri}");
+			return Task.CompletedTask;
+		}
 	}
 }

@@ -205,9 +205,9 @@ namespace Zalmero.XF.Controllers
                 Command = BecomeMemberCommand
             };
 
-            // Without a packages section the cells go after the end of the list: with 5 items the
-            // index is 5 and inserts land at 6 and 7.
-            var packagesSectionIndex = GetCellIndex(SettingsCellName.PackagesSection) ?? Model.SettingsItems.Count;
+            // Without a packages section the cells go at the end of the list: with 5 items the
+            // index is 4 and inserts land at 5 and 6.
+            var packagesSectionIndex = GetCellIndex(SettingsCellName.PackagesSection) ?? Model.SettingsItems.Count - 1;
             var membershipCellIndex = GetCellIndex(SettingsCellName.Wellalix);
             // Inserts only when the Wellalix cell is not yet in the list, which keeps repeated fills
             // from adding duplicate rows.

@@ -32,6 +32,14 @@ namespace Zalmero.XF.Services
                    : Device.RuntimePlatform == Device.iOS
                        ? (typeof(SettingsIosPortraitPage), new BaseViewParameters("Settings"))
                        : (typeof(SettingsAndroidPage), new BaseViewParameters("Settings"));
+                typesMap["Login"] = (typeof(LoginPage), new BaseViewParameters("Login"));
+                typesMap["Register"] = (typeof(RegisterPage), new BaseViewParameters("Register"));
+                typesMap["PasswordReset"] = (typeof(PasswordResetPage), new BaseViewParameters("PasswordReset"));
+                typesMap["PostalData"] = (typeof(PostalDataPage), new BaseViewParameters("PostalData"));
+                typesMap["CountryList"] = Device.RuntimePlatform == Device.Android
+                    ? (typeof(CountryListAndroidPage), new BaseViewParameters("CountryList"))
+                    : (typeof(CountryListIosPage), new BaseViewParameters("CountryList"));
+                typesMap["Agreements"] = (typeof(AgreementsIosPage), new BaseViewParameters("Agreements"));
 
             }
             return typesMap;

@@ -20,5 +20,11 @@ namespace VellaTix.Sdk.Abstractions.Services
         Task UpdateUserDataAsync(BillingAddress billingAddress);
 
         Task<UserProfileResult> GetUserProfileAsync();
+
+        /// <summary>
+        /// Has the platform send the message that resets the password of the account with the
+        /// e-mail.
+        /// </summary>
+        Task ResetPasswordAsync(string email);
     }
 }

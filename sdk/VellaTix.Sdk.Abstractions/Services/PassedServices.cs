@@ -10,8 +10,21 @@ namespace VellaTix.Sdk.Abstractions.Services
     {
     }
 
+    /// <summary>
+    /// The agreements the platform defines and the ones the user has accepted.
+    /// </summary>
     public interface IUserAgreementService
     {
+        /// <summary>
+        /// Every agreement the platform defines, ticked as the logged-in user accepted it (all
+        /// unticked for a guest).
+        /// </summary>
+        Task<IList<AgreementModel>> GetAgreementsAsync();
+
+        /// <summary>
+        /// Stores the user's answers, by agreement codename.
+        /// </summary>
+        Task SaveAgreementsAsync(IDictionary<string, bool> agreements);
     }
 
     /// <summary>

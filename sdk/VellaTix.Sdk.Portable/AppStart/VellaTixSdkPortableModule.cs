@@ -22,6 +22,7 @@ namespace VellaTix.Sdk.Portable.AppStart
             base.RegisterServices(builder);
             builder.RegisterType<AppDataContainer<VellaTixSdkAppData>>().As<IAppDataContainer<VellaTixSdkAppData>>().SingleInstance();
 
+            builder.RegisterType<BackendClient>().SingleInstance();
             builder.RegisterType<UserManager>().As<IUserManager>().SingleInstance();
             builder.RegisterType<UserTransactionsService>().As<IUserTransactionsService>().SingleInstance();
             builder.RegisterType<CmsApiService>().As<ICmsApiService>().SingleInstance();

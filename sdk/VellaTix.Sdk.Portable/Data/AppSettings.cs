@@ -5,5 +5,9 @@ namespace VellaTix.Sdk.Portable.Data
     /// </summary>
     public abstract class AppSettings
     {
+        /// <summary>
+        /// The address of the platform's server that the app calls.
+        /// </summary>
+        public abstract string BackendUrl { get; }
     }
 }

@@ -1,7 +1,7 @@
 namespace VellaTix.Sdk.Portable.Data
 {
     /// <summary>
-    /// The SDK's configuration, sent by the backend when the app starts.
+    /// The SDK's configuration, read from the app's configuration file when the app starts.
     /// </summary>
     public class IgoSdkConfiguration
     {
@@ -12,5 +12,17 @@ namespace VellaTix.Sdk.Portable.Data
         public bool IsInAppPurchasesEnabled { get; set; }
 
         public string DefaultAssetPageKey { get; set; }
+
+        public DeviceConfigSettings DeviceConfig { get; set; } = new DeviceConfigSettings();
+    }
+
+    /// <summary>
+    /// The switches of the device family, as the configuration gives them.
+    /// </summary>
+    public class DeviceConfigSettings
+    {
+        public bool IsChangingSubscriptionEnabled { get; set; }
+
+        public bool ShowPinForAgreements { get; set; }
     }
 }

@@ -14,6 +14,10 @@ namespace VellaTix.Sdk.Portable.RealmDb
     /// </summary>
     public interface ITilesDtoDb
     {
+        /// <summary>
+        /// Drops every stored tile.
+        /// </summary>
+        void Clear();
     }
 
     /// <summary>

@@ -1,4 +1,4 @@
-using System;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -17,6 +17,7 @@ namespace VellaTix.Sdk.XF.Controllers
     public abstract class AgreementsController : BaseController<AgreementsModel>, IAppearingAsync
     {
         protected readonly INavigationService navigationService;
+        protected readonly IUserAgreementService userAgreementService;
 
         /// <summary>
         /// Set when the catch-up agreement changed, so saving announces its new value.
@@ -35,6 +36,7 @@ namespace VellaTix.Sdk.XF.Controllers
             IUserAgreementService userAgreementService)
         {
             this.navigationService = navigationService;
+            this.userAgreementService = userAgreementService;
 
             SetCommands();
         }
@@ -66,10 +68,25 @@ namespace VellaTix.Sdk.XF.Controllers
             Model.IsNegativeButtonVisible = navigatedFromSettings;
         }
 
-        public Task OnAppearingAsync()
+        /// <summary>
+        /// Shows the user's agreements from the server; saving is offered once one is tapped.
+        /// </summary>
+        public async Task OnAppearingAsync()
         {
-            // The agreements come from the backend, which a later issue connects.
-            throw new NotImplementedException();
+            StartDataLoad(true);
+            await InvokeSafetyAsyncCommand(async () =>
+            {
+                var agreements = await userAgreementService.GetAgreementsAsync().ConfigureAwait(false);
+                await Device.InvokeOnMainThreadAsync(() =>
+                {
+                    Model.AgreementsList = new ObservableCollection<AgreementModel>(agreements);
+                    Model.IsContentVisible = true;
+                }).ConfigureAwait(false);
+            }, () =>
+            {
+                FinishDataLoad();
+                return Task.CompletedTask;
+            }).ConfigureAwait(false);
         }
 
         protected override void SetCommands()
@@ -94,10 +111,25 @@ namespace VellaTix.Sdk.XF.Controllers
                 .All(x => x.AgreementValue);
         }
 
+        /// <summary>
+        /// Stores the ticked agreements on the server, announces a changed catch-up agreement with
+        /// the "CatchupAgreementChanged" message, and closes the page.
+        /// </summary>
         protected virtual Task SaveAgreementsAsync()
         {
-            // The agreements are saved by the backend, which a later issue connects.
-            throw new NotImplementedException();
+            return InvokeSafetyAsyncCommand(async () =>
+            {
+                await userAgreementService.SaveAgreementsAsync(Model.AgreementsList
+                    .ToDictionary(x => x.DefinitionCodename, x => x.AgreementValue)).ConfigureAwait(false);
+                Model.IsPositiveButtonEnabled = false;
+                if (shouldSendCatchupAgreementChangedNotification)
+                {
+                    shouldSendCatchupAgreementChangedNotification = false;
+                    MessagingCenter.Send(this, "CatchupAgreementChanged", newCatchupAgreementValue);
+                }
+
+                await navigationService.NavigationModals.CloseModalAsync().ConfigureAwait(false);
+            });
         }
     }
 }

@@ -2,8 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows.Input;
+using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Services.Implementations;
 using VellaTix.Sdk.XF.Models;
+using VellaTix.Sdk.XF.Services;
 using Xamarin.Forms;
 
 namespace VellaTix.Sdk.XF.Controllers
@@ -51,14 +55,46 @@ namespace VellaTix.Sdk.XF.Controllers
     {
         private static readonly Regex EmailRegex = new Regex(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
 
-        public PasswordResetController()
+        private readonly INavigationService navigationService;
+        private readonly IStringsService stringsService;
+        private readonly IToastService toastService;
+        private readonly IUserManager userManager;
+
+        public PasswordResetController(INavigationService navigationService, IStringsService stringsService,
+            IToastService toastService, IUserManager userManager)
         {
-            // The message is sent by the backend, which a later issue connects.
-            PasswordResetCommand = new Command(() => throw new NotImplementedException());
+            this.navigationService = navigationService;
+            this.stringsService = stringsService;
+            this.toastService = toastService;
+            this.userManager = userManager;
+            PasswordResetCommand = new Command(async () => await ResetPasswordAsync());
             Model.PropertyChanged += OnModelPropertyChanged;
         }
 
         public ICommand PasswordResetCommand { get; }
+
+        /// <summary>
+        /// Has the server send the reset message to the e-mail and goes back to the login page; an
+        /// e-mail that no account uses is told so.
+        /// </summary>
+        private async Task ResetPasswordAsync()
+        {
+            StartDataLoad(true);
+            try
+            {
+                await userManager.ResetPasswordAsync(Model.Email).ConfigureAwait(false);
+                toastService.ShowToast(stringsService.Format("sdk.passwordResetMessageSent"));
+                await navigationService.GoBackAsync().ConfigureAwait(false);
+            }
+            catch (BackendException exception)
+            {
+                toastService.ShowToast(exception.Message);
+            }
+            finally
+            {
+                FinishDataLoad();
+            }
+        }
 
         private void OnModelPropertyChanged(object sender, PropertyChangedEventArgs e)
         {

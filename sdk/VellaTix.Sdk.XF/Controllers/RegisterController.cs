@@ -1,4 +1,4 @@
-using System;
+using System.Collections.ObjectModel;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
@@ -7,6 +7,7 @@ using Ipott.Social.Abstractions.Infrastructure;
 using Ipott.Social.Abstractions.Services;
 using VellaTix.Sdk.Abstractions.AppStart;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
+using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
 using VellaTix.Sdk.Portable.Services;
@@ -30,6 +31,7 @@ namespace VellaTix.Sdk.XF.Controllers
         protected readonly IClearCacheService clearCacheService;
         protected readonly IStringsService stringsService;
         protected readonly IUserManager userManager;
+        protected readonly IUserAgreementService userAgreementService;
 
         /// <summary>
         /// Lets one registration run at a time.
@@ -53,6 +55,7 @@ namespace VellaTix.Sdk.XF.Controllers
             this.clearCacheService = clearCacheService;
             this.stringsService = stringsService;
             this.userManager = userManager;
+            this.userAgreementService = userAgreementService;
 
             SetCommands();
         }
@@ -86,10 +89,14 @@ namespace VellaTix.Sdk.XF.Controllers
         /// <summary>
         /// Fills Model.AgreementsList with the agreements the server defines.
         /// </summary>
-        protected Task DownloadAgreementsListAsync()
+        protected async Task DownloadAgreementsListAsync()
         {
-            // The agreement definitions come from the backend, which a later issue connects.
-            throw new NotImplementedException();
+            var agreements = await userAgreementService.GetAgreementsAsync().ConfigureAwait(false);
+            await Device.InvokeOnMainThreadAsync(() =>
+            {
+                Model.AgreementsList = new ObservableCollection<AgreementModel>(agreements);
+                UpdateRegisterButtonEnabledState();
+            }).ConfigureAwait(false);
         }
 
         protected bool CheckIfEmailIsValid(string email)

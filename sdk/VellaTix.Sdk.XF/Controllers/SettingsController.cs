@@ -86,6 +86,23 @@ namespace VellaTix.Sdk.XF.Controllers
         {
             settingsCells.Clear();
             Model.SettingsItems.Clear();
+            AddCell(new SettingsCellModel(SettingsCellName.Account)
+            {
+                FirstLineText = stringsService.Format("sdk.account"),
+                SecondLineText = userManager.IsLoggedIn ? userManager.UserProfile.Email : stringsService.Format("sdk.logIn"),
+                Command = userManager.IsLoggedIn
+                    ? null
+                    : new Command(async () => await navigationService.NavigationPages.NavigateToAsync("Login"))
+            });
+        }
+
+        /// <summary>
+        /// Puts the row last in the list.
+        /// </summary>
+        protected void AddCell(SettingsCellModel cell)
+        {
+            settingsCells[cell.SettingsCellName] = cell;
+            Model.SettingsItems.Add(cell);
         }
 
         /// <summary>

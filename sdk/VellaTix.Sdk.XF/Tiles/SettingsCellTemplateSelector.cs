@@ -1,13 +1,15 @@
 using System.Collections.Generic;
 using VellaTix.Sdk.XF.Infrastructure;
 using VellaTix.Sdk.XF.Tiles.Models;
+using VellaTix.Sdk.XF.Tiles.ViewCells;
 using Xamarin.Forms;
 
 namespace VellaTix.Sdk.XF.Tiles
 {
     /// <summary>
     /// Picks a settings row's cell: the platform's map turns the row's SettingsCellName into a
-    /// template key, and DataTemplates turns the key into the cell.
+    /// template key, and DataTemplates turns the key into the cell. A row that the map does not
+    /// name gets the SDK's two-line cell.
     /// </summary>
     public abstract class SettingsCellTemplateSelector : DataTemplateSelector
     {
@@ -20,7 +22,9 @@ namespace VellaTix.Sdk.XF.Tiles
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
         {
             var map = Device.RuntimePlatform == Device.iOS ? IOSTemplatesMap : AndroidTemplatesMap;
-            return DataTemplates[map[((SettingsCellModel)item).SettingsCellName]];
+            return map.TryGetValue(((SettingsCellModel)item).SettingsCellName, out var key)
+                ? DataTemplates[key]
+                : new DataTemplate(typeof(SettingsTwoLineTextCell));
         }
     }
 }

@@ -1,4 +1,6 @@
+using System.IO;
 using Autofac;
+using Newtonsoft.Json;
 using Dordenor.Modules.Mobile.AppStart;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
@@ -8,8 +10,8 @@ using Zalmero.Portable.Data;
 namespace Zalmero.Portable.AppStart
 {
     /// <summary>
-    /// The brand's portable services: its configuration and data, and its views per platform from
-    /// Configuration/views.json.
+    /// The brand's portable services: its configuration from Configuration/configuration.json, its
+    /// data, and its views per platform from Configuration/views.json.
     /// </summary>
     public class ZalmeroPortableModule : StartupModule
     {
@@ -18,7 +20,14 @@ namespace Zalmero.Portable.AppStart
         protected override void RegisterServices(ContainerBuilder builder)
         {
             base.RegisterServices(builder);
-            builder.RegisterType<ConfigurationContainer<ZalmeroConfiguration>>().As<IConfigurationContainer<IgoSdkConfiguration>>().SingleInstance();
+            using (var configuration = new StreamReader(typeof(ZalmeroPortableModule).Assembly.GetManifestResourceStream("Zalmero.Portable.configuration.json")))
+            {
+                builder.RegisterInstance(new ConfigurationContainer<ZalmeroConfiguration>
+                {
+                    Configuration = JsonConvert.DeserializeObject<ZalmeroConfiguration>(configuration.ReadToEnd())
+                }).As<IConfigurationContainer<IgoSdkConfiguration>>();
+            }
+
             builder.RegisterType<AppDataContainer<ZalmeroAppData>>().As<IAppDataContainer<ZalmeroAppData>>().SingleInstance();
             using (var views = typeof(ZalmeroPortableModule).Assembly.GetManifestResourceStream("Zalmero.Portable.views.json"))
             {

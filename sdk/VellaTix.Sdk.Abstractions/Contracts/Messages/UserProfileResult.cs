@@ -7,6 +7,8 @@ namespace VellaTix.Sdk.Abstractions.Contracts.Messages
     /// </summary>
     public class UserProfileResult
     {
+        public string Email { get; set; }
+
         public bool IsBillingAddressMissing { get; set; }
 
         public BillingAddress BillingAddress { get; set; }

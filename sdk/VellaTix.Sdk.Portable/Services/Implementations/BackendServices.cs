@@ -1,36 +1,120 @@
 using System;
 using System.Collections.Generic;
+using System.Net.Http;
 using System.Threading.Tasks;
 using VellaTix.Sdk.Abstractions;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
 using VellaTix.Sdk.Abstractions.Models.ProductPurchase;
 using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.RealmDb;
 
 namespace VellaTix.Sdk.Portable.Services.Implementations
 {
-    // The services whose work the later issues write (most of it calls the backend). The start
-    // only hands them to the classes that take them.
+    // The services that call the platform's server (BackendClient), and the ones whose work the
+    // later issues write.
 
+    /// <summary>
+    /// The user's session on the platform's server: logging in or registering gives the client
+    /// the user's token, and the profile is kept from the last time it was fetched. A guest has
+    /// an empty profile.
+    /// </summary>
     public class UserManager : IUserManager
     {
-        public bool IsLoggedIn => throw new NotImplementedException();
+        private readonly BackendClient backendClient;
 
-        public UserProfileResult UserProfile => throw new NotImplementedException();
+        public UserManager(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
 
-        public Task<AuthenticationResult> AuthenticateAsync(string login, string password, Dictionary<string, string> additionalInfo, bool rememberUser)
-            => throw new NotImplementedException();
+        public bool IsLoggedIn => backendClient.Token != null;
 
-        public Task<bool> RegisterAsync(string email, string password, Dictionary<string, bool> agreements, string socialToken, string socialProvider, BillingAddress billingAddress)
-            => throw new NotImplementedException();
+        public UserProfileResult UserProfile { get; private set; } = new UserProfileResult();
 
-        public Task UpdateUserDataAsync(BillingAddress billingAddress) => throw new NotImplementedException();
+        public async Task<AuthenticationResult> AuthenticateAsync(string login, string password, Dictionary<string, string> additionalInfo, bool rememberUser)
+        {
+            try
+            {
+                var session = await backendClient.PostAsync<SessionResult>("api/auth/login", new { Email = login, Password = password }).ConfigureAwait(false);
+                await StartSessionAsync(session).ConfigureAwait(false);
+                return new AuthenticationResult();
+            }
+            catch (BackendException)
+            {
+                // The login is not completed: the user stays a guest.
+                return new AuthenticationResult { ApiError = true, IsActivationRequired = true };
+            }
+        }
 
-        public Task<UserProfileResult> GetUserProfileAsync() => throw new NotImplementedException();
+        public async Task<bool> RegisterAsync(string email, string password, Dictionary<string, bool> agreements, string socialToken, string socialProvider, BillingAddress billingAddress)
+        {
+            try
+            {
+                var session = await backendClient.PostAsync<SessionResult>("api/users",
+                    new { Email = email, Password = password, Consents = agreements, BillingAddress = billingAddress }).ConfigureAwait(false);
+                await StartSessionAsync(session).ConfigureAwait(false);
+                return true;
+            }
+            catch (BackendException)
+            {
+                return false;
+            }
+        }
+
+        public async Task UpdateUserDataAsync(BillingAddress billingAddress)
+        {
+            await backendClient.SendAsync(HttpMethod.Put, "api/profile/billing-address", billingAddress).ConfigureAwait(false);
+            await GetUserProfileAsync().ConfigureAwait(false);
+        }
+
+        public async Task<UserProfileResult> GetUserProfileAsync()
+        {
+            if (IsLoggedIn)
+            {
+                UserProfile = await backendClient.GetAsync<UserProfileResult>("api/profile").ConfigureAwait(false);
+            }
+
+            return UserProfile;
+        }
+
+        public Task ResetPasswordAsync(string email)
+        {
+            return backendClient.SendAsync(HttpMethod.Post, "api/password-reset", new { Email = email });
+        }
+
+        private async Task StartSessionAsync(SessionResult session)
+        {
+            backendClient.Token = session.Token;
+            await GetUserProfileAsync().ConfigureAwait(false);
+        }
+
+        private class SessionResult
+        {
+            public string Token { get; set; }
+        }
     }
 
     public class UserTransactionsService : IUserTransactionsService
     {
-        public Task<IEnumerable<UserProductResult>> GetUserProductsAsync() => throw new NotImplementedException();
+        private readonly BackendClient backendClient;
+
+        public UserTransactionsService(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
+
+        /// <summary>
+        /// The products the logged-in user has bought; a guest has none.
+        /// </summary>
+        public async Task<IEnumerable<UserProductResult>> GetUserProductsAsync()
+        {
+            if (backendClient.Token == null)
+            {
+                return new List<UserProductResult>();
+            }
+
+            return await backendClient.GetAsync<List<UserProductResult>>("api/user/products").ConfigureAwait(false);
+        }
 
         public IProductPurchaseModel GetProductPurchase(ProductResult product) => throw new NotImplementedException();
 
@@ -40,9 +124,23 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
         public Task<CheckContentRightsResponse> CheckContentRightsAsync(string codename) => throw new NotImplementedException();
     }
 
+    /// <summary>
+    /// The text blocks of the platform's CMS, by page codename.
+    /// </summary>
     public class CmsApiService : ICmsApiService
     {
-        public Task<ApiResponseWrapper<GetPageContentResult>> GetContentAsync(GetContentArgs args) => throw new NotImplementedException();
+        private readonly BackendClient backendClient;
+
+        public CmsApiService(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
+
+        public async Task<ApiResponseWrapper<GetPageContentResult>> GetContentAsync(GetContentArgs args)
+        {
+            var content = await backendClient.GetAsync<PageContent>("api/cms/" + Uri.EscapeDataString(args.PageContentCodename)).ConfigureAwait(false);
+            return new ApiResponseWrapper<GetPageContentResult> { ApiResponse = new GetPageContentResult { Content = content } };
+        }
     }
 
     public class SettingsManager : ISettingsManager
@@ -50,14 +148,43 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
         public object GetSetting(string name) => throw new NotImplementedException();
     }
 
+    /// <summary>
+    /// The app's analytics events. The analytics server is outside the app: each event goes to the
+    /// log, and the last ones are kept.
+    /// </summary>
     public class AnalyticsService : IAnalyticsService
     {
-        public void SendEvent(string category, string action, string label) => throw new NotImplementedException();
+        public List<string> SentEvents { get; } = new List<string>();
+
+        public void SendEvent(string category, string action, string label)
+        {
+            var analyticsEvent = $"{category}/{action}/{label}";
+            lock (SentEvents)
+            {
+                SentEvents.Add(analyticsEvent);
+            }
+
+            Console.WriteLine("Analytics event: " + analyticsEvent);
+        }
     }
 
+    /// <summary>
+    /// Before the navigation starts again for another user, the tiles stored for the previous
+    /// one (their rights and favourites are the user's) are dropped.
+    /// </summary>
     public class ClearCacheService : IClearCacheService
     {
-        public void ClearCacheBeforeResetNavigation() => throw new NotImplementedException();
+        private readonly ITilesDtoDb tilesDtoDb;
+
+        public ClearCacheService(ITilesDtoDb tilesDtoDb)
+        {
+            this.tilesDtoDb = tilesDtoDb;
+        }
+
+        public void ClearCacheBeforeResetNavigation()
+        {
+            tilesDtoDb.Clear();
+        }
     }
 
     public class PurchaseCommandHandler : IPurchaseCommandHandler

@@ -1,3 +1,10 @@
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using VellaTix.Sdk.Abstractions.Contracts.Messages;
+using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.RealmDb;
 using VellaTix.Sdk.Portable.Repositories;
@@ -67,8 +74,52 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
     {
     }
 
+    /// <summary>
+    /// The agreements from the platform's server: its definitions, and the user's consents.
+    /// </summary>
     public class UserAgreementService : IUserAgreementService
     {
+        private readonly BackendClient backendClient;
+
+        public UserAgreementService(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
+
+        public async Task<IList<AgreementModel>> GetAgreementsAsync()
+        {
+            var definitions = await backendClient.GetAsync<List<AgreementDefinition>>("api/agreements").ConfigureAwait(false);
+            var consents = backendClient.Token == null
+                ? new Dictionary<string, bool>()
+                : await backendClient.GetAsync<Dictionary<string, bool>>("api/consents").ConfigureAwait(false);
+            return definitions.Select(definition => new AgreementModel
+            {
+                DefinitionCodename = definition.Codename,
+                DefinitionText = definition.Text,
+                DefinitionDocumentUrl = definition.DocumentUrl,
+                DefinitionDocumentUrlDescription = definition.DocumentUrlDescription,
+                DefinitionRule = definition.Required ? AgreementRule.Required : AgreementRule.Optional,
+                AgreementValue = consents.TryGetValue(definition.Codename, out var value) && value
+            }).ToList();
+        }
+
+        public Task SaveAgreementsAsync(IDictionary<string, bool> agreements)
+        {
+            return backendClient.SendAsync(HttpMethod.Put, "api/consents", agreements);
+        }
+
+        private class AgreementDefinition
+        {
+            public string Codename { get; set; }
+
+            public string Text { get; set; }
+
+            public string DocumentUrl { get; set; }
+
+            public string DocumentUrlDescription { get; set; }
+
+            public bool Required { get; set; }
+        }
     }
 
     public class WatchingLimitsManager : IWatchingLimitsManager
@@ -103,7 +154,16 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
     {
     }
 
+    /// <summary>
+    /// The tiles stored in memory by id.
+    /// </summary>
     public class TilesDtoDb : ITilesDtoDb
     {
+        public ConcurrentDictionary<string, object> Tiles { get; } = new ConcurrentDictionary<string, object>();
+
+        public void Clear()
+        {
+            Tiles.Clear();
+        }
     }
 }

@@ -1,17 +1,37 @@
-using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
+using VellaTix.Sdk.Portable.Services.Implementations;
 
 namespace VellaTix.Sdk.XF.Services.Implementations
 {
     /// <summary>
-    /// The billing countries, from the backend; the billing data issue writes it.
+    /// The billing countries, and the country of the device's location, from the platform's server.
     /// </summary>
     public class CountryService : ICountryService
     {
-        public Task<IEnumerable<Country>> RetrieveCountriesAsync() => throw new NotImplementedException();
+        private readonly BackendClient backendClient;
 
-        public Task<Country> GetDefaultCountryByLocationAsync() => throw new NotImplementedException();
+        public CountryService(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
+
+        public async Task<IEnumerable<Country>> RetrieveCountriesAsync()
+        {
+            return await backendClient.GetAsync<List<Country>>("api/countries").ConfigureAwait(false);
+        }
+
+        public async Task<Country> GetDefaultCountryByLocationAsync()
+        {
+            try
+            {
+                return await backendClient.GetAsync<Country>("api/location/country").ConfigureAwait(false);
+            }
+            catch (BackendException exception) when (exception.StatusCode == 404)
+            {
+                return null;
+            }
+        }
     }
 }

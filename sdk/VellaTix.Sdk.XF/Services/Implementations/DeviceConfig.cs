@@ -1,16 +1,23 @@
-using System;
 using VellaTix.Sdk.Abstractions.Models;
+using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Data;
 
 namespace VellaTix.Sdk.XF.Services.Implementations
 {
     /// <summary>
-    /// The switches of the device family the app runs on. The start only hands it on; the
-    /// purchase and agreement issues read it.
+    /// The switches of the device family the app runs on, from the app's configuration.
     /// </summary>
     public class DeviceConfig : IDeviceConfig
     {
-        public bool IsChangingSubscriptionEnabled => throw new NotImplementedException();
+        private readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
 
-        public bool ShowPinForAgreements => throw new NotImplementedException();
+        public DeviceConfig(IConfigurationContainer<IgoSdkConfiguration> configurationContainer)
+        {
+            this.configurationContainer = configurationContainer;
+        }
+
+        public bool IsChangingSubscriptionEnabled => configurationContainer.Configuration.DeviceConfig.IsChangingSubscriptionEnabled;
+
+        public bool ShowPinForAgreements => configurationContainer.Configuration.DeviceConfig.ShowPinForAgreements;
     }
 }

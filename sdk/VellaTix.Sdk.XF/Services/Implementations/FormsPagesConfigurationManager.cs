@@ -6,6 +6,7 @@ using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
 using Xamarin.Forms;
 using VellaTix.Sdk.XF.Helpers;
+using VellaTix.Sdk.XF.Pages;
 
 namespace VellaTix.Sdk.XF.Services.Implementations
 {
@@ -38,11 +39,14 @@ namespace VellaTix.Sdk.XF.Services.Implementations
         }
 
         /// <summary>
-        /// The page types by key. The SDK maps none of its own: the app's manager adds its pages.
+        /// The page types by key: the SDK's own pages; the app's manager adds its pages.
         /// </summary>
         protected virtual IDictionary<string, (Type, BaseViewParameters)> GetPageTypesMap()
         {
-            return new Dictionary<string, (Type, BaseViewParameters)>();
+            return new Dictionary<string, (Type, BaseViewParameters)>
+            {
+                ["Web"] = (typeof(WebPage), new BaseViewParameters("Web"))
+            };
         }
     }
 }

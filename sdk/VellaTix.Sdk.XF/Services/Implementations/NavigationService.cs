@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
 using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.XF.Abstractions;
@@ -62,31 +66,114 @@ namespace VellaTix.Sdk.XF.Services.Implementations
 
         private Task PushAsync(Type pageType, object parameter)
         {
-            return Device.InvokeOnMainThreadAsync(() =>
+            return Device.InvokeOnMainThreadAsync(() => CurrentPage.Navigation.PushAsync(CreatePage(pageType, parameter)));
+        }
+
+        private static Page CreatePage(Type pageType, object parameter)
+        {
+            return parameter == null
+                ? (Page)Activator.CreateInstance(pageType)
+                : (Page)Activator.CreateInstance(pageType, parameter);
+        }
+
+        /// <summary>
+        /// Takes the pages of this type out of the current navigation stack, below its top page.
+        /// </summary>
+        public void RemovePageFromNavigationStack<TPage>() where TPage : Page
+        {
+            var navigation = CurrentPage.Navigation;
+            foreach (var page in navigation.NavigationStack.Take(navigation.NavigationStack.Count - 1).OfType<TPage>().ToList())
             {
-                var page = parameter == null
-                    ? (Page)Activator.CreateInstance(pageType)
-                    : (Page)Activator.CreateInstance(pageType, parameter);
-                return CurrentPage.Navigation.PushAsync(page);
+                navigation.RemovePage(page);
+            }
+        }
+
+        /// <summary>
+        /// Shows the page of the key over the app's pages.
+        /// </summary>
+        public Task OpenModalAsync(string key, object parameter = null, bool animated = true)
+        {
+            var pageType = viewsConfigurationManager.GetPageType(key);
+            return Device.InvokeOnMainThreadAsync(() =>
+                application.MainPage.Navigation.PushModalAsync(CreatePage(pageType, parameter), animated));
+        }
+
+        /// <summary>
+        /// Closes the top modal page, if one is shown.
+        /// </summary>
+        public Task CloseModalAsync()
+        {
+            return Device.InvokeOnMainThreadAsync(async () =>
+            {
+                if (application.MainPage.Navigation.ModalStack.Count > 0)
+                {
+                    await application.MainPage.Navigation.PopModalAsync();
+                }
             });
         }
 
-        // The members below are written by the issues whose jobs use them.
+        public Task OpenPopupAsync(string key, object parameter = null)
+        {
+            var pageType = viewsConfigurationManager.GetPageType(key);
+            return Device.InvokeOnMainThreadAsync(() => PopupNavigation.Instance.PushAsync((PopupPage)CreatePage(pageType, parameter)));
+        }
 
-        public void RemovePageFromNavigationStack<TPage>() where TPage : Page => throw new NotImplementedException();
+        public Task ClosePopupAsync()
+        {
+            return PopupNavigation.Instance.PopAsync();
+        }
 
-        public Task OpenModalAsync(string key, object parameter = null, bool animated = true) => throw new NotImplementedException();
+        /// <summary>
+        /// Leaves the current page: a page pushed in the current navigation goes back to the one
+        /// below, else the top modal page closes.
+        /// </summary>
+        public Task GoBackAsync()
+        {
+            return Device.InvokeOnMainThreadAsync(async () =>
+            {
+                var navigation = CurrentPage.Navigation;
+                if (navigation.NavigationStack.Count > 1)
+                {
+                    await navigation.PopAsync();
+                }
+                else if (application.MainPage.Navigation.ModalStack.Count > 0)
+                {
+                    await application.MainPage.Navigation.PopModalAsync();
+                }
+            });
+        }
 
-        public Task CloseModalAsync() => throw new NotImplementedException();
+        /// <summary>
+        /// Goes back to the first page of every tab of the main page; modal pages stay.
+        /// </summary>
+        public Task CloseAllPagesAsync()
+        {
+            return Device.InvokeOnMainThreadAsync(async () =>
+            {
+                foreach (var navigationPage in MainPages().OfType<NavigationPage>())
+                {
+                    await navigationPage.PopToRootAsync(false);
+                }
+            });
+        }
 
-        public Task OpenPopupAsync(string key, object parameter = null) => throw new NotImplementedException();
+        /// <summary>
+        /// The shown page of this type: a modal page, or a page of the main page's tabs and their
+        /// navigation stacks.
+        /// </summary>
+        public T GetPage<T>() where T : Page
+        {
+            var modals = application.MainPage?.Navigation.ModalStack ?? Array.Empty<Page>();
+            return modals.Reverse().Concat(MainPages())
+                .SelectMany(page => page is NavigationPage navigationPage ? navigationPage.Navigation.NavigationStack.Reverse() : new[] { page })
+                .OfType<T>()
+                .FirstOrDefault();
+        }
 
-        public Task ClosePopupAsync() => throw new NotImplementedException();
-
-        public Task GoBackAsync() => throw new NotImplementedException();
-
-        public Task CloseAllPagesAsync() => throw new NotImplementedException();
-
-        public T GetPage<T>() where T : Page => throw new NotImplementedException();
+        private IEnumerable<Page> MainPages()
+        {
+            var mainPage = application.MainPage;
+            return mainPage is TabbedPage tabbedPage ? tabbedPage.Children : mainPage == null ? Array.Empty<Page>() : new[] { mainPage };
+        }
     }
 }

@@ -1,0 +1,156 @@
+// Stand-in for the streaming platform's server: its data, seeded from data.json and kept in memory.
+// Every route reads and changes it under Lock.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text.Json;
+using Microsoft.AspNetCore.Http;
+
+namespace Backend
+{
+	public sealed class BackendState
+	{
+		public readonly object Lock = new object();
+
+		public List<User> Users { get; set; } = new List<User>();
+
+		public List<Country> Countries { get; set; } = new List<Country>();
+
+		// The country code that the location lookup answers for every caller.
+		public string LocationCountry { get; set; }
+
+		public List<AgreementDefinition> Agreements { get; set; } = new List<AgreementDefinition>();
+
+		// The CMS's text blocks by page codename.
+		public Dictionary<string, CmsPage> CmsPages { get; set; } = new Dictionary<string, CmsPage>();
+
+		// The messages the platform would have sent by e-mail.
+		public List<SentMessage> SentMessages { get; } = new List<SentMessage>();
+
+		// Logged-in sessions: token → e-mail.
+		public Dictionary<string, string> Sessions { get; } = new Dictionary<string, string>();
+
+		public static BackendState Load(string file)
+			=> JsonSerializer.Deserialize<BackendState>(File.ReadAllText(file), BackendServer.Json);
+
+		public User FindUser(string email)
+			=> Users.FirstOrDefault(u => string.Equals(u.Email, email, StringComparison.OrdinalIgnoreCase));
+
+		// The user whose token the request carries, or null.
+		public User UserOf(HttpRequest request)
+		{
+			var header = request.Headers.Authorization.ToString();
+			const string prefix = "Bearer ";
+			if (!header.StartsWith(prefix, StringComparison.Ordinal))
+				return null;
+			return Sessions.TryGetValue(header.Substring(prefix.Length), out var email) ? FindUser(email) : null;
+		}
+
+		public string OpenSession(User user)
+		{
+			var token = Convert.ToHexString(RandomNumberGenerator.GetBytes(16));
+			Sessions[token] = user.Email;
+			return token;
+		}
+	}
+
+	public sealed class User
+	{
+		public string Email { get; set; }
+
+		public string Password { get; set; }
+
+		// The parental PIN.
+		public string Pin { get; set; }
+
+		public BillingAddress BillingAddress { get; set; }
+
+		public Wellalix Wellalix { get; set; } = new Wellalix();
+
+		// Agreement codename → whether the user accepted it.
+		public Dictionary<string, bool> Consents { get; set; } = new Dictionary<string, bool>();
+
+		// The products the user has bought.
+		public List<UserProduct> Products { get; set; } = new List<UserProduct>();
+	}
+
+	public sealed class UserProduct
+	{
+		public string ProductCodename { get; set; }
+
+		public string ProductName { get; set; }
+
+		public string ProductDescription { get; set; }
+
+		public string ProductLongDescription { get; set; }
+
+		public decimal Amount { get; set; }
+
+		public string Currency { get; set; }
+
+		public DateTime? RenewalNextPaymentDate { get; set; }
+
+		public DateTime? DateTo { get; set; }
+
+		// One of the names of the app's ProductType: Subscription, PayPerView, Renewable, SubscriptionProduct.
+		public string ProductType { get; set; }
+
+		public bool ProductRenewable { get; set; }
+
+		public string PaymentMethodServiceName { get; set; }
+	}
+
+	public sealed class CmsPage
+	{
+		public string FriendlyName { get; set; }
+
+		public string Title { get; set; }
+
+		public string Text { get; set; }
+	}
+
+	public sealed class BillingAddress
+	{
+		public string CountryCode { get; set; }
+
+		public string PostalCode { get; set; }
+	}
+
+	public sealed class Wellalix
+	{
+		public bool IsActive { get; set; }
+
+		public bool WellalixIsConfirmed { get; set; }
+	}
+
+	public sealed class Country
+	{
+		public string CountryCode { get; set; }
+
+		public string CountryName { get; set; }
+
+		public bool IsPostalCodeRequiredForTax { get; set; }
+	}
+
+	public sealed class AgreementDefinition
+	{
+		public string Codename { get; set; }
+
+		public string Text { get; set; }
+
+		public string DocumentUrl { get; set; }
+
+		public string DocumentUrlDescription { get; set; }
+
+		public bool Required { get; set; }
+	}
+
+	public sealed class SentMessage
+	{
+		public string To { get; set; }
+
+		public string Text { get; set; }
+	}
+}
