@@ -1,8 +1,10 @@
 // Stand-in for Mono.Android's Android.App: the manifest attributes, Application, Activity, Dialog and the
 // Instrumentation through which Android drives their lifecycle. No device stands behind them: the
 // program that plays Android's part (stubs/Host, a test) creates the application and the activity and
-// calls the lifecycle through Instrumentation, as Android's ActivityThread does.
+// calls the lifecycle through Instrumentation, as Android's ActivityThread does. A dialog shows over the
+// activity it was built for, which keeps the dialogs showing until they are dismissed.
 using System;
+using System.Collections.Generic;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
@@ -56,6 +58,11 @@ namespace Android.App
 
 	public class Activity : Android.Content.Context
 	{
+		internal readonly List<Dialog> dialogs = new List<Dialog>();
+
+		// Stand-in only: the dialogs showing over the activity, the first shown first.
+		public IReadOnlyList<Dialog> ShownDialogs => dialogs;
+
 		protected internal virtual void OnCreate(Bundle savedInstanceState)
 		{
 		}
@@ -89,27 +96,61 @@ namespace Android.App
 			=> OnPictureInPictureModeChanged(true, new Android.Content.Res.Configuration());
 	}
 
-	// A window over the activity. Nothing is drawn and no user is here to close it, so a dialog that
-	// is shown stays open.
+	// A window over the activity it was built for. Nothing is drawn: it shows until it is dismissed.
 	public class Dialog : Java.Lang.Object
 	{
+		readonly Activity owner;
+
 		public Dialog(Android.Content.Context context)
 		{
+			owner = context as Activity;
 		}
 
-		public event EventHandler DismissEvent
+		public event EventHandler DismissEvent;
+
+		public bool IsShowing { get; private set; }
+
+		public virtual void Show()
 		{
-			add { }
-			remove { }
+			if (IsShowing)
+				return;
+			IsShowing = true;
+			owner?.dialogs.Add(this);
 		}
 
-		public void Show()
+		// Closes the dialog; its dismiss listeners hear of it once.
+		public void Dismiss()
 		{
+			if (!IsShowing)
+				return;
+			IsShowing = false;
+			owner?.dialogs.Remove(this);
+			DismissEvent?.Invoke(this, EventArgs.Empty);
 		}
+
+		public T FindViewById<T>(int id) where T : Android.Views.View
+		{
+			foreach (var view in Views)
+			{
+				var found = view?.FindViewById<T>(id);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		// The views the dialog's window holds.
+		protected virtual IEnumerable<Android.Views.View> Views => Array.Empty<Android.Views.View>();
 	}
 
 	public class DialogClickEventArgs : EventArgs
 	{
+		public DialogClickEventArgs(int which)
+		{
+			Which = which;
+		}
+
+		public int Which { get; }
 	}
 
 	public class Instrumentation : Java.Lang.Object

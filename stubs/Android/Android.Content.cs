@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's Android.Content, Android.Content.PM, Android.Content.Res and Android.Util:
-// the context, the manifest enums and the app's resources. No device stands behind them: the
-// resources are the app's own res/ files, read from the Resources folder beside the program, and the
-// screen is one fixed phone screen.
+// the context, the manifest and dialog button enums and the app's resources. No device stands behind
+// them: the resources are the app's own res/ files, read from the Resources folder beside the program,
+// and the screen is one fixed phone screen.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,6 +24,12 @@ namespace Android.Content
 
 		// Every context of the process sees the one application's resources.
 		public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.Application;
+	}
+
+	public enum DialogButtonType
+	{
+		Positive = -1,
+		Negative = -2,
 	}
 }
 
@@ -121,6 +127,7 @@ namespace Android.Util
 	public sealed class DisplayMetrics : Java.Lang.Object
 	{
 		public float Density { get; } = 2f;
+		public float ScaledDensity { get; } = 2f;
 		public int WidthPixels { get; } = 720;
 		public int HeightPixels { get; } = 1280;
 	}

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Graphics: colours, typefaces and the drawables the app builds.
-// Nothing is drawn, so a drawable keeps nothing of what it is given.
+// Nothing is drawn: a drawable keeps what it is given to paint.
 namespace Android.Graphics
 {
 	public struct Color
@@ -35,16 +35,21 @@ namespace Android.Graphics.Drawables
 
 	public class GradientDrawable : Drawable
 	{
-		public void SetColor(int argb)
-		{
-		}
+		public float CornerRadius { get; private set; }
 
-		public void SetCornerRadius(float radius)
-		{
-		}
+		// Stand-in only: the fill, and the stroke's width in pixels and colour.
+		public int FillColor { get; private set; }
+		public int StrokeWidth { get; private set; }
+		public int StrokeColor { get; private set; }
+
+		public void SetColor(int argb) => FillColor = argb;
+
+		public void SetCornerRadius(float radius) => CornerRadius = radius;
 
 		public void SetStroke(int width, int color)
 		{
+			StrokeWidth = width;
+			StrokeColor = color;
 		}
 	}
 }

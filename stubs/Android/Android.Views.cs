@@ -1,13 +1,14 @@
 // Stand-in for Mono.Android's Android.Views View, ViewGroup and LayoutInflater, and the Android.Widget
-// views and toasts the app uses. Nothing is drawn: a view keeps only its id and children, and the
-// inflater builds a layout's views from the app's layout file, finding each view's class by the Java
-// name it is registered under.
+// views and toasts the app uses. Nothing is drawn: a view keeps its id, children, background, padding
+// and text settings, and the inflater builds a layout's views from the app's layout file, finding each
+// view's class by the Java name it is registered under.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Android.Content;
 using Android.Graphics;
+using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Util;
 
@@ -27,8 +28,30 @@ namespace Android.Views
 
 		public bool Focusable { get; set; }
 
+		public Drawable Background { get; set; }
+
+		public int PaddingLeft { get; private set; }
+		public int PaddingTop { get; private set; }
+		public int PaddingRight { get; private set; }
+		public int PaddingBottom { get; private set; }
+
+		public event EventHandler Click;
+
 		public void SetPadding(int left, int top, int right, int bottom)
 		{
+			PaddingLeft = left;
+			PaddingTop = top;
+			PaddingRight = right;
+			PaddingBottom = bottom;
+		}
+
+		// A tap on the view: its click listener runs; false when it has none.
+		public bool PerformClick()
+		{
+			if (Click == null)
+				return false;
+			Click(this, EventArgs.Empty);
+			return true;
 		}
 
 		public T FindViewById<T>(int id) where T : View => FindViewTraversal(id) as T;
@@ -46,6 +69,10 @@ namespace Android.Views
 		}
 
 		public void AddView(View child) => children.Add(child);
+
+		public int ChildCount => children.Count;
+
+		public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
 
 		internal override View FindViewTraversal(int id)
 			=> base.FindViewTraversal(id) ?? children.Select(c => c.FindViewTraversal(id)).FirstOrDefault(v => v != null);
@@ -121,21 +148,31 @@ namespace Android.Widget
 			Normal = 0,
 		}
 
+		public string Text { get; set; }
+
 		public string Hint { get; set; }
 
-		public void SetText(string text, BufferType type)
-		{
-		}
+		public Typeface Typeface { get; private set; }
 
-		public void SetTypeface(Typeface tf, TypefaceStyle style)
-		{
-		}
+		// In pixels, as Android gives it.
+		public float TextSize { get; private set; }
+
+		public bool IsAllCaps { get; private set; }
+
+		public void SetText(string text, BufferType type) => Text = text;
+
+		public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = tf;
 
 		public void SetTextSize(ComplexUnitType unit, float size)
-		{
-		}
+			=> TextSize = size * Context.Resources.DisplayMetrics.ScaledDensity;
 
-		public void SetAllCaps(bool allCaps)
+		public void SetAllCaps(bool allCaps) => IsAllCaps = allCaps;
+	}
+
+	public class Button : TextView
+	{
+		public Button(Context context)
+			: base(context)
 		{
 		}
 	}

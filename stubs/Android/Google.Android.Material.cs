@@ -1,5 +1,5 @@
 // Stand-in for Google Material (Xamarin.Google.Android.Material): the text field views the app
-// inflates. Nothing is drawn: the layout only keeps its end icon mode.
+// inflates. Nothing is drawn: the layout keeps its end icon mode and hands out its edit text.
 using Android.Runtime;
 
 namespace Google.Android.Material.TextField
@@ -16,6 +16,20 @@ namespace Google.Android.Material.TextField
 		}
 
 		public int EndIconMode { get; set; } = EndIconNone;
+
+		// The edit text that the layout holds.
+		public global::Android.Widget.EditText EditText
+		{
+			get
+			{
+				for (var i = 0; i < ChildCount; i++)
+				{
+					if (GetChildAt(i) is global::Android.Widget.EditText editText)
+						return editText;
+				}
+				return null;
+			}
+		}
 	}
 
 	[Register("com/google/android/material/textfield/TextInputEditText", DoNotGenerateAcw = true)]

@@ -1,8 +1,9 @@
 // Stand-in for Xamarin.Forms.Platform.Android (the Android part of the Xamarin.Forms package, which is
-// served only for MonoAndroid): Forms.Init, FormsAppCompatActivity, the renderer base classes and the
-// extension methods the app calls. It is headless: Forms.Init installs platform services whose main
-// thread is the thread that called it, with its work queue in Android.OS.Looper.MainLooper; no page is
-// drawn and no renderer is created.
+// served only for MonoAndroid): Forms.Init, FormsAppCompatActivity, ExportRenderer, the renderer base
+// classes and the extension methods the app calls. It is headless: Forms.Init installs platform services
+// whose main thread is the thread that called it, with its work queue in Android.OS.Looper.MainLooper,
+// and registers the renderers that assemblies export. No page is drawn, but each element of the pages
+// the activity shows gets the renderer registered for its type, which builds its native view.
 using System;
 using Android.Content;
 using Android.OS;
@@ -12,10 +13,14 @@ using Xamarin.Forms.Platform.Android;
 using AColor = Android.Graphics.Color;
 using AView = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Entry), typeof(EntryRenderer))]
+
 namespace Xamarin.Forms
 {
 	public static class Forms
 	{
+		static bool renderersRegistered;
+
 		// The calling thread becomes the main thread, unless it already owns the main looper.
 		public static void Init(Context activity, Bundle bundle)
 		{
@@ -25,6 +30,21 @@ namespace Xamarin.Forms
 			Device.Info = new AndroidDeviceInfo(activity.Resources.DisplayMetrics);
 			Device.SetIdiom(TargetIdiom.Phone);
 			DependencyService.Register<ISystemResourcesProvider, AndroidSystemResourcesProvider>();
+			// Once per process: the renderers that the loaded assemblies export, the app's over these.
+			if (!renderersRegistered)
+			{
+				Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
+				renderersRegistered = true;
+			}
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+	public sealed class ExportRendererAttribute : HandlerAttribute
+	{
+		public ExportRendererAttribute(Type handler, Type target)
+			: base(handler, target)
+		{
 		}
 	}
 }
@@ -40,11 +60,36 @@ namespace Xamarin.Forms.Platform.Android
 
 		public static int TabLayoutResource { get; set; }
 
-		// The Forms application becomes the running app; it starts when the activity does.
+		// The Forms application becomes the running app; it starts when the activity does. Its pages
+		// get their renderers when shown: the main page, each page pushed or presented modally, and
+		// every element added to them later.
 		protected void LoadApplication(Application application)
 		{
 			this.application = application ?? throw new ArgumentNullException(nameof(application));
 			Application.SetCurrentApplication(application);
+			application.PropertyChanged += (sender, e) =>
+			{
+				if (e.PropertyName == nameof(Application.MainPage))
+					CreateRenderers(application.MainPage);
+			};
+			application.DescendantAdded += (sender, e) => CreateRenderer(e.Element);
+			application.ModalPushed += (sender, e) => CreateRenderers(e.Modal);
+			CreateRenderers(application.MainPage);
+		}
+
+		void CreateRenderers(Element element)
+		{
+			if (element == null)
+				return;
+			CreateRenderer(element);
+			foreach (var child in ((IElementController)element).LogicalChildren)
+				CreateRenderers(child);
+		}
+
+		void CreateRenderer(Element element)
+		{
+			if (element is VisualElement visualElement && Platform.GetRenderer(visualElement) == null)
+				Platform.CreateRendererWithContext(visualElement, this);
 		}
 
 		protected internal override void OnStart()
@@ -59,18 +104,58 @@ namespace Xamarin.Forms.Platform.Android
 
 	public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
 	{
+		public ElementChangedEventArgs(TElement oldElement, TElement newElement)
+		{
+			OldElement = oldElement;
+			NewElement = newElement;
+		}
+
+		public TElement OldElement { get; }
+
 		public TElement NewElement { get; }
 	}
 
-	// The platform would hand a renderer its element; no renderer is created here.
-	public abstract class VisualElementRenderer<TElement> : global::Android.Views.ViewGroup where TElement : VisualElement
+	public interface IVisualElementRenderer : IRegisterable
+	{
+		void SetElement(VisualElement element);
+	}
+
+	// Each element's renderer, created with the context of the activity that shows it.
+	public static class Platform
+	{
+		static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
+
+		public static IVisualElementRenderer GetRenderer(VisualElement bindable) => (IVisualElementRenderer)bindable.GetValue(RendererProperty);
+
+		// The renderer registered for the element's type or its nearest base type; null when none is.
+		public static IVisualElementRenderer CreateRendererWithContext(VisualElement element, Context context)
+		{
+			var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context);
+			if (renderer == null)
+				return null;
+			element.SetValue(RendererProperty, renderer);
+			renderer.SetElement(element);
+			return renderer;
+		}
+	}
+
+	public abstract class VisualElementRenderer<TElement> : global::Android.Views.ViewGroup, IVisualElementRenderer where TElement : VisualElement
 	{
 		protected VisualElementRenderer(Context context)
 			: base(context)
 		{
 		}
 
-		public TElement Element { get; }
+		public TElement Element { get; private set; }
+
+		void IVisualElementRenderer.SetElement(VisualElement element) => SetElement((TElement)element);
+
+		public void SetElement(TElement element)
+		{
+			var oldElement = Element;
+			Element = element;
+			OnElementChanged(new ElementChangedEventArgs<TElement>(oldElement, element));
+		}
 
 		protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
 		{
@@ -95,12 +180,22 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
+	// An entry's native view is a FormsEditText, built when the renderer gets its element.
 	public class EntryRenderer : ViewRenderer<Entry, FormsEditText>
 	{
 		public EntryRenderer(Context context)
 			: base(context)
 		{
 		}
+
+		protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
+		{
+			base.OnElementChanged(e);
+			if (e.NewElement != null && Control == null)
+				SetNativeControl(CreateNativeControl());
+		}
+
+		protected override FormsEditText CreateNativeControl() => new FormsEditText(Context);
 	}
 
 	public class FormsEditText : AndroidX.AppCompat.Widget.AppCompatEditText
@@ -128,9 +223,6 @@ namespace Xamarin.Forms.Platform.Android
 
 	public static class ViewExtensions
 	{
-		// Nothing is drawn, so the background is not kept.
-		public static void SetBackground(this AView view, Drawable drawable)
-		{
-		}
+		public static void SetBackground(this AView view, Drawable drawable) => view.Background = drawable;
 	}
 }

@@ -58,7 +58,7 @@ namespace Zalmero.Tests
 
 		// Starts the app on a thread of its own, which becomes its main thread as in a new process,
 		// and runs the test there once the app has left its loading page.
-		static void RunApp(Action<Application, List<Page>> test)
+		internal static void RunApp(Action<Application, List<Page>> test)
 		{
 			ExceptionDispatchInfo failure = null;
 			var thread = new Thread(() =>

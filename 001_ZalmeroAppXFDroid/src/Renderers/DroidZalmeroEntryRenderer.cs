@@ -8,6 +8,8 @@ using Zalmero.XF.Controls;
 using Google.Android.Material.TextField;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ZalmeroEntry), typeof(Zalmero.App.XF.Droid.Renderers.DroidZalmeroEntryRenderer))]
+
 namespace Zalmero.App.XF.Droid.Renderers
 {
     public class DroidZalmeroEntryRenderer : EntryRenderer

@@ -4,6 +4,8 @@ using AndroidX.AppCompat.Widget;
 using Google.Android.Material.TextField;
 using VellaTix.Sdk.Portable.Droid.Renderers;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Zalmero.XF.Controls.ZalmeroFloatingLabel), typeof(Zalmero.App.XF.Droid.Renderers.ZalmeroFloatingLabelRendererDroid))]
+
 namespace Zalmero.App.XF.Droid.Renderers
 {
     public class ZalmeroFloatingLabelRendererDroid : FloatingLabelRendererDroid

@@ -14,6 +14,11 @@ namespace VellaTix.Sdk.Abstractions.Services
     public interface IAlertService
     {
         Task DisplayAlertAsync(string title, string message, string cancel);
+
+        /// <summary>
+        /// Asks for text: the text typed on accept, null on cancel.
+        /// </summary>
+        Task<string> DisplayPromptAsync(string title, string message, string accept, string cancel);
     }
 
     public interface IToastService

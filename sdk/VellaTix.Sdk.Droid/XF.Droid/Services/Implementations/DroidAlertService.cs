@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Android.Content;
+using AndroidX.AppCompat.App;
 using Google.Android.Material.TextField;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Lib.Droid.AlertDialogAndroid;
@@ -37,6 +38,30 @@ namespace VellaTix.Sdk.XF.Droid.Services.Implementations
             MainThread.BeginInvokeOnMainThread(() =>
                 droidAlertDialogProvider.CreateAlertDialog(Platform.CurrentActivity, model).Show());
             return closed.Task;
+        }
+
+        /// <summary>
+        /// A dialog with the text field of GetTextInputLayout: the text typed when accepted, null when
+        /// cancelled or closed otherwise.
+        /// </summary>
+        public Task<string> DisplayPromptAsync(string title, string message, string accept, string cancel)
+        {
+            var answered = new TaskCompletionSource<string>();
+            MainThread.BeginInvokeOnMainThread(() =>
+            {
+                var context = Platform.CurrentActivity;
+                var textInputLayout = GetTextInputLayout(context);
+                var dialog = new AlertDialog.Builder(context)
+                    .SetTitle(title)
+                    .SetMessage(message)
+                    .SetView(textInputLayout)
+                    .SetPositiveButton(accept, (sender, args) => answered.TrySetResult(textInputLayout?.EditText?.Text))
+                    .SetNegativeButton(cancel, (sender, args) => answered.TrySetResult(null))
+                    .Create();
+                dialog.DismissEvent += (sender, args) => answered.TrySetResult(null);
+                dialog.Show();
+            });
+            return answered.Task;
         }
 
         /// <summary>
