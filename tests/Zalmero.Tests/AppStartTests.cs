@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using Android.OS;
 using Host;
 using VellaTix.Sdk.Abstractions.Models;
@@ -56,28 +54,6 @@ namespace Zalmero.Tests
 		static bool IsSettingsItem(ToolbarItem item)
 			=> item.IconImageSource is FontImageSource icon && icon.Glyph == Application.Current.Resources["setting-icon"].ToString();
 
-		// Starts the app on a thread of its own, which becomes its main thread as in a new process,
-		// and runs the test there once the app has left its loading page.
-		static void RunApp(Action<Application, List<Page>> test)
-		{
-			ExceptionDispatchInfo failure = null;
-			var thread = new Thread(() =>
-			{
-				try
-				{
-					var shown = new List<Page>();
-					var application = AndroidLauncher.Launch(shown.Add, Timeout);
-					Assert.True(shown.Count > 1, "The app did not leave its loading page.");
-					test(application, shown);
-				}
-				catch (Exception e)
-				{
-					failure = ExceptionDispatchInfo.Capture(e);
-				}
-			});
-			thread.Start();
-			thread.Join();
-			failure?.Throw();
-		}
+		internal static void RunApp(Action<Application, List<Page>> test) => TestApp.Run(test);
 	}
 }

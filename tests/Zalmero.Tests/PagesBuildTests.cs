@@ -21,31 +21,17 @@ namespace Zalmero.Tests
 		[Fact]
 		public void EveryPageViewAndCellBuildsWithTheAppResources()
 		{
-			ExceptionDispatchInfo failure = null;
-			var thread = new Thread(() =>
+			TestApp.Run((application, shown) =>
 			{
-				try
-				{
-					var shown = new List<Page>();
-					AndroidLauncher.Launch(shown.Add, TimeSpan.FromSeconds(30));
-					Assert.True(shown.Count > 1, "The app did not leave its loading page.");
-					// The asset page's base, BasePlayerAssetPage, comes with the player of a later issue.
-					var types = typeof(ZalmeroStyle).Assembly.GetTypes()
-						.Where(type => type.IsPublic && !type.IsAbstract && (typeof(Element).IsAssignableFrom(type) || typeof(ControlTemplate).IsAssignableFrom(type)))
-						.Where(type => type != typeof(NewAssetLandscapePage))
-						.ToList();
-					Assert.NotEmpty(types);
-					var failures = types.Select(Build).Where(error => error != null).ToList();
-					Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
-				}
-				catch (Exception e)
-				{
-					failure = ExceptionDispatchInfo.Capture(e);
-				}
+				// The asset page's base, BasePlayerAssetPage, comes with the player of a later issue.
+				var types = typeof(ZalmeroStyle).Assembly.GetTypes()
+					.Where(type => type.IsPublic && !type.IsAbstract && (typeof(Element).IsAssignableFrom(type) || typeof(ControlTemplate).IsAssignableFrom(type)))
+					.Where(type => type != typeof(NewAssetLandscapePage))
+					.ToList();
+				Assert.NotEmpty(types);
+				var failures = types.Select(Build).Where(error => error != null).ToList();
+				Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
 			});
-			thread.Start();
-			thread.Join();
-			failure?.Throw();
 		}
 
 		// Builds the type through its shortest public constructor (a template, its content); the

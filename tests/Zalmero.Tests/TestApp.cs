@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using Android.OS;
+using Backend;
+using Host;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Zalmero.Tests
+{
+	// Starts the app as stubs/Host does, against the server stand-in on a free loopback port, and
+	// plays the user's part on the pages it shows.
+	static class TestApp
+	{
+		public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+
+		public static BackendServer Backend { get; private set; }
+
+		public static Application Application { get; private set; }
+
+		// What the app printed (toasts, the launcher, dialogs) since it started.
+		public static StringWriter Printed { get; private set; }
+
+		public static Page Shown => Touch.ShownPage(Application);
+
+		// Starts the server and the app on a thread of its own, which becomes the app's main thread
+		// as in a new process, and runs the test there once the app has left its loading page.
+		public static void Run(Action<Application, List<Page>> test)
+		{
+			ExceptionDispatchInfo failure = null;
+			var output = Console.Out;
+			var thread = new Thread(() =>
+			{
+				try
+				{
+					using var backend = Backend = BackendServer.Start("http://127.0.0.1:0");
+					Environment.SetEnvironmentVariable("ZALMERO_BACKEND_URL", backend.Url);
+					Printed = new StringWriter();
+					Console.SetOut(Printed);
+					var shown = new List<Page>();
+					Application = AndroidLauncher.Launch(shown.Add, Timeout);
+					Assert.True(shown.Count > 1, "The app did not leave its loading page.");
+					test(Application, shown);
+				}
+				catch (Exception e)
+				{
+					failure = ExceptionDispatchInfo.Capture(e);
+				}
+				finally
+				{
+					Console.SetOut(output);
+					Environment.SetEnvironmentVariable("ZALMERO_BACKEND_URL", null);
+				}
+			});
+			thread.Start();
+			thread.Join();
+			failure?.Throw();
+		}
+
+		// Runs the main thread's queue until the condition holds.
+		public static void Until(Func<bool> condition, string what)
+			=> Assert.True(Looper.MainLooper.RunUntil(condition, Timeout), "Waited in vain for: " + what);
+
+		public static T WaitFor<T>() where T : Page
+		{
+			Until(() => Shown is T, typeof(T).Name + " shown");
+			return (T)Shown;
+		}
+
+		public static T Find<T>(Func<T, bool> match) where T : Element
+			=> Touch.Descendants(Shown).OfType<T>().FirstOrDefault(match);
+
+		public static void Tap(string text) => Touch.Run(Application, "tap " + text);
+
+		public static void Type(string field, string text) => Touch.Run(Application, $"type {field} = {text}");
+
+		public static bool Showed(string text) => Printed.ToString().Contains(text);
+	}
+}
