@@ -40,7 +40,7 @@ namespace Host
 					if (item != null)
 						item.Command?.Execute(item.CommandParameter);
 					else
-						Tap(Find<View>(page, view => ShownText(view) == argument, argument));
+						Tap(Find<View>(page, view => Shows(view, argument), argument), argument);
 					break;
 				case "type":
 					var parts = argument.Split(" = ", 2);
@@ -63,9 +63,10 @@ namespace Host
 		// back and for their results to show.
 		public static void Settle() => Looper.MainLooper.RunUntil(() => false, TimeSpan.FromSeconds(1));
 
-		// Taps the view: its button's command, or the tap gesture of the view or of the nearest
-		// element around it that has one.
-		public static void Tap(View view)
+		// Taps the view: its button's command, or the tap gestures of the view or of the nearest
+		// element around it that has any. A label's span that has tap gestures of its own takes the
+		// tap on its text.
+		public static void Tap(View view, string text = null)
 		{
 			if (view is Button button)
 			{
@@ -74,25 +75,34 @@ namespace Host
 				button.SendClicked();
 				return;
 			}
+			var span = (view as Label)?.FormattedText?.Spans.FirstOrDefault(s => s.Text == text && s.GestureRecognizers.Count > 0);
+			if (span != null)
+			{
+				foreach (var tap in span.GestureRecognizers.OfType<TapGestureRecognizer>())
+					tap.Command?.Execute(tap.CommandParameter);
+				return;
+			}
 			for (Element element = view; element != null; element = element.Parent)
 			{
-				if (element is View tappable && tappable.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer tap)
+				if (element is View tappable && tappable.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
 				{
 					if (!tappable.IsEnabled)
 						throw new InvalidOperationException("It is disabled.");
-					typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-						.Invoke(tap, new object[] { tappable });
+					foreach (var tap in tappable.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+						SendTapped.Invoke(tap, new object[] { tappable });
 					return;
 				}
 			}
 			throw new InvalidOperationException("Nothing happens on that tap.");
 		}
 
-		static string ShownText(View view) => view switch
+		static readonly MethodInfo SendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+
+		static bool Shows(View view, string text) => view switch
 		{
-			Button button => button.Text,
-			Label label => label.Text ?? label.FormattedText?.ToString(),
-			_ => null,
+			Button button => button.Text == text,
+			Label label => label.Text == text || label.FormattedText?.ToString() == text || label.FormattedText?.Spans.Any(span => span.Text == text) == true,
+			_ => false,
 		};
 
 		public static T Find<T>(Element root, Func<T, bool> match, string what) where T : Element
