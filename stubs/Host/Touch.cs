@@ -3,12 +3,18 @@
 //   tap TEXT            taps the button, toolbar item, label or row showing TEXT
 //   type FIELD = TEXT   types TEXT into the field whose placeholder is FIELD
 //   back                presses the back button
+// While a dialog is shown, a tap presses its button with that text and typing fills its field.
 // Then it runs the main thread's queue until the app has done its work.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Activity = Android.App.Activity;
+using Android.Content;
 using Android.OS;
+using EditText = Android.Widget.EditText;
+using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
+using Platform = Xamarin.Essentials.Platform;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 
@@ -33,6 +39,12 @@ namespace Host
 			var page = ShownPage(application);
 			var verb = line.Split(' ')[0];
 			var argument = line.Substring(verb.Length).Trim();
+			var dialog = ((Activity)Platform.CurrentActivity).ShownDialogs.OfType<AlertDialog>().LastOrDefault();
+			if (dialog != null)
+			{
+				TouchDialog(dialog, verb, argument);
+				return;
+			}
 			switch (verb)
 			{
 				case "tap":
@@ -57,6 +69,35 @@ namespace Host
 				default:
 					throw new InvalidOperationException($"Unknown touch \"{verb}\": tap, type or back.");
 			}
+		}
+
+		// A dialog shown over the page takes the touches: a tap on one of its buttons, or typing into
+		// its field.
+		static void TouchDialog(AlertDialog dialog, string verb, string argument)
+		{
+			if (verb == "type")
+			{
+				var field = Views(dialog.ContentView).OfType<EditText>().FirstOrDefault()
+					?? throw new InvalidOperationException("The dialog has no field.");
+				field.Text = argument.Split(" = ", 2).Last();
+				return;
+			}
+			var button = new[] { DialogButtonType.Positive, DialogButtonType.Negative }
+				.Select(which => dialog.GetButton((int)which))
+				.FirstOrDefault(b => string.Equals(b?.Text, argument, StringComparison.OrdinalIgnoreCase))
+				?? throw new InvalidOperationException($"The dialog has no button \"{argument}\".");
+			button.PerformClick();
+		}
+
+		static IEnumerable<Android.Views.View> Views(Android.Views.View view)
+		{
+			if (view == null)
+				yield break;
+			yield return view;
+			if (view is Android.Views.ViewGroup group)
+				for (var i = 0; i < group.ChildCount; i++)
+					foreach (var child in Views(group.GetChildAt(i)))
+						yield return child;
 		}
 
 		// Runs the main thread's queue for a second: time for the app's calls to its server to come

@@ -74,7 +74,8 @@ namespace Zalmero.Tests
 
 				field.Text = "nobody@example.com";
 				TestApp.Tap("sdk.sendMessage");
-				TestApp.Until(() => TestApp.Showed("Toast: No account uses this e-mail."), "the unknown e-mail reported");
+				TestApp.Until(() => TestApp.Showed("message \"No account uses this e-mail.\""), "the unknown e-mail reported");
+				TestApp.Tap("sdk.ok");
 				Assert.Empty(TestApp.Backend.State.SentMessages);
 				Assert.Same(page, TestApp.Shown);
 

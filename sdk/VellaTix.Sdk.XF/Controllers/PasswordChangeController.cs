@@ -55,14 +55,16 @@ namespace VellaTix.Sdk.XF.Controllers
     {
         private static readonly Regex EmailRegex = new Regex(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
 
+        private readonly IAlertService alertService;
         private readonly INavigationService navigationService;
         private readonly IStringsService stringsService;
         private readonly IToastService toastService;
         private readonly IUserManager userManager;
 
-        public PasswordResetController(INavigationService navigationService, IStringsService stringsService,
-            IToastService toastService, IUserManager userManager)
+        public PasswordResetController(IAlertService alertService, INavigationService navigationService,
+            IStringsService stringsService, IToastService toastService, IUserManager userManager)
         {
+            this.alertService = alertService;
             this.navigationService = navigationService;
             this.stringsService = stringsService;
             this.toastService = toastService;
@@ -75,7 +77,7 @@ namespace VellaTix.Sdk.XF.Controllers
 
         /// <summary>
         /// Has the server send the reset message to the e-mail and goes back to the login page; an
-        /// e-mail that no account uses is told so.
+        /// e-mail that no account uses is told so in an alert.
         /// </summary>
         private async Task ResetPasswordAsync()
         {
@@ -88,7 +90,8 @@ namespace VellaTix.Sdk.XF.Controllers
             }
             catch (BackendException exception)
             {
-                toastService.ShowToast(exception.Message);
+                FinishDataLoad();
+                await alertService.DisplayAlertAsync(stringsService.Format("sdk.passwordReset"), exception.Message, stringsService.Format("sdk.ok")).ConfigureAwait(false);
             }
             finally
             {
