@@ -29,7 +29,7 @@ namespace Xamarin.Forms
 				Looper.PrepareMainLooper();
 			Device.PlatformServices = new AndroidPlatformServices(new Handler(Looper.MainLooper));
 			Device.Info = new AndroidDeviceInfo(activity.Resources.DisplayMetrics);
-			Device.SetIdiom(TargetIdiom.Phone);
+			Device.SetIdiom(AndroidPlatformServices.AppIdiom);
 			DependencyService.Register<ISystemResourcesProvider, AndroidSystemResourcesProvider>();
 			// Once per process: the renderers that the loaded assemblies export, the app's over these.
 			if (!renderersRegistered)
@@ -114,6 +114,12 @@ namespace Xamarin.Forms.Platform.Android
 			shownPage?.SendDisappearing();
 			shownPage = page;
 			page?.SendAppearing();
+			// A master-detail page shows its two pages side by side: they appear with it.
+			if (page is FlyoutPage flyoutPage)
+			{
+				flyoutPage.Flyout.SendAppearing();
+				flyoutPage.Detail.SendAppearing();
+			}
 		}
 
 		void CreateRenderers(Element element)

@@ -15,8 +15,13 @@ using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
 {
-	sealed class AndroidPlatformServices : IPlatformServices
+	public sealed class AndroidPlatformServices : IPlatformServices
 	{
+		// A test's switch: the platform and the device family that the app is told it runs on.
+		public static string AppRuntimePlatform { get; set; } = Device.Android;
+
+		public static TargetIdiom AppIdiom { get; set; } = TargetIdiom.Phone;
+
 		static readonly HttpClient http = new HttpClient();
 
 		readonly Handler handler;
@@ -28,7 +33,7 @@ namespace Xamarin.Forms.Platform.Android
 
 		public bool IsInvokeRequired => !handler.Looper.IsCurrentThread;
 
-		public string RuntimePlatform => Device.Android;
+		public string RuntimePlatform => AppRuntimePlatform;
 
 		public OSAppTheme RequestedTheme => OSAppTheme.Light;
 

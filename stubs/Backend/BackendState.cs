@@ -32,6 +32,9 @@ namespace Backend
 		// Logged-in sessions: token → e-mail.
 		public Dictionary<string, string> Sessions { get; } = new Dictionary<string, string>();
 
+		// The codes that TVs show while they wait to be logged in.
+		public List<TvCode> TvCodes { get; set; } = new List<TvCode>();
+
 		public static BackendState Load(string file)
 			=> JsonSerializer.Deserialize<BackendState>(File.ReadAllText(file), BackendServer.Json);
 
@@ -152,5 +155,15 @@ namespace Backend
 		public string To { get; set; }
 
 		public string Text { get; set; }
+	}
+
+	public sealed class TvCode
+	{
+		public string Code { get; set; }
+
+		public string Tv { get; set; }
+
+		// The user the TV is logged in as once the code was used; null while the TV waits.
+		public string UserEmail { get; set; }
 	}
 }

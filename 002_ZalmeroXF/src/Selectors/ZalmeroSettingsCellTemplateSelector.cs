@@ -50,7 +50,7 @@ namespace Zalmero.XF.Selectors
             { SettingsCellName.AppVersion, "SettingsTwoLineTextCell" },
             { SettingsCellName.GeoBlockingCityName, "SettingsTwoLineTextCell" },
             { SettingsCellName.OptOut, "SettingsHeaderAndroidCell" },
-            { SettingsCellName.Membership, "ZalmeroSettingsAndroidMembershipCell" },
+            { SettingsCellName.Wellalix, "ZalmeroSettingsAndroidMembershipCell" },
             { SettingsCellName.Notifications, "SettingsOneLineTextCell" }
         };
 
@@ -87,7 +87,7 @@ namespace Zalmero.XF.Selectors
             { SettingsCellName.AppVersion, "SettingsTwoTextsInLineCell" },
             { SettingsCellName.GeoBlockingCityName, "SettingsTwoLineTextCell" },
             { SettingsCellName.OptOut, "SettingsHeaderIosCell" },
-            { SettingsCellName.Membership, "ZalmeroSettingsIosMembershipCell" },
+            { SettingsCellName.Wellalix, "ZalmeroSettingsIosMembershipCell" },
             { SettingsCellName.Notifications, "SettingsTwoTextsInLineCell" }
         };
 

@@ -40,6 +40,14 @@ namespace Zalmero.XF.Services
                     ? (typeof(CountryListAndroidPage), new BaseViewParameters("CountryList"))
                     : (typeof(CountryListIosPage), new BaseViewParameters("CountryList"));
                 typesMap["Agreements"] = (typeof(AgreementsIosPage), new BaseViewParameters("Agreements"));
+                typesMap["PasswordChange"] = (typeof(PasswordChangePage), new BaseViewParameters("PasswordChange"));
+                typesMap["PinChange"] = (typeof(PinChangePage), new BaseViewParameters("PinChange"));
+                typesMap["AtvLoginCode"] = (typeof(AtvLoginCodePage), new BaseViewParameters("AtvLoginCode"));
+                typesMap["DeleteAccount"] = (typeof(DeleteAccountPage), new BaseViewParameters("DeleteAccount"));
+                typesMap["DeleteAccountConfirmation"] = (typeof(DeleteAccountConfirmationPage), new BaseViewParameters("DeleteAccountConfirmation"));
+                typesMap["SettingsMasterDetail"] = (typeof(SettingsMasterDetailIosPage), new BaseViewParameters("Settings"));
+                typesMap["ProductDetails"] = (typeof(ProductDetailsPage), new BaseViewParameters("ProductDetails"));
+                typesMap["PriceList"] = (typeof(PriceListPage), new BaseViewParameters("PriceList"));
 
             }
             return typesMap;

@@ -26,5 +26,18 @@ namespace VellaTix.Sdk.Abstractions.Services
         /// e-mail.
         /// </summary>
         Task ResetPasswordAsync(string email);
+
+        Task ChangePasswordAsync(string oldPassword, string newPassword);
+
+        /// <summary>
+        /// Deletes the logged-in user's account once its e-mail and password are given again; the
+        /// user is a guest then.
+        /// </summary>
+        Task DeleteAccountAsync(string email, string password);
+
+        /// <summary>
+        /// Ends the user's session on the server and in the app: the user is a guest then.
+        /// </summary>
+        Task LogoutAsync();
     }
 }

@@ -59,12 +59,28 @@ namespace VellaTix.Sdk.Abstractions.Services
     {
     }
 
+    /// <summary>
+    /// The user's devices.
+    /// </summary>
     public interface IDevicesService
     {
+        /// <summary>
+        /// Logs the TV that shows the code in to the user's account.
+        /// </summary>
+        Task LogInTvAsync(string code);
     }
 
+    /// <summary>
+    /// The parental PIN of the user's account.
+    /// </summary>
     public interface IParentalControlManager
     {
+        /// <summary>
+        /// Has the server check the PIN; a wrong one throws.
+        /// </summary>
+        Task CheckPinAsync(string pin);
+
+        Task ChangePinAsync(string oldPin, string newPin);
     }
 
     public interface IPinDialogService

@@ -17,17 +17,47 @@ namespace VellaTix.Sdk.XF.Controllers
     /// </summary>
     public class PasswordChangeController : BaseController<PasswordChangeModel>
     {
-        public PasswordChangeController()
+        public PasswordChangeController(INavigationService navigationService, IStringsService stringsService,
+            IToastService toastService, IUserManager userManager)
         {
-            // The password is changed by the backend, which a later issue connects.
-            SaveChangesCommand = new Command(() => throw new NotImplementedException());
+            Model.PasswordChangeDescription = stringsService.Format("sdk.passwordChangeDescription");
+            SaveChangesCommand = new Command(async () => await SaveAsync(this, toastService, navigationService,
+                () => userManager.ChangePasswordAsync(Model.OldPassword, Model.NewPassword),
+                stringsService.Format("sdk.passwordChanged")));
             NewPasswordTextChangedCommand = new Command(() =>
-                Model.IsNewPasswordValid = !string.IsNullOrWhiteSpace(Model.NewPassword));
+            {
+                Model.IsNewPasswordValid = !string.IsNullOrWhiteSpace(Model.NewPassword);
+                Model.ValidationMessage = Model.IsNewPasswordValid ? null : stringsService.Format("sdk.newPasswordRequired");
+            });
         }
 
         public ICommand SaveChangesCommand { get; }
 
         public ICommand NewPasswordTextChangedCommand { get; }
+
+        /// <summary>
+        /// Has the server change the secret and goes back; an answer that refuses it, such as a
+        /// wrong old value, is told in a toast and the page stays.
+        /// </summary>
+        internal static async Task SaveAsync(BaseController controller, IToastService toastService,
+            INavigationService navigationService, Func<Task> change, string doneText)
+        {
+            controller.IsLoadingIndicatorVisible = true;
+            try
+            {
+                await change().ConfigureAwait(false);
+                toastService.ShowToast(doneText);
+                await navigationService.GoBackAsync().ConfigureAwait(false);
+            }
+            catch (BackendException exception)
+            {
+                toastService.ShowToast(exception.Message);
+            }
+            finally
+            {
+                controller.IsLoadingIndicatorVisible = false;
+            }
+        }
     }
 
     /// <summary>
@@ -35,12 +65,17 @@ namespace VellaTix.Sdk.XF.Controllers
     /// </summary>
     public class PinChangeController : BaseController<PinChangeModel>
     {
-        public PinChangeController()
+        public PinChangeController(INavigationService navigationService, IStringsService stringsService,
+            IToastService toastService, IParentalControlManager parentalControlManager)
         {
-            // The PIN is changed by the backend, which a later issue connects.
-            SaveChangesCommand = new Command(() => throw new NotImplementedException());
+            SaveChangesCommand = new Command(async () => await PasswordChangeController.SaveAsync(this, toastService,
+                navigationService, () => parentalControlManager.ChangePinAsync(Model.OldPin, Model.NewPin),
+                stringsService.Format("sdk.pinChanged")));
             NewPinTextChangedCommand = new Command(() =>
-                Model.IsNewPinValid = !string.IsNullOrEmpty(Model.NewPin) && Model.NewPin.All(char.IsDigit));
+            {
+                Model.IsNewPinValid = !string.IsNullOrEmpty(Model.NewPin) && Model.NewPin.All(char.IsDigit);
+                Model.ValidationMessage = Model.IsNewPinValid ? null : stringsService.Format("sdk.pinDigitsOnly");
+            });
         }
 
         public ICommand SaveChangesCommand { get; }

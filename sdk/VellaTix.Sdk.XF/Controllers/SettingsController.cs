@@ -10,6 +10,7 @@ using VellaTix.Sdk.Portable.Infrastructure.InAppBilling;
 using VellaTix.Sdk.Portable.Models;
 using VellaTix.Sdk.Portable.RealmDb;
 using VellaTix.Sdk.Portable.Repositories;
+using VellaTix.Sdk.Portable.Services.Implementations;
 using VellaTix.Sdk.XF.Infrastructure;
 using VellaTix.Sdk.XF.Models;
 using VellaTix.Sdk.XF.Pages;
@@ -25,10 +26,13 @@ namespace VellaTix.Sdk.XF.Controllers
     /// </summary>
     public abstract class SettingsController : BaseController<SettingsModel>, IAppearingAsync
     {
+        protected readonly IAlertService alertService;
+        protected readonly IToastService toastService;
         protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
         protected readonly INavigationService navigationService;
         protected readonly IUserManager userManager;
         protected readonly ICmsApiService cmsApiService;
+        protected readonly IParentalControlManager parentalControlManager;
         protected readonly IStringsService stringsService;
         protected readonly IUserTransactionsService userTransactionsService;
         protected readonly IDeviceConfig deviceConfig;
@@ -60,10 +64,13 @@ namespace VellaTix.Sdk.XF.Controllers
             IMasterDetailPageiOSService masterDetailPageiOsService, IRatingService ratingService,
             IServerTime serverTime)
         {
+            this.alertService = alertService;
+            this.toastService = toastService;
             this.configurationContainer = configurationContainer;
             this.navigationService = navigationService;
             this.userManager = userManager;
             this.cmsApiService = cmsApiService;
+            this.parentalControlManager = parentalControlManager;
             this.stringsService = stringsService;
             this.userTransactionsService = userTransactionsService;
             this.deviceConfig = deviceConfig;
@@ -94,6 +101,49 @@ namespace VellaTix.Sdk.XF.Controllers
                     ? null
                     : new Command(async () => await navigationService.NavigationPages.NavigateToAsync("Login"))
             });
+            AddCell(new SettingsCellModel(SettingsCellName.SubscriptionManagement)
+            {
+                FirstLineText = stringsService.Format("sdk.subscriptionManagement"),
+                Command = new Command(async () => await navigationService.NavigationPages.NavigateToAsync("PriceList", false))
+            });
+            if (!userManager.IsLoggedIn)
+            {
+                return;
+            }
+
+            AddCell(PageCell(SettingsCellName.ChangePassword, "sdk.passwordSection", "PasswordChange"));
+            AddCell(PageCell(SettingsCellName.ChangePin, "sdk.pinChangePageTitle", "PinChange"));
+            AddCell(new SettingsCellModel(SettingsCellName.Agreements)
+            {
+                FirstLineText = stringsService.Format("sdk.agreements"),
+                Command = new Command(async () => await OpenAgreementsListPageActionAsync())
+            });
+            AddCell(PageCell(SettingsCellName.Activation, "sdk.loginOnTV", "AtvLoginCode"));
+            AddCell(PageCell(SettingsCellName.DeleteAccount, "sdk.deleteUserAccount", "DeleteAccount"));
+            AddCell(new SettingsCellModel(SettingsCellName.SignOut)
+            {
+                FirstLineText = stringsService.Format("sdk.logOut"),
+                SecondLineText = userManager.UserProfile.Email,
+                Command = new Command(async () => await SignOutAsync())
+            });
+        }
+
+        private SettingsCellModel PageCell(SettingsCellName settingsCellName, string textKey, string pageKey)
+        {
+            return new SettingsCellModel(settingsCellName)
+            {
+                FirstLineText = stringsService.Format(textKey),
+                Command = new Command(async () => await navigationService.NavigationPages.NavigateToAsync(pageKey))
+            };
+        }
+
+        /// <summary>
+        /// Logs the user out on the server and in the app, and shows a guest's rows.
+        /// </summary>
+        private async Task SignOutAsync()
+        {
+            await userManager.LogoutAsync();
+            await OnAppearingAsync();
         }
 
         /// <summary>
@@ -177,11 +227,27 @@ namespace VellaTix.Sdk.XF.Controllers
         /// <summary>
         /// Asks for the parental PIN and runs the action once it is confirmed.
         /// </summary>
-        protected Task ShowConfirmYourPinAlertAsync(Func<Task> onPinConfirmed)
+        protected async Task ShowConfirmYourPinAlertAsync(Func<Task> onPinConfirmed)
         {
-            // The PIN dialog and its check belong to the parental control, which a later issue
-            // writes.
-            throw new NotImplementedException();
+            var pin = await alertService.DisplayPromptAsync(stringsService.Format("sdk.confirmYourPin"),
+                stringsService.Format("sdk.enterParentalPin"), stringsService.Format("sdk.ok"),
+                stringsService.Format("sdk.cancel")).ConfigureAwait(false);
+            if (pin == null)
+            {
+                return;
+            }
+
+            try
+            {
+                await parentalControlManager.CheckPinAsync(pin).ConfigureAwait(false);
+            }
+            catch (BackendException exception)
+            {
+                toastService.ShowToast(exception.Message);
+                return;
+            }
+
+            await onPinConfirmed().ConfigureAwait(false);
         }
     }
 }

@@ -37,6 +37,9 @@ namespace VellaTix.Sdk.XF.Infrastructure
         TermsAndConditions,
         TermsAndConditionsAvai,
         Help,
-        Feedback
+        Feedback,
+        ChangePin,
+        Agreements,
+        DeleteAccount
     }
 }

@@ -82,10 +82,33 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
             return backendClient.SendAsync(HttpMethod.Post, "api/password-reset", new { Email = email });
         }
 
+        public Task ChangePasswordAsync(string oldPassword, string newPassword)
+        {
+            return backendClient.SendAsync(HttpMethod.Put, "api/password", new { OldValue = oldPassword, NewValue = newPassword });
+        }
+
+        public async Task DeleteAccountAsync(string email, string password)
+        {
+            await backendClient.SendAsync(HttpMethod.Post, "api/account/delete", new { Email = email, Password = password }).ConfigureAwait(false);
+            EndSession();
+        }
+
+        public async Task LogoutAsync()
+        {
+            await backendClient.SendAsync(HttpMethod.Post, "api/auth/logout", null).ConfigureAwait(false);
+            EndSession();
+        }
+
         private async Task StartSessionAsync(SessionResult session)
         {
             backendClient.Token = session.Token;
             await GetUserProfileAsync().ConfigureAwait(false);
+        }
+
+        private void EndSession()
+        {
+            backendClient.Token = null;
+            UserProfile = new UserProfileResult();
         }
 
         private class SessionResult
@@ -140,6 +163,47 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
         {
             var content = await backendClient.GetAsync<PageContent>("api/cms/" + Uri.EscapeDataString(args.PageContentCodename)).ConfigureAwait(false);
             return new ApiResponseWrapper<GetPageContentResult> { ApiResponse = new GetPageContentResult { Content = content } };
+        }
+    }
+
+    /// <summary>
+    /// The user's devices on the platform's server.
+    /// </summary>
+    public class DevicesService : IDevicesService
+    {
+        private readonly BackendClient backendClient;
+
+        public DevicesService(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
+
+        public Task LogInTvAsync(string code)
+        {
+            return backendClient.SendAsync(HttpMethod.Post, "api/tv/link", new { Code = code });
+        }
+    }
+
+    /// <summary>
+    /// The parental PIN, which the platform's server keeps and checks.
+    /// </summary>
+    public class ParentalControlManager : IParentalControlManager
+    {
+        private readonly BackendClient backendClient;
+
+        public ParentalControlManager(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
+
+        public Task CheckPinAsync(string pin)
+        {
+            return backendClient.SendAsync(HttpMethod.Post, "api/pin/check", new { Pin = pin });
+        }
+
+        public Task ChangePinAsync(string oldPin, string newPin)
+        {
+            return backendClient.SendAsync(HttpMethod.Put, "api/pin", new { OldValue = oldPin, NewValue = newPin });
         }
     }
 

@@ -54,15 +54,7 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
     {
     }
 
-    public class DevicesService : IDevicesService
-    {
-    }
-
     public class LocalizationService : ILocalizationService
-    {
-    }
-
-    public class ParentalControlManager : IParentalControlManager
     {
     }
 
