@@ -68,7 +68,8 @@ namespace Zalmero.Tests
 				Assert.True(Shows("sdk.subscriptionManagement"));
 				Assert.False(Shows("sdk.passwordSection") || Shows("sdk.logOut"));
 
-				User("anna@example.com").Wellalix.WellalixIsConfirmed = false;
+				lock (TestApp.Backend.State.Lock)
+					User("anna@example.com").Wellalix.WellalixIsConfirmed = false;
 				LogIn("anna@example.com", "anna-pass-1");
 				Assert.All(new[] { "sdk.passwordSection", "sdk.pinChangePageTitle", "sdk.agreements", "sdk.loginOnTV", "sdk.deleteUserAccount" }, text => Assert.True(Shows(text), text));
 				TestApp.Until(() => Shows("Why join Wellalix"), "the CMS page's header");
