@@ -6,6 +6,8 @@
 // the activity shows gets the renderer registered for its type, which builds its native view, and the
 // page shown appears and disappears as on a device.
 using System;
+using System.Collections.Specialized;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Graphics.Drawables;
@@ -15,6 +17,7 @@ using AColor = Android.Graphics.Color;
 using AView = Android.Views.View;
 
 [assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Entry), typeof(EntryRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.CollectionView), typeof(CollectionViewRenderer))]
 
 namespace Xamarin.Forms
 {
@@ -235,6 +238,55 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		protected override FormsEditText CreateNativeControl() => new FormsEditText(Context);
+	}
+
+	// A collection view builds the view of each item of its ItemsSource from its ItemTemplate, as the
+	// platform's list adapter does (here every item has its view at once), and builds them again
+	// when the items change. The item views are the collection view's logical children.
+	public class CollectionViewRenderer : VisualElementRenderer<ItemsView>
+	{
+		INotifyCollectionChanged observedItems;
+
+		public CollectionViewRenderer(Context context)
+			: base(context)
+		{
+		}
+
+		protected override void OnElementChanged(ElementChangedEventArgs<ItemsView> e)
+		{
+			base.OnElementChanged(e);
+			if (e.NewElement == null)
+				return;
+			e.NewElement.PropertyChanged += (sender, args) =>
+			{
+				if (args.PropertyName == ItemsView.ItemsSourceProperty.PropertyName || args.PropertyName == ItemsView.ItemTemplateProperty.PropertyName)
+					BuildItems();
+			};
+			BuildItems();
+		}
+
+		void BuildItems()
+		{
+			foreach (var child in ((IElementController)Element).LogicalChildren.ToList())
+				Element.RemoveLogicalChild(child);
+			if (observedItems != null)
+				observedItems.CollectionChanged -= OnItemsChanged;
+			observedItems = Element.ItemsSource as INotifyCollectionChanged;
+			if (observedItems != null)
+				observedItems.CollectionChanged += OnItemsChanged;
+			if (Element.ItemsSource == null || Element.ItemTemplate == null)
+				return;
+			foreach (var item in Element.ItemsSource)
+			{
+				var template = Element.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, Element) : Element.ItemTemplate;
+				var content = template.CreateContent();
+				var view = content as View ?? ((ViewCell)content).View;
+				view.BindingContext = item;
+				Element.AddLogicalChild(view);
+			}
+		}
+
+		void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => BuildItems();
 	}
 
 	public class FormsEditText : AndroidX.AppCompat.Widget.AppCompatEditText

@@ -65,7 +65,8 @@ namespace Backend
 						email = user.Email,
 						isBillingAddressMissing = string.IsNullOrEmpty(user.BillingAddress?.CountryCode),
 						billingAddress = user.BillingAddress,
-						wellalix = user.Wellalix
+						wellalix = user.Wellalix,
+						products = user.Products.Select(p => new { productCodename = p.ProductCodename })
 					}, BackendServer.Json);
 				}
 			});

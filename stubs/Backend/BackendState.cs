@@ -32,6 +32,18 @@ namespace Backend
 		// Logged-in sessions: token → e-mail.
 		public Dictionary<string, string> Sessions { get; } = new Dictionary<string, string>();
 
+		// The products of the platform, for sale or not.
+		public List<Product> Products { get; set; } = new List<Product>();
+
+		// Asset codename → the codenames of the products that give the right to play it.
+		public Dictionary<string, List<string>> ContentProducts { get; set; } = new Dictionary<string, List<string>>();
+
+		// The platform's settings by name.
+		public Dictionary<string, JsonElement> Settings { get; set; } = new Dictionary<string, JsonElement>();
+
+		// The purchase tokens of the store receipts already recorded.
+		public HashSet<string> RecordedReceipts { get; } = new HashSet<string>();
+
 		public static BackendState Load(string file)
 			=> JsonSerializer.Deserialize<BackendState>(File.ReadAllText(file), BackendServer.Json);
 
@@ -100,6 +112,43 @@ namespace Backend
 		public bool ProductRenewable { get; set; }
 
 		public string PaymentMethodServiceName { get; set; }
+
+		public string ExternalProductId { get; set; }
+
+		// The asset that a pay-per-view purchase is for; null for a plan.
+		public string AssetCodename { get; set; }
+	}
+
+	public sealed class Product
+	{
+		public string Codename { get; set; }
+
+		public string Name { get; set; }
+
+		public string Description { get; set; }
+
+		public string LongDescription { get; set; }
+
+		public string ImageUrl { get; set; }
+
+		// Subscription or PayPerView.
+		public string Type { get; set; }
+
+		public bool IsRenewable { get; set; }
+
+		// Monthly or Annual for a plan; null for a pay-per-view product.
+		public string Period { get; set; }
+
+		public decimal Price { get; set; }
+
+		public string Currency { get; set; }
+
+		// The product's id in the app store; null when the store does not sell it.
+		public string ExternalProductId { get; set; }
+
+		public Dictionary<string, JsonElement> CustomAttributes { get; set; } = new Dictionary<string, JsonElement>();
+
+		public bool IsForSale { get; set; }
 	}
 
 	public sealed class CmsPage

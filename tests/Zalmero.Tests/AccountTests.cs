@@ -167,12 +167,13 @@ namespace Zalmero.Tests
 
 				TestApp.Tap("sdk.registerButton");
 				TestApp.Until(() => string.IsNullOrEmpty(controller.Model.Password) && !controller.Model.IsIndicatorVisible, "the taken e-mail refused");
-				Assert.Equal(2, TestApp.Backend.State.Users.Count);
+				Assert.Single(TestApp.Backend.State.Users, user => user.Email == "ben@example.com");
 
 				TestApp.Type("sdk.email", "cleo@example.com");
 				TestApp.Type("sdk.passwordInputLabel", "secret-1");
 				TestApp.Tap("sdk.registerButton");
-				TestApp.WaitFor<LoginPage>();
+				// The plans are the registration's next step.
+				TestApp.WaitFor<PriceListPage>();
 				var user = TestApp.Backend.State.FindUser("cleo@example.com");
 				Assert.Equal("secret-1", user.Password);
 				Assert.Equal(("DE", "10115"), (user.BillingAddress.CountryCode, user.BillingAddress.PostalCode));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using Android.OS;
@@ -37,6 +38,8 @@ namespace Zalmero.Tests
 			{
 				try
 				{
+					// A new app as in a new process: no page of an earlier app still hears the app's messages.
+					typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
 					using var backend = Backend = BackendServer.Start("http://127.0.0.1:0");
 					Environment.SetEnvironmentVariable("ZALMERO_BACKEND_URL", backend.Url);
 					Printed = new StringWriter();

@@ -40,6 +40,10 @@ namespace Zalmero.XF.Services
                     ? (typeof(CountryListAndroidPage), new BaseViewParameters("CountryList"))
                     : (typeof(CountryListIosPage), new BaseViewParameters("CountryList"));
                 typesMap["Agreements"] = (typeof(AgreementsIosPage), new BaseViewParameters("Agreements"));
+                typesMap["PriceList"] = (typeof(PriceListPage), new BaseViewParameters("PriceList"));
+                typesMap["ProductDetails"] = (typeof(ProductDetailsPage), new BaseViewParameters("ProductDetails"));
+                typesMap["ChangeSubscriptionPlan"] = (typeof(ChangeSubscriptionPlanPage), new BaseViewParameters("ChangeSubscriptionPlan"));
+                typesMap["PpvPurchaseSummary"] = (typeof(PpvPurchaseSummaryPage), new BaseViewParameters("PpvPurchaseSummary"));
 
             }
             return typesMap;

@@ -22,6 +22,11 @@ namespace VellaTix.Sdk.Abstractions.Services
         Task<UserProfileResult> GetUserProfileAsync();
 
         /// <summary>
+        /// The server's answer to the last registration that succeeded; null before one.
+        /// </summary>
+        RegisterResponse LastRegisterResponse { get; }
+
+        /// <summary>
         /// Has the platform send the message that resets the password of the account with the
         /// e-mail.
         /// </summary>

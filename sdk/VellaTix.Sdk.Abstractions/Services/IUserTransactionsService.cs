@@ -18,5 +18,15 @@ namespace VellaTix.Sdk.Abstractions.Services
         IProductPurchaseModel GetProductPurchase(ProductResult product, string assetCodename, string assetId, string assetTitle, string assetPageKey);
 
         Task<CheckContentRightsResponse> CheckContentRightsAsync(string codename);
+
+        /// <summary>
+        /// The products for sale.
+        /// </summary>
+        Task<IEnumerable<ProductResult>> GetProductsAsync();
+
+        /// <summary>
+        /// Has the server validate a store receipt, which records the product as the user's.
+        /// </summary>
+        Task<UserProductResult> ValidateReceiptAsync(ReceiptArgs receipt);
     }
 }

@@ -29,7 +29,6 @@ namespace VellaTix.Sdk.Portable.AppStart
             builder.RegisterType<SettingsManager>().As<ISettingsManager>().SingleInstance();
             builder.RegisterType<AnalyticsService>().As<IAnalyticsService>().SingleInstance();
             builder.RegisterType<ClearCacheService>().As<IClearCacheService>().SingleInstance();
-            builder.RegisterType<PurchaseCommandHandler>().As<IPurchaseCommandHandler>().SingleInstance();
             builder.RegisterType<PaymentMessageHandler>().As<IPaymentMessageHandler>().SingleInstance();
             builder.RegisterType<CurrencyFormatter>().As<ICurrencyFormatter>().SingleInstance();
             builder.RegisterType<DayFormatService>().As<IDayFormatService>().SingleInstance();
@@ -59,6 +58,12 @@ namespace VellaTix.Sdk.Portable.AppStart
             builder.RegisterType<RegionManager>().As<IRegionManager>().SingleInstance();
             builder.RegisterType<PlaylistDtoRepository>().As<IPlaylistDtoRepository>().SingleInstance();
             builder.RegisterType<TilesDtoDb>().As<ITilesDtoDb>().SingleInstance();
+            builder.RegisterType<TilesDtoRepository>().As<ITilesDtoRepository>().SingleInstance();
+            builder.RegisterType<UnpublishedTilesManager>().As<IUnpublishedTilesManager>().SingleInstance();
+            builder.RegisterType<ProductBuyDescriptionService>().As<IProductBuyDescriptionService>().SingleInstance();
+            builder.RegisterType<DevicePlatform>().As<IDevicePlatform>().SingleInstance();
+            builder.RegisterGeneric(typeof(PaymentServiceNameHandler<>)).As(typeof(IPaymentServiceNameHandler<>)).SingleInstance();
+            builder.RegisterType<LiveDataDb>().As<ILiveDataDb>().SingleInstance();
         }
     }
 }

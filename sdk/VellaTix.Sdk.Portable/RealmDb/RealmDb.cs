@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 
 namespace VellaTix.Sdk.Portable.RealmDb
 {
@@ -14,6 +15,11 @@ namespace VellaTix.Sdk.Portable.RealmDb
     /// </summary>
     public interface ITilesDtoDb
     {
+        /// <summary>
+        /// The stored tiles by id.
+        /// </summary>
+        ConcurrentDictionary<string, object> Tiles { get; }
+
         /// <summary>
         /// Drops every stored tile.
         /// </summary>

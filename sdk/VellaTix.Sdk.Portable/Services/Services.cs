@@ -10,7 +10,7 @@ namespace VellaTix.Sdk.Portable.Services
 
     /// <summary>
     /// Buys a product. The pages subscribe to the MessagingCenter messages "PaymentStarted" and
-    /// "PaymentCancelled" with BasePurchaseCommandHandler as sender; nothing sends them yet.
+    /// "PaymentCancelled" with BasePurchaseCommandHandler as sender.
     /// </summary>
     public interface IPurchaseCommandHandler
     {

@@ -7,6 +7,7 @@ using Ipott.Social.Abstractions.Services;
 using VellaTix.Sdk.Abstractions.Commands;
 using VellaTix.Sdk.Abstractions.Models;
 using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Services;
 using VellaTix.Sdk.XF.Commanding;
 using VellaTix.Sdk.XF.Controls;
 using VellaTix.Sdk.XF.Controllers;
@@ -36,6 +37,7 @@ namespace VellaTix.Sdk.XF.AppStart
             builder.RegisterInstance(new StringsService(new Dictionary<string, string>())).As<IStringsService>();
             builder.RegisterType<CommandFactory>().As<ICommandFactory>().SingleInstance();
             builder.RegisterType<DeviceConfig>().As<IDeviceConfig>().SingleInstance();
+            builder.RegisterType<BasePurchaseCommandHandler>().As<IPurchaseCommandHandler>().SingleInstance();
             builder.RegisterType<AccountViewsService>().As<IAccountViewsService>().SingleInstance();
             builder.RegisterType<SocialConfigurationManager>().As<ISocialConfigurationManager>().SingleInstance();
             builder.RegisterType<CountryService>().As<ICountryService>().SingleInstance();

@@ -21,6 +21,7 @@ namespace VellaTix.Sdk.XF.Controllers
     public abstract class PriceListPageController : BaseController<PriceListModel>, IAppearingAsync
     {
         protected readonly IConfigurationContainer<IgoSdkConfiguration> configurationContainer;
+        protected readonly ICurrencyFormatter currencyFormatter;
         protected readonly IStringsService stringsService;
         protected readonly IUserTransactionsService userTransactionsService;
         protected readonly IUserManager userManager;
@@ -34,6 +35,7 @@ namespace VellaTix.Sdk.XF.Controllers
             IUserManager userManager, IPaymentMessageHandler paymentMessageHandler)
         {
             this.configurationContainer = configurationContainer;
+            this.currencyFormatter = currencyFormatter;
             this.stringsService = stringsService;
             this.userTransactionsService = userTransactionsService;
             this.userManager = userManager;
@@ -84,12 +86,13 @@ namespace VellaTix.Sdk.XF.Controllers
         protected abstract void OnSubscriptionChanged(object sender, IInAppProductPurchaseModel model);
 
         /// <summary>
-        /// The tiles of the products for sale.
+        /// The tiles of the plans for sale.
         /// </summary>
-        protected Task<IEnumerable<PriceItemTileModel>> GetPriceListItemsAsync()
+        protected async Task<IEnumerable<PriceItemTileModel>> GetPriceListItemsAsync()
         {
-            // The products for sale come from the backend, which a later issue connects.
-            throw new NotImplementedException();
+            var plans = (await userTransactionsService.GetProductsAsync()).Where(p => p.Type == ProductType.Subscription).ToList();
+            var hasGotSubscription = plans.Any(p => CheckIsProductBought(p.Codename));
+            return plans.Select(p => GetPriceItemTile(p, hasGotSubscription)).ToList();
         }
 
         /// <summary>
@@ -103,8 +106,7 @@ namespace VellaTix.Sdk.XF.Controllers
         /// </summary>
         protected string GetPriceLabel(ProductResult product)
         {
-            // Prices are part of the backend's product data, which a later issue connects.
-            throw new NotImplementedException();
+            return currencyFormatter.Format(product.Price, product.Currency);
         }
 
         /// <summary>

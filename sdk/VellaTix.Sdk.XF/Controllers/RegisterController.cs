@@ -83,7 +83,15 @@ namespace VellaTix.Sdk.XF.Controllers
         protected override void SetCommands()
         {
             InputChangedCommand = new Command(UpdateRegisterButtonEnabledState);
-            RegisterCommand = new Command(async () => await RegisterAsync());
+            RegisterCommand = new Command(async () =>
+            {
+                var previousResponse = userManager.LastRegisterResponse;
+                await RegisterAsync();
+                if (userManager.LastRegisterResponse != previousResponse)
+                {
+                    OnRegistrationCompleted(userManager.LastRegisterResponse);
+                }
+            });
         }
 
         /// <summary>
@@ -115,6 +123,9 @@ namespace VellaTix.Sdk.XF.Controllers
         /// </summary>
         protected abstract void UpdateRegisterButtonEnabledState();
 
+        /// <summary>
+        /// Runs once a registration has succeeded, with the server's answer.
+        /// </summary>
         protected virtual void OnRegistrationCompleted(RegisterResponse registerResponse)
         {
         }

@@ -1,3 +1,7 @@
+using System.Threading.Tasks;
+using VellaTix.Sdk.Abstractions.Contracts.Messages;
+using VellaTix.Sdk.XF.Models;
+
 namespace VellaTix.Sdk.XF.Services
 {
     /// <summary>
@@ -5,5 +9,6 @@ namespace VellaTix.Sdk.XF.Services
     /// </summary>
     public interface IBuyButtonModelUpdater
     {
+        Task UpdateModelAsync(AssetPageModel model, CheckContentRightsResponse contentRights, bool forceReload);
     }
 }

@@ -24,5 +24,14 @@ namespace VellaTix.Sdk.Abstractions.Contracts.Messages
         public bool IsForSale { get; set; }
 
         public bool? IsRenewable { get; set; }
+
+        public decimal Price { get; set; }
+
+        public string Currency { get; set; }
+
+        /// <summary>
+        /// The product's id in the app store; null when the store does not sell it.
+        /// </summary>
+        public string ExternalProductId { get; set; }
     }
 }

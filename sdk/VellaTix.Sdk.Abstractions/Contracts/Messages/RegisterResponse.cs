@@ -5,5 +5,9 @@ namespace VellaTix.Sdk.Abstractions.Contracts.Messages
     /// </summary>
     public class RegisterResponse
     {
+        /// <summary>
+        /// The new user's token.
+        /// </summary>
+        public string Token { get; set; }
     }
 }

@@ -28,5 +28,7 @@ namespace VellaTix.Sdk.Abstractions.Contracts.Messages
         public bool ProductRenewable { get; set; }
 
         public string PaymentMethodServiceName { get; set; }
+
+        public string ExternalProductId { get; set; }
     }
 }

@@ -1,12 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net.Http;
 using System.Threading.Tasks;
 using VellaTix.Sdk.Abstractions;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
+using VellaTix.Sdk.Abstractions.LiveData;
+using Newtonsoft.Json.Linq;
 using VellaTix.Sdk.Abstractions.Models.ProductPurchase;
+using VellaTix.Sdk.Abstractions.Models.ProductPurchase.InApp;
 using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Infrastructure.InAppBilling;
 using VellaTix.Sdk.Portable.RealmDb;
+using VellaTix.Sdk.Portable.Repositories;
+using Xamarin.Forms;
 
 namespace VellaTix.Sdk.Portable.Services.Implementations
 {
@@ -31,6 +38,8 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
 
         public UserProfileResult UserProfile { get; private set; } = new UserProfileResult();
 
+        public RegisterResponse LastRegisterResponse { get; private set; }
+
         public async Task<AuthenticationResult> AuthenticateAsync(string login, string password, Dictionary<string, string> additionalInfo, bool rememberUser)
         {
             try
@@ -53,6 +62,7 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
                 var session = await backendClient.PostAsync<SessionResult>("api/users",
                     new { Email = email, Password = password, Consents = agreements, BillingAddress = billingAddress }).ConfigureAwait(false);
                 await StartSessionAsync(session).ConfigureAwait(false);
+                LastRegisterResponse = new RegisterResponse { Token = session.Token };
                 return true;
             }
             catch (BackendException)
@@ -116,12 +126,45 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
             return await backendClient.GetAsync<List<UserProductResult>>("api/user/products").ConfigureAwait(false);
         }
 
-        public IProductPurchaseModel GetProductPurchase(ProductResult product) => throw new NotImplementedException();
+        /// <summary>
+        /// A product for sale is bought in the app store under its external product id.
+        /// </summary>
+        public IProductPurchaseModel GetProductPurchase(ProductResult product)
+        {
+            return new InAppProductPurchaseModel
+            {
+                ExternalProductId = product.ExternalProductId,
+                ProductName = product.Name,
+                Description = product.Description,
+                ProductCodename = product.Codename,
+                ProductType = product.Type
+            };
+        }
 
+        /// <summary>
+        /// A product bought for an asset gives the right to that asset.
+        /// </summary>
         public IProductPurchaseModel GetProductPurchase(ProductResult product, string assetCodename, string assetId, string assetTitle, string assetPageKey)
-            => throw new NotImplementedException();
+        {
+            var purchase = (InAppProductPurchaseModel)GetProductPurchase(product);
+            purchase.AssetCodename = assetCodename;
+            return purchase;
+        }
 
-        public Task<CheckContentRightsResponse> CheckContentRightsAsync(string codename) => throw new NotImplementedException();
+        public Task<CheckContentRightsResponse> CheckContentRightsAsync(string codename)
+        {
+            return backendClient.GetAsync<CheckContentRightsResponse>("api/user/content-rights/" + Uri.EscapeDataString(codename));
+        }
+
+        public async Task<IEnumerable<ProductResult>> GetProductsAsync()
+        {
+            return await backendClient.GetAsync<List<ProductResult>>("api/products").ConfigureAwait(false);
+        }
+
+        public Task<UserProductResult> ValidateReceiptAsync(ReceiptArgs receipt)
+        {
+            return backendClient.PostAsync<UserProductResult>("api/user/receipts", receipt);
+        }
     }
 
     /// <summary>
@@ -143,9 +186,26 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
         }
     }
 
+    /// <summary>
+    /// The platform's settings, fetched from the server the first time one is asked for. A setting
+    /// is the JSON value the server holds (a JArray for a list); an unknown one is null.
+    /// </summary>
     public class SettingsManager : ISettingsManager
     {
-        public object GetSetting(string name) => throw new NotImplementedException();
+        private readonly BackendClient backendClient;
+        private Dictionary<string, JToken> settings;
+
+        public SettingsManager(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
+
+        public object GetSetting(string name)
+        {
+            // Off the caller's thread, which may be the main thread that the answer needs.
+            settings = settings ?? Task.Run(() => backendClient.GetAsync<Dictionary<string, JToken>>("api/settings")).GetAwaiter().GetResult();
+            return settings.TryGetValue(name, out var value) ? value : null;
+        }
     }
 
     /// <summary>
@@ -187,23 +247,96 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
         }
     }
 
-    public class PurchaseCommandHandler : IPurchaseCommandHandler
-    {
-        public Task HandlePurchaseCommandAsync(IProductPurchaseModel productPurchaseModel) => throw new NotImplementedException();
-    }
-
+    /// <summary>
+    /// Keeps the news of the last plan bought or changed in the store until a page that shows the
+    /// user's plans has taken it in; that page then shows it as a toast.
+    /// </summary>
     public class PaymentMessageHandler : IPaymentMessageHandler
     {
-        public bool CanHandlePaymentMessage(object sender) => throw new NotImplementedException();
+        private readonly IToastService toastService;
+        private readonly IStringsService stringsService;
+        private string pendingMessage;
+
+        public PaymentMessageHandler(IToastService toastService, IStringsService stringsService)
+        {
+            this.toastService = toastService;
+            this.stringsService = stringsService;
+            MessagingCenter.Subscribe<IInAppBillingService, IInAppProductPurchaseModel>(this, "PaymentConfirmed", (_, model) => Keep(model, "sdk.paymentConfirmed"));
+            MessagingCenter.Subscribe<IInAppBillingService, IInAppProductPurchaseModel>(this, "SubscriptionChanged", (_, model) => Keep(model, "sdk.subscriptionChanged"));
+        }
+
+        public bool CanHandlePaymentMessage(object sender)
+        {
+            if (pendingMessage == null)
+            {
+                return false;
+            }
+
+            toastService.ShowToast(pendingMessage);
+            pendingMessage = null;
+            return true;
+        }
+
+        private void Keep(IInAppProductPurchaseModel model, string key)
+        {
+            if (model is InAppProductPurchaseModel { ProductType: ProductType.Subscription })
+            {
+                pendingMessage = stringsService.Format(key);
+            }
+        }
     }
 
+    /// <summary>
+    /// An amount with two decimals in the current culture, then the currency code: "19.99 PLN".
+    /// </summary>
     public class CurrencyFormatter : ICurrencyFormatter
     {
-        public string Format(decimal amount, string currency) => throw new NotImplementedException();
+        public string Format(decimal amount, string currency)
+        {
+            return amount.ToString("N2", CultureInfo.CurrentCulture) + " " + currency;
+        }
     }
 
+    /// <summary>
+    /// The current culture's pattern of a date with the day, month and year.
+    /// </summary>
     public class DayFormatService : IDayFormatService
     {
-        public string GetFullDateFormat() => throw new NotImplementedException();
+        public string GetFullDateFormat() => CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+    }
+
+    /// <summary>
+    /// The tiles of the local store.
+    /// </summary>
+    public class TilesDtoRepository : ITilesDtoRepository
+    {
+        private readonly ITilesDtoDb tilesDtoDb;
+
+        public TilesDtoRepository(ITilesDtoDb tilesDtoDb)
+        {
+            this.tilesDtoDb = tilesDtoDb;
+        }
+
+        public RealmItem<object> FindTileFromDb(string id)
+        {
+            return new RealmItem<object>(id != null && tilesDtoDb.Tiles.TryGetValue(id, out var tile) ? tile : null);
+        }
+    }
+
+    /// <summary>
+    /// The platform gives every asset it publishes a codename; a tile kept without one is of an
+    /// asset no longer published.
+    /// </summary>
+    public class UnpublishedTilesManager : IUnpublishedTilesManager
+    {
+        public bool CheckIfTileUnpublished(AssetLiveData asset) => string.IsNullOrEmpty(asset.Codename);
+    }
+
+    /// <summary>
+    /// The platform's codename of the device's platform: "android", "ios".
+    /// </summary>
+    public class DevicePlatform : IDevicePlatform
+    {
+        public string PlatformCodename => Device.RuntimePlatform.ToLowerInvariant();
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Plugin.InAppBilling;
 using VellaTix.Sdk.Abstractions.Models;
+using VellaTix.Sdk.Abstractions.Models.ProductPurchase.InApp;
 using VellaTix.Sdk.Portable.Infrastructure.InAppBilling;
 
 namespace VellaTix.Sdk.Portable.Services.Implementations
@@ -15,6 +16,8 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
     public abstract class BaseInAppBillingService : IInAppBillingService
     {
         public abstract SubscriptionLevel GetSubscriptionLevel(string externalProductId);
+
+        public abstract Task PurchaseAsync(InAppProductPurchaseModel model);
 
         public async Task<List<InAppBillingProduct>> GetProductsDetailsAsync(ItemType itemType, string[] productIds)
         {

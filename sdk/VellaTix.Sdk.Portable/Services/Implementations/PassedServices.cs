@@ -166,4 +166,16 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
             Tiles.Clear();
         }
     }
+
+    public class ProductBuyDescriptionService : IProductBuyDescriptionService
+    {
+    }
+
+    public class PaymentServiceNameHandler<T> : IPaymentServiceNameHandler<T>
+    {
+    }
+
+    public class LiveDataDb : ILiveDataDb
+    {
+    }
 }

@@ -1,3 +1,5 @@
+using VellaTix.Sdk.Abstractions.Contracts.Messages;
+
 namespace VellaTix.Sdk.Abstractions.Models.ProductPurchase.InApp
 {
     /// <summary>
@@ -15,6 +17,15 @@ namespace VellaTix.Sdk.Abstractions.Models.ProductPurchase.InApp
         public string ProductName { get; set; }
 
         public string Description { get; set; }
+
+        public string ProductCodename { get; set; }
+
+        public ProductType ProductType { get; set; }
+
+        /// <summary>
+        /// The asset that a pay-per-view purchase is for; null for a plan.
+        /// </summary>
+        public string AssetCodename { get; set; }
     }
 
     /// <summary>
