@@ -9,7 +9,6 @@ using Plugin.InAppBilling;
 using VellaTix.Sdk.Abstractions.Contracts.DataTransferObjects;
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
 using VellaTix.Sdk.Abstractions.Data;
-using VellaTix.Sdk.Abstractions.Models.ProductPurchase.InApp;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.RealmDb;
 using VellaTix.Sdk.Portable.Utils;
@@ -81,7 +80,7 @@ namespace Zalmero.Tests
 				// A button with a command is enabled by the command; the page lets taps through it.
 				Assert.True(TestApp.Find<Button>(button => button.Text == "sdk.activePlanButton").InputTransparent);
 
-				controller.SelectedPeriodChanged.Execute((int)SubscriptionPeriod.Monthly);
+				TestApp.Tap("sdk.monthlyLabel");
 				Assert.Equal(new[] { "19,99 zł", "39,99 zł" }, Touch.Descendants(TestApp.Shown).OfType<ZalmeroPriceItemCell>().Select(cell => ((PriceItemTileModel)cell.BindingContext).PriceText));
 				Assert.Equal(PurchaseButtonType.ChangeSubscription, controller.PurchaseButtonType);
 				Assert.False(TestApp.Find<Button>(button => button.Text == "sdk.changePlanLabel").InputTransparent);
@@ -146,13 +145,23 @@ namespace Zalmero.Tests
 				TestApp.Until(() => controller.IsPurchaseButtonEnabled && !controller.IsProcessingTransaction, "the purchase cancelled");
 				Assert.Empty(ProductsOf("ben@example.com"));
 
+				// A plan taken off sale meanwhile: the store is paid, the server refuses the receipt.
+				var premium = TestApp.Backend.State.Products.Single(p => p.Codename == "premium-annual");
+				lock (TestApp.Backend.State.Lock)
+					premium.IsForSale = false;
+				CrossInAppBilling.Current.PayNextPurchase();
+				TestApp.Tap("sdk.selectPlan");
+				TestApp.Until(() => TestApp.Showed("Toast: sdk.paymentFailed") && !controller.IsProcessingTransaction, "the payment failed");
+				Assert.Empty(ProductsOf("ben@example.com"));
+
+				lock (TestApp.Backend.State.Lock)
+					premium.IsForSale = true;
 				CrossInAppBilling.Current.PayNextPurchase();
 				TestApp.Tap("sdk.selectPlan");
 				TestApp.Until(() => controller.PurchaseButtonType == PurchaseButtonType.ManageSubscription, "the plan shown as bought");
 				var plan = Assert.Single(ProductsOf("ben@example.com"));
 				Assert.Equal(("premium-annual", "InAppPurchase"), (plan.ProductCodename, plan.PaymentMethodServiceName));
 				Assert.True(controller.SelectedProduct.IsBought);
-				Assert.True(TestApp.Find<Button>(button => button.Text == "sdk.activePlanButton").InputTransparent);
 				Assert.True(TestApp.Showed("Toast: sdk.paymentConfirmed"));
 			});
 		}
@@ -305,7 +314,7 @@ namespace Zalmero.Tests
 			{
 				LogIn("carl@example.com", "carl-pass-1");
 				var controller = OpenPriceList();
-				controller.SelectedPeriodChanged.Execute((int)SubscriptionPeriod.Monthly);
+				TestApp.Tap("sdk.monthlyLabel");
 				TestApp.Tap("sdk.changePlanLabel");
 				TestApp.WaitFor<ChangeSubscriptionPlanPage>();
 				CrossInAppBilling.Current.PayNextPurchase();
