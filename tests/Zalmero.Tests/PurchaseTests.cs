@@ -251,6 +251,16 @@ namespace Zalmero.Tests
 				Navigation.GoBackAsync();
 				TestApp.Until(() => !(TestApp.Shown is PriceListPage), "back");
 
+				// As the settings' products row opens an owned plan: its details, no buy button.
+				Navigation.NavigationPages.NavigateToAsync("ProductDetails", new ZalmeroProductDetailsParameterModel { ProductCodename = "premium-annual", IsPurchased = true });
+				var owned = TestApp.WaitFor<ProductDetailsPage>();
+				TestApp.Until(() => IsLoaded(owned), "the owned plan's details");
+				var ownedModel = ((ZalmeroProductDetailsController)owned.BindingContext).Model;
+				Assert.Equal(("Premium", 399.00m.ToString("N2", CultureInfo.CurrentCulture) + " PLN"), (ownedModel.ProductName, ownedModel.PriceText));
+				Assert.Null(TestApp.Find<Button>(button => button.Text == "sdk.selectPlan"));
+				Navigation.GoBackAsync();
+				TestApp.Until(() => !(TestApp.Shown is PriceListPage), "back");
+
 				LogIn("ben@example.com", "ben-pass-1");
 				priceList = OpenPriceList();
 				var model = OpenDetails(priceList, "Basic");
