@@ -43,6 +43,7 @@ namespace Backend
 			var app = builder.Build();
 			Accounts.Map(app, state);
 			Settings.Map(app, state);
+			Purchases.Map(app, state);
 			app.Start();
 			return new BackendServer(app, state);
 		}

@@ -85,7 +85,7 @@ namespace Zalmero.Tests
 			TestApp.Run((application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
-				TestApp.Until(() => Shows("Premium monthly"), "the user's products");
+				TestApp.Until(() => Shows("Wellalix member plan"), "the user's products");
 				Assert.False(Shows("Cup final"));
 				Assert.True(Shows("sdk.activeLabel"));
 				Assert.False(Shows("sdk.becomePDGAmember"));
@@ -102,10 +102,10 @@ namespace Zalmero.Tests
 				};
 				lock (TestApp.Backend.State.Lock)
 					User("anna@example.com").Products.Clear();
-				TestApp.Tap("Premium monthly");
+				TestApp.Tap("Wellalix member plan");
 				var controller = (ZalmeroProductDetailsController)TestApp.WaitFor<ProductDetailsPage>().BindingContext;
 				TestApp.Until(() => !controller.IsLoadingIndicatorVisible, "the page loaded");
-				Assert.Equal(("premium-monthly", true, false), opened);
+				Assert.Equal(("wellalix-annual", true, false), opened);
 			});
 		}
 

@@ -48,6 +48,8 @@ namespace Zalmero.XF.Services
                 typesMap["SettingsMasterDetail"] = (typeof(SettingsMasterDetailIosPage), new BaseViewParameters("Settings"));
                 typesMap["ProductDetails"] = (typeof(ProductDetailsPage), new BaseViewParameters("ProductDetails"));
                 typesMap["PriceList"] = (typeof(PriceListPage), new BaseViewParameters("PriceList"));
+                typesMap["ChangeSubscriptionPlan"] = (typeof(ChangeSubscriptionPlanPage), new BaseViewParameters("ChangeSubscriptionPlan"));
+                typesMap["PpvPurchaseSummary"] = (typeof(PpvPurchaseSummaryPage), new BaseViewParameters("PpvPurchaseSummary"));
 
             }
             return typesMap;
