@@ -42,6 +42,7 @@ namespace Backend
 			builder.WebHost.UseUrls(url);
 			var app = builder.Build();
 			Accounts.Map(app, state);
+			Content.Map(app, state);
 			app.Start();
 			return new BackendServer(app, state);
 		}

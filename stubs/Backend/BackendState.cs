@@ -32,6 +32,11 @@ namespace Backend
 		// Logged-in sessions: token → e-mail.
 		public Dictionary<string, string> Sessions { get; } = new Dictionary<string, string>();
 
+		// The CMS's pages of sections by page codename.
+		public Dictionary<string, List<Section>> Pages { get; set; } = new Dictionary<string, List<Section>>();
+
+		public List<Asset> Assets { get; set; } = new List<Asset>();
+
 		public static BackendState Load(string file)
 			=> JsonSerializer.Deserialize<BackendState>(File.ReadAllText(file), BackendServer.Json);
 
@@ -74,6 +79,9 @@ namespace Backend
 
 		// The products the user has bought.
 		public List<UserProduct> Products { get; set; } = new List<UserProduct>();
+
+		// The ids of the user's favourite assets.
+		public List<string> Favourites { get; set; } = new List<string>();
 	}
 
 	public sealed class UserProduct
@@ -152,5 +160,86 @@ namespace Backend
 		public string To { get; set; }
 
 		public string Text { get; set; }
+	}
+
+	// A row of a CMS page: its layout codename names the row the app shows it in; TileLayout, when
+	// given, names the tile layout of its grid.
+	public sealed class Section
+	{
+		public string Id { get; set; }
+
+		public string Title { get; set; }
+
+		public string Layout { get; set; }
+
+		public string TileLayout { get; set; }
+
+		public List<Tile> Tiles { get; set; } = new List<Tile>();
+	}
+
+	// A tile: an asset, a banner, or a banner about an asset.
+	public sealed class Tile
+	{
+		public string AssetId { get; set; }
+
+		public Banner Banner { get; set; }
+	}
+
+	public sealed class Banner
+	{
+		public string Title { get; set; }
+
+		public string Text { get; set; }
+
+		public string ImageUrl { get; set; }
+
+		public string ButtonText { get; set; }
+
+		// What a tap opens: "asset" or "section", and its id.
+		public string LinkType { get; set; }
+
+		public string LinkId { get; set; }
+	}
+
+	public sealed class Asset
+	{
+		public string Id { get; set; }
+
+		// The tiles' type code: "vod", "series", "chn" (a channel) or "prg" (a programme).
+		public string Type { get; set; }
+
+		public string Title { get; set; }
+
+		public string Subtitle { get; set; }
+
+		public string Genre { get; set; }
+
+		public string Description { get; set; }
+
+		public string ImageUrl { get; set; }
+
+		// The search group codename the asset is found in, if any.
+		public string SearchGroup { get; set; }
+
+		// A programme's start on its channel.
+		public DateTime? StartTime { get; set; }
+
+		public List<Season> Seasons { get; set; }
+	}
+
+	public sealed class Season
+	{
+		public int Number { get; set; }
+
+		public List<Episode> Episodes { get; set; } = new List<Episode>();
+	}
+
+	public sealed class Episode
+	{
+		public string Id { get; set; }
+
+		public int Number { get; set; }
+
+		public string Title { get; set; }
 	}
 }

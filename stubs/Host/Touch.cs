@@ -1,6 +1,6 @@
 // Stand-in for the user's touches on the device (part of the host program): a line of the host's
 // input names what to touch on the page shown, by the text it shows:
-//   tap TEXT            taps the button, toolbar item, label or row showing TEXT
+//   tap TEXT            taps the button, toolbar item, tab, label or row showing TEXT
 //   type FIELD = TEXT   types TEXT into the field whose placeholder is FIELD
 //   back                presses the back button
 // Then it runs the main thread's queue until the app has done its work.
@@ -37,8 +37,11 @@ namespace Host
 			{
 				case "tap":
 					var item = page.ToolbarItems.FirstOrDefault(i => i.Text == argument);
+					var tab = (application.MainPage as TabbedPage)?.Children.FirstOrDefault(child => child.Title == argument);
 					if (item != null)
 						item.Command?.Execute(item.CommandParameter);
+					else if (tab != null)
+						((TabbedPage)application.MainPage).CurrentPage = tab;
 					else
 						Tap(Find<View>(page, view => ShownText(view) == argument, argument));
 					break;
@@ -63,8 +66,8 @@ namespace Host
 		// back and for their results to show.
 		public static void Settle() => Looper.MainLooper.RunUntil(() => false, TimeSpan.FromSeconds(1));
 
-		// Taps the view: its button's command, or the tap gesture of the view or of the nearest
-		// element around it that has one.
+		// Taps the view: its button's command, or the tap gestures of the view or of the nearest
+		// element around it that has any.
 		public static void Tap(View view)
 		{
 			if (view is Button button)
@@ -76,12 +79,14 @@ namespace Host
 			}
 			for (Element element = view; element != null; element = element.Parent)
 			{
-				if (element is View tappable && tappable.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer tap)
+				var taps = (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
+				if (taps?.Count > 0)
 				{
-					if (!tappable.IsEnabled)
+					if (!((View)element).IsEnabled)
 						throw new InvalidOperationException("It is disabled.");
-					typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-						.Invoke(tap, new object[] { tappable });
+					foreach (var tap in taps)
+						typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+							.Invoke(tap, new object[] { element });
 					return;
 				}
 			}

@@ -40,6 +40,8 @@ namespace Zalmero.XF.Services
                     ? (typeof(CountryListAndroidPage), new BaseViewParameters("CountryList"))
                     : (typeof(CountryListIosPage), new BaseViewParameters("CountryList"));
                 typesMap["Agreements"] = (typeof(AgreementsIosPage), new BaseViewParameters("Agreements"));
+                typesMap["SearchConcreteGroupVods"] = (typeof(SearchConcreteGroupVodsPage), new BaseViewParameters("SearchConcreteGroupVods"));
+                typesMap["SearchConcreteGroupPrograms"] = (typeof(SearchConcreteGroupVodsPage), new BaseViewParameters("SearchConcreteGroupPrograms"));
 
             }
             return typesMap;

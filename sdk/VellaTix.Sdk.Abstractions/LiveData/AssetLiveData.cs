@@ -36,6 +36,14 @@ namespace VellaTix.Sdk.Abstractions.LiveData
         private double continueWatchingProgressPercent;
         private double tileWidth;
         private double tileHeight;
+        private string titleWithSubtitle;
+        private string genreWithSeasonEpisode;
+        private bool isFavorite;
+        private bool isPreChannelDescriptionVisible;
+        private string preChannelDescription;
+        private string startTime;
+        private bool isPlayVisible;
+        private bool isAllowedInPackage;
 
         public string Id { get => id; set => Set(ref id, value); }
 
@@ -102,6 +110,37 @@ namespace VellaTix.Sdk.Abstractions.LiveData
         public double TileWidth { get => tileWidth; set => Set(ref tileWidth, value); }
 
         public double TileHeight { get => tileHeight; set => Set(ref tileHeight, value); }
+
+        /// <summary>
+        /// The title line of a tile: the title, and the subtitle after it when there is one.
+        /// </summary>
+        public string TitleWithSubtitle { get => titleWithSubtitle; set => Set(ref titleWithSubtitle, value); }
+
+        /// <summary>
+        /// The second line of a tile: the genre (with the season and episode of an episode).
+        /// </summary>
+        public string GenreWithSeasonEpisode { get => genreWithSeasonEpisode; set => Set(ref genreWithSeasonEpisode, value); }
+
+        public bool IsFavorite { get => isFavorite; set => Set(ref isFavorite, value); }
+
+        /// <summary>
+        /// Whether a programme's tile shows its channel and start time over its image.
+        /// </summary>
+        public bool IsPreChannelDescriptionVisible { get => isPreChannelDescriptionVisible; set => Set(ref isPreChannelDescriptionVisible, value); }
+
+        public string PreChannelDescription { get => preChannelDescription; set => Set(ref preChannelDescription, value); }
+
+        /// <summary>
+        /// A programme's start time as the tile shows it.
+        /// </summary>
+        public string StartTime { get => startTime; set => Set(ref startTime, value); }
+
+        public bool IsPlayVisible { get => isPlayVisible; set => Set(ref isPlayVisible, value); }
+
+        /// <summary>
+        /// Whether the user's package holds the asset.
+        /// </summary>
+        public bool IsAllowedInPackage { get => isAllowedInPackage; set => Set(ref isAllowedInPackage, value); }
     }
 
     /// <summary>
@@ -129,6 +168,8 @@ namespace VellaTix.Sdk.Abstractions.LiveData
         private bool showHeader;
         private bool buttonEnabled;
         private string buttonText;
+        private string linkType;
+        private string linkId;
 
         public string Title { get => title; set => Set(ref title, value); }
 
@@ -149,5 +190,12 @@ namespace VellaTix.Sdk.Abstractions.LiveData
         public bool ButtonEnabled { get => buttonEnabled; set => Set(ref buttonEnabled, value); }
 
         public string ButtonText { get => buttonText; set => Set(ref buttonText, value); }
+
+        /// <summary>
+        /// What a tap on the banner opens: "asset" or "section", and its id.
+        /// </summary>
+        public string LinkType { get => linkType; set => Set(ref linkType, value); }
+
+        public string LinkId { get => linkId; set => Set(ref linkId, value); }
     }
 }

@@ -9,5 +9,11 @@ namespace VellaTix.Sdk.Abstractions.Models
         /// The key of the view: the key its page type is mapped under.
         /// </summary>
         string Key { get; }
+
+        /// <summary>
+        /// The codename of the CMS page the view shows, if it shows one; its page is created with
+        /// it.
+        /// </summary>
+        string PageCodename { get; }
     }
 }

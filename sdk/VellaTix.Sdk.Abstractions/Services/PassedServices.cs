@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using VellaTix.Sdk.Abstractions.Contracts.Messages;
 using VellaTix.Sdk.Abstractions.Models;
 
 namespace VellaTix.Sdk.Abstractions.Services
@@ -127,7 +128,29 @@ namespace VellaTix.Sdk.Abstractions.Services
     {
     }
 
+    /// <summary>
+    /// The CMS's pages of sections and the search, from the platform's server.
+    /// </summary>
     public interface IPageApiService
     {
+        /// <summary>
+        /// The sections of the page, in order, each with its first tiles.
+        /// </summary>
+        Task<IList<SectionResult>> GetSectionsAsync(string pageCodename);
+
+        /// <summary>
+        /// The section with its tiles of the page (from 0) of pageSize tiles.
+        /// </summary>
+        Task<SectionResult> GetSectionAsync(string sectionId, int page, int pageSize);
+
+        /// <summary>
+        /// The first results of each of the groups that has any, by group codename.
+        /// </summary>
+        Task<IDictionary<string, List<TileResult>>> SearchAsync(string phrase, IEnumerable<string> groupCodenames);
+
+        /// <summary>
+        /// The results of one group: the page (from 0) of pageSize tiles, and their total.
+        /// </summary>
+        Task<SectionResult> SearchGroupAsync(string groupCodename, string phrase, int page, int pageSize);
     }
 }

@@ -4,6 +4,7 @@ using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Data;
 using VellaTix.Sdk.Portable.RealmDb;
 using VellaTix.Sdk.Portable.Repositories;
+using VellaTix.Sdk.Portable.Repositories.LiveData;
 using VellaTix.Sdk.Portable.Services;
 using VellaTix.Sdk.Portable.Services.Implementations;
 
@@ -26,6 +27,9 @@ namespace VellaTix.Sdk.Portable.AppStart
             builder.RegisterType<UserManager>().As<IUserManager>().SingleInstance();
             builder.RegisterType<UserTransactionsService>().As<IUserTransactionsService>().SingleInstance();
             builder.RegisterType<CmsApiService>().As<ICmsApiService>().SingleInstance();
+            builder.RegisterType<PageApiService>().As<IPageApiService>().SingleInstance();
+            builder.RegisterType<LiveDataRepository>().As<ILiveDataRepository>().SingleInstance();
+            builder.RegisterType<LiveDataDb>().As<ILiveDataDb>().SingleInstance();
             builder.RegisterType<SettingsManager>().As<ISettingsManager>().SingleInstance();
             builder.RegisterType<AnalyticsService>().As<IAnalyticsService>().SingleInstance();
             builder.RegisterType<ClearCacheService>().As<IClearCacheService>().SingleInstance();

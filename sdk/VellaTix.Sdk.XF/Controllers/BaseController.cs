@@ -60,6 +60,15 @@ namespace VellaTix.Sdk.XF.Controllers
         }
 
         /// <summary>
+        /// Ends a data load that failed, which may run again.
+        /// </summary>
+        protected Task HideLoadingIndicatorAsync()
+        {
+            IsLoadingIndicatorVisible = false;
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
         /// Runs the action, reports any exception instead of throwing it, and always runs the
         /// finally action.
         /// </summary>

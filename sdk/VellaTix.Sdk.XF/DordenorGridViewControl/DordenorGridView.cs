@@ -1,3 +1,6 @@
+using System.Collections.Specialized;
+using System.Linq;
+using System.Windows.Input;
 using Xamarin.Forms;
 
 namespace VellaTix.Sdk.XF.DordenorGridViewControl
@@ -10,15 +13,17 @@ namespace VellaTix.Sdk.XF.DordenorGridViewControl
 
     /// <summary>
     /// Scrolling tiles: a list (vertical, or horizontal when IsHorizontal) or a grid of
-    /// MaxItemsPerRow columns, with the given spacing between tiles and padding around them.
+    /// MaxItemsPerRow columns, with the given spacing between tiles and padding around them. It
+    /// builds one view per item of ItemsSource from ItemTemplate and follows the collection's
+    /// changes; LoadMoreCommand runs when the user scrolls to the end.
     /// </summary>
     public class DordenorGridView : ContentView
     {
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(
-            nameof(ItemsSource), typeof(System.Collections.IEnumerable), typeof(DordenorGridView));
+            nameof(ItemsSource), typeof(System.Collections.IEnumerable), typeof(DordenorGridView), propertyChanged: OnItemsSourceChanged);
 
         public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(
-            nameof(ItemTemplate), typeof(DataTemplate), typeof(DordenorGridView));
+            nameof(ItemTemplate), typeof(DataTemplate), typeof(DordenorGridView), propertyChanged: (bindable, oldValue, newValue) => ((DordenorGridView)bindable).CreateItems());
 
         public static readonly BindableProperty ColumnSpacingProperty = BindableProperty.Create(
             nameof(ColumnSpacing), typeof(double), typeof(DordenorGridView), propertyChanged: OnLayoutChanged);
@@ -38,14 +43,18 @@ namespace VellaTix.Sdk.XF.DordenorGridViewControl
         public static readonly BindableProperty IsHorizontalProperty = BindableProperty.Create(
             nameof(IsHorizontal), typeof(bool), typeof(DordenorGridView), propertyChanged: OnLayoutChanged);
 
-        private readonly CollectionView collectionView = new CollectionView();
+        public static readonly BindableProperty LoadMoreCommandProperty = BindableProperty.Create(
+            nameof(LoadMoreCommand), typeof(ICommand), typeof(DordenorGridView));
+
+        private readonly ScrollView scrollView = new ScrollView();
+        private readonly Grid itemsGrid = new Grid();
 
         public DordenorGridView()
         {
-            collectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding(nameof(ItemsSource), source: this));
-            collectionView.SetBinding(ItemsView.ItemTemplateProperty, new Binding(nameof(ItemTemplate), source: this));
-            collectionView.SetBinding(MarginProperty, new Binding(nameof(ContentPadding), source: this));
-            Content = collectionView;
+            scrollView.SetBinding(MarginProperty, new Binding(nameof(ContentPadding), source: this));
+            scrollView.Content = itemsGrid;
+            scrollView.Scrolled += OnScrolled;
+            Content = scrollView;
             UpdateItemsLayout();
         }
 
@@ -97,27 +106,93 @@ namespace VellaTix.Sdk.XF.DordenorGridViewControl
             set => SetValue(IsHorizontalProperty, value);
         }
 
+        public ICommand LoadMoreCommand
+        {
+            get => (ICommand)GetValue(LoadMoreCommandProperty);
+            set => SetValue(LoadMoreCommandProperty, value);
+        }
+
+        /// <summary>
+        /// Scrolls to the view of the item at the index.
+        /// </summary>
+        public void ScrollTo(int index)
+        {
+            if (index < itemsGrid.Children.Count)
+                scrollView.ScrollToAsync(itemsGrid.Children[index], ScrollToPosition.Start, true);
+        }
+
         private static void OnLayoutChanged(BindableObject bindable, object oldValue, object newValue)
             => ((DordenorGridView)bindable).UpdateItemsLayout();
 
-        private void UpdateItemsLayout()
+        private static void OnItemsSourceChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            var orientation = IsHorizontal ? ItemsLayoutOrientation.Horizontal : ItemsLayoutOrientation.Vertical;
-            if (LayoutType == DordenorGridViewLayoutType.Grid)
+            var gridView = (DordenorGridView)bindable;
+            if (oldValue is INotifyCollectionChanged oldCollection)
+                oldCollection.CollectionChanged -= gridView.OnCollectionChanged;
+            if (newValue is INotifyCollectionChanged newCollection)
+                newCollection.CollectionChanged += gridView.OnCollectionChanged;
+            gridView.CreateItems();
+        }
+
+        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            // Items added at the end get their views; any other change builds the views again.
+            if (e.Action == NotifyCollectionChangedAction.Add && e.NewStartingIndex == itemsGrid.Children.Count && ItemTemplate != null)
             {
-                collectionView.ItemsLayout = new GridItemsLayout(MaxItemsPerRow, orientation)
-                {
-                    HorizontalItemSpacing = ColumnSpacing,
-                    VerticalItemSpacing = RowSpacing
-                };
+                foreach (var item in e.NewItems)
+                    AddItemView(item);
             }
             else
             {
-                collectionView.ItemsLayout = new LinearItemsLayout(orientation)
-                {
-                    ItemSpacing = IsHorizontal ? ColumnSpacing : RowSpacing
-                };
+                CreateItems();
             }
+        }
+
+        private void CreateItems()
+        {
+            itemsGrid.Children.Clear();
+            if (ItemsSource == null || ItemTemplate == null)
+                return;
+            foreach (var item in ItemsSource.Cast<object>().ToList())
+                AddItemView(item);
+        }
+
+        private void AddItemView(object item)
+        {
+            var template = ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, this) : ItemTemplate;
+            var content = template.CreateContent();
+            var view = content is ViewCell cell ? cell.View : (View)content;
+            view.BindingContext = item;
+            PlaceItemView(view, itemsGrid.Children.Count);
+            itemsGrid.Children.Add(view);
+        }
+
+        /// <summary>
+        /// A list puts one item in each row (each column when horizontal), a grid MaxItemsPerRow.
+        /// </summary>
+        private void PlaceItemView(View view, int index)
+        {
+            var itemsPerLine = LayoutType == DordenorGridViewLayoutType.Grid ? System.Math.Max(1, MaxItemsPerRow) : 1;
+            Grid.SetRow(view, IsHorizontal ? index % itemsPerLine : index / itemsPerLine);
+            Grid.SetColumn(view, IsHorizontal ? index / itemsPerLine : index % itemsPerLine);
+        }
+
+        private void UpdateItemsLayout()
+        {
+            scrollView.Orientation = IsHorizontal ? ScrollOrientation.Horizontal : ScrollOrientation.Vertical;
+            itemsGrid.ColumnSpacing = ColumnSpacing;
+            itemsGrid.RowSpacing = RowSpacing;
+            for (var i = 0; i < itemsGrid.Children.Count; i++)
+                PlaceItemView(itemsGrid.Children[i], i);
+        }
+
+        private void OnScrolled(object sender, ScrolledEventArgs e)
+        {
+            var isAtEnd = IsHorizontal
+                ? e.ScrollX >= scrollView.ContentSize.Width - scrollView.Width
+                : e.ScrollY >= scrollView.ContentSize.Height - scrollView.Height;
+            if (isAtEnd && LoadMoreCommand?.CanExecute(null) == true)
+                LoadMoreCommand.Execute(null);
         }
     }
 }

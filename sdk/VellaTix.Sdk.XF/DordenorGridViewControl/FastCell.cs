@@ -13,10 +13,12 @@ namespace VellaTix.Sdk.XF.DordenorGridViewControl
         public FastCell()
         {
             InitializeCell();
+            NestedGridView?.SetBinding(DordenorGridView.ItemsSourceProperty, "Tiles");
         }
 
         /// <summary>
-        /// A grid view nested in this cell (a carousel row), which scrolls on its own.
+        /// A grid view nested in this cell (a carousel row), which scrolls on its own and shows the
+        /// tiles of the cell's section.
         /// </summary>
         public DordenorGridView NestedGridView { get; set; }
 

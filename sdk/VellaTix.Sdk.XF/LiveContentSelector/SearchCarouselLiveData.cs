@@ -6,5 +6,12 @@ namespace VellaTix.Sdk.XF.LiveContentSelector
     public class SearchCarouselLiveData
     {
         public string HeaderText { get; set; }
+
+        public string GroupCodename { get; set; }
+
+        /// <summary>
+        /// The phrase the results were found for.
+        /// </summary>
+        public string Phrase { get; set; }
     }
 }

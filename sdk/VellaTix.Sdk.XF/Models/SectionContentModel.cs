@@ -1,15 +1,19 @@
+using VellaTix.Sdk.Abstractions.Data;
+using VellaTix.Sdk.Abstractions.LiveData;
 using VellaTix.Sdk.Abstractions.Models;
 using Xamarin.Forms;
 
 namespace VellaTix.Sdk.XF.Models
 {
     /// <summary>
-    /// The tile layout of a section's content.
+    /// A section's title, its tiles and their layout.
     /// </summary>
     public class SectionContentModel : BaseModel
     {
         private DataTemplateSelector templateSelector;
         private int itemsPerRow;
+        private string title;
+        private ThreadSafeObservableCollection<AssetLiveData> tiles = new ThreadSafeObservableCollection<AssetLiveData>();
 
         public DataTemplateSelector TemplateSelector
         {
@@ -21,6 +25,18 @@ namespace VellaTix.Sdk.XF.Models
         {
             get => itemsPerRow;
             set => Set(ref itemsPerRow, value);
+        }
+
+        public string Title
+        {
+            get => title;
+            set => Set(ref title, value);
+        }
+
+        public ThreadSafeObservableCollection<AssetLiveData> Tiles
+        {
+            get => tiles;
+            set => Set(ref tiles, value);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using VellaTix.Sdk.XF.Controls;
 using VellaTix.Sdk.XF.Converters;
 using VellaTix.Sdk.XF.Resources.FontIcons;
+using VellaTix.Sdk.XF.Tiles;
 using Xamarin.Forms;
 
 namespace VellaTix.Sdk.XF.Resources
@@ -108,6 +109,8 @@ namespace VellaTix.Sdk.XF.Resources
             this["BannerDescriptionMaxLinesConverter"] = new BannerDescriptionMaxLinesConverter();
             this["PlayButtonColorConverter"] = new PlayButtonColorConverter();
             this["GoToCommandConverter"] = new GoToCommandConverter();
+            // The rows of the sections; a brand's selector under this key adds its own.
+            this["ListOfListTemplateSelector"] = new ListOfListTemplateSelector();
         }
 
         /// <summary>

@@ -143,6 +143,40 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
         }
     }
 
+    /// <summary>
+    /// The CMS's pages of sections and the search, from the platform's server.
+    /// </summary>
+    public class PageApiService : IPageApiService
+    {
+        private readonly BackendClient backendClient;
+
+        public PageApiService(BackendClient backendClient)
+        {
+            this.backendClient = backendClient;
+        }
+
+        public async Task<IList<SectionResult>> GetSectionsAsync(string pageCodename)
+        {
+            return await backendClient.GetAsync<List<SectionResult>>("api/pages/" + Uri.EscapeDataString(pageCodename)).ConfigureAwait(false);
+        }
+
+        public Task<SectionResult> GetSectionAsync(string sectionId, int page, int pageSize)
+        {
+            return backendClient.GetAsync<SectionResult>($"api/sections/{Uri.EscapeDataString(sectionId)}?page={page}&size={pageSize}");
+        }
+
+        public async Task<IDictionary<string, List<TileResult>>> SearchAsync(string phrase, IEnumerable<string> groupCodenames)
+        {
+            return await backendClient.GetAsync<Dictionary<string, List<TileResult>>>(
+                $"api/search?phrase={Uri.EscapeDataString(phrase ?? "")}&groups={Uri.EscapeDataString(string.Join(",", groupCodenames))}").ConfigureAwait(false);
+        }
+
+        public Task<SectionResult> SearchGroupAsync(string groupCodename, string phrase, int page, int pageSize)
+        {
+            return backendClient.GetAsync<SectionResult>($"api/search/{Uri.EscapeDataString(groupCodename)}?phrase={Uri.EscapeDataString(phrase ?? "")}&page={page}&size={pageSize}");
+        }
+    }
+
     public class SettingsManager : ISettingsManager
     {
         public object GetSetting(string name) => throw new NotImplementedException();

@@ -37,5 +37,7 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
     {
         [JsonProperty(Required = Required.Always)]
         public string Key { get; set; }
+
+        public string PageCodename { get; set; }
     }
 }

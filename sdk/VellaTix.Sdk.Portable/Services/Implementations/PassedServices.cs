@@ -74,6 +74,10 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
     {
     }
 
+    public class LiveDataDb : ILiveDataDb
+    {
+    }
+
     /// <summary>
     /// The agreements from the platform's server: its definitions, and the user's consents.
     /// </summary>

@@ -45,7 +45,10 @@ namespace VellaTix.Sdk.XF.Services.Implementations
         {
             return new Dictionary<string, (Type, BaseViewParameters)>
             {
-                ["Web"] = (typeof(WebPage), new BaseViewParameters("Web"))
+                ["Web"] = (typeof(WebPage), new BaseViewParameters("Web")),
+                ["Home"] = (typeof(SectionsPage), new BaseViewParameters("Home")),
+                ["Search"] = (typeof(SearchPage), new BaseViewParameters("Search")),
+                ["SectionContent"] = (typeof(SectionContentPage), new BaseViewParameters("SectionContent"))
             };
         }
     }

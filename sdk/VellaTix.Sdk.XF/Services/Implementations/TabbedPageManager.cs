@@ -32,15 +32,17 @@ namespace VellaTix.Sdk.XF.Services.Implementations
         }
 
         /// <summary>
-        /// One tab per view of the views configuration, in its order: the view's page in a
-        /// navigation page, with the settings button in its toolbar.
+        /// One tab per view of the views configuration, in its order: the view's page (given the
+        /// view's CMS page codename, if it names one) in a navigation page, with the settings
+        /// button in its toolbar.
         /// </summary>
         public virtual TabbedPage CreateTabbedPage()
         {
             var tabbedPage = new TabbedPage();
             foreach (var view in viewsConfigurationManager.Views)
             {
-                var page = (Page)Activator.CreateInstance(viewsConfigurationManager.GetPageType(view.Key));
+                var pageType = viewsConfigurationManager.GetPageType(view.Key);
+                var page = (Page)(view.PageCodename == null ? Activator.CreateInstance(pageType) : Activator.CreateInstance(pageType, view.PageCodename));
                 page.ToolbarItems.Add(SettingsToolbarItem);
                 tabbedPage.Children.Add(new NavigationPage(page) { Title = page.Title, IconImageSource = page.IconImageSource });
             }

@@ -1,0 +1,164 @@
+// Stand-in for the streaming platform's server: the content routes (the CMS's pages of sections, a
+// section's tiles by page, assets, search by phrase in all groups or in one by page, and the user's
+// favourites).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace Backend
+{
+	static class Content
+	{
+		// The tiles a page's section, or a search group, shows before the user asks for all.
+		const int FirstTiles = 10;
+
+		public static void Map(WebApplication app, BackendState state)
+		{
+			app.MapGet("/api/pages/{codename}", (HttpRequest request, string codename) =>
+			{
+				lock (state.Lock)
+				{
+					if (!state.Pages.TryGetValue(codename, out var sections))
+						return Answers.Error(StatusCodes.Status404NotFound, "No such page.");
+					var user = state.UserOf(request);
+					return Results.Json(sections.Select(section => SectionOf(state, section, user, 0, FirstTiles)), BackendServer.Json);
+				}
+			});
+
+			app.MapGet("/api/sections/{id}", (HttpRequest request, string id, int page = 0, int size = FirstTiles) =>
+			{
+				lock (state.Lock)
+				{
+					var section = state.Pages.Values.SelectMany(sections => sections).FirstOrDefault(s => s.Id == id);
+					if (section == null)
+						return Answers.Error(StatusCodes.Status404NotFound, "No such section.");
+					if (page < 0 || size < 1)
+						return Answers.Error(StatusCodes.Status400BadRequest, "Bad page.");
+					return Results.Json(SectionOf(state, section, state.UserOf(request), page, size), BackendServer.Json);
+				}
+			});
+
+			app.MapGet("/api/assets/{id}", (HttpRequest request, string id) =>
+			{
+				lock (state.Lock)
+				{
+					var asset = state.Assets.FirstOrDefault(a => a.Id == id);
+					if (asset == null)
+						return Answers.Error(StatusCodes.Status404NotFound, "No such asset.");
+					return Results.Json(new { tile = TileOf(state, new Tile { AssetId = id }, state.UserOf(request)), seasons = asset.Seasons }, BackendServer.Json);
+				}
+			});
+
+			// The first results of each of the groups asked for that has any, in their order.
+			app.MapGet("/api/search", (HttpRequest request, string phrase, string groups) =>
+			{
+				lock (state.Lock)
+				{
+					var user = state.UserOf(request);
+					var results = new Dictionary<string, List<object>>();
+					foreach (var group in (groups ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries))
+					{
+						var found = Found(state, group, phrase).Take(FirstTiles).Select(asset => TileOf(state, new Tile { AssetId = asset.Id }, user)).ToList();
+						if (found.Count > 0)
+							results[group] = found;
+					}
+					return Results.Json(results, BackendServer.Json);
+				}
+			});
+
+			app.MapGet("/api/search/{group}", (HttpRequest request, string group, string phrase, int page = 0, int size = FirstTiles) =>
+			{
+				lock (state.Lock)
+				{
+					if (page < 0 || size < 1)
+						return Answers.Error(StatusCodes.Status400BadRequest, "Bad page.");
+					var user = state.UserOf(request);
+					var found = Found(state, group, phrase).ToList();
+					return Results.Json(new
+					{
+						total = found.Count,
+						tiles = found.Skip(page * size).Take(size).Select(asset => TileOf(state, new Tile { AssetId = asset.Id }, user))
+					}, BackendServer.Json);
+				}
+			});
+
+			app.MapGet("/api/favourites", (HttpRequest request) =>
+			{
+				lock (state.Lock)
+				{
+					var user = state.UserOf(request);
+					if (user == null)
+						return Answers.Unauthorized();
+					return Results.Json(user.Favourites.Select(id => TileOf(state, new Tile { AssetId = id }, user)), BackendServer.Json);
+				}
+			});
+
+			app.MapPut("/api/favourites/{assetId}", (HttpRequest request, string assetId) =>
+			{
+				lock (state.Lock)
+				{
+					var user = state.UserOf(request);
+					if (user == null)
+						return Answers.Unauthorized();
+					if (state.Assets.All(a => a.Id != assetId))
+						return Answers.Error(StatusCodes.Status404NotFound, "No such asset.");
+					if (!user.Favourites.Contains(assetId))
+						user.Favourites.Add(assetId);
+					return Results.NoContent();
+				}
+			});
+
+			app.MapDelete("/api/favourites/{assetId}", (HttpRequest request, string assetId) =>
+			{
+				lock (state.Lock)
+				{
+					var user = state.UserOf(request);
+					if (user == null)
+						return Answers.Unauthorized();
+					user.Favourites.Remove(assetId);
+					return Results.NoContent();
+				}
+			});
+		}
+
+		static object SectionOf(BackendState state, Section section, User user, int page, int size) => new
+		{
+			id = section.Id,
+			title = section.Title,
+			layout = section.Layout,
+			tileLayout = section.TileLayout,
+			total = section.Tiles.Count,
+			tiles = section.Tiles.Skip(page * size).Take(size).Select(tile => TileOf(state, tile, user)).ToList()
+		};
+
+		// A tile with the members of its asset that the app's tiles show, and whether the asset is a
+		// favourite of the user.
+		static object TileOf(BackendState state, Tile tile, User user)
+		{
+			var asset = state.Assets.FirstOrDefault(a => a.Id == tile.AssetId);
+			return new
+			{
+				id = asset?.Id,
+				type = asset?.Type,
+				title = asset?.Title ?? tile.Banner?.Title,
+				subtitle = asset?.Subtitle,
+				genre = asset?.Genre,
+				description = asset?.Description,
+				imageUrl = asset?.ImageUrl,
+				startTime = asset?.StartTime,
+				isFavorite = asset != null && user != null && user.Favourites.Contains(asset.Id),
+				banner = tile.Banner
+			};
+		}
+
+		// The assets of the search group whose title or subtitle holds the phrase; none for an empty
+		// phrase.
+		static IEnumerable<Asset> Found(BackendState state, string group, string phrase)
+			=> string.IsNullOrWhiteSpace(phrase)
+				? Enumerable.Empty<Asset>()
+				: state.Assets.Where(asset => asset.SearchGroup == group && new[] { asset.Title, asset.Subtitle }
+					.Any(text => text?.Contains(phrase.Trim(), StringComparison.OrdinalIgnoreCase) == true));
+	}
+}
