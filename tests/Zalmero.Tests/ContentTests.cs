@@ -182,6 +182,19 @@ namespace Zalmero.Tests
 			});
 		}
 
+		[Fact]
+		public void AGridShowsTheTilesInTheSectionsOwnTileLayoutWhenItNamesOne()
+		{
+			TestApp.Run((application, shown) =>
+			{
+				var row = LoadedRows(Tab(application, 0).RootPage, 5)[1];
+				Touch.Tap(Touch.Find<Button>(row, button => button.Text == "sdk.showAll", "show all"));
+				var grid = TestApp.WaitFor<SectionContentPage>();
+				TestApp.Until(() => Tiles(grid).Count == 3, "the section's tiles");
+				Assert.All(Tiles(grid), tile => Assert.IsType<BannerListCell>(tile.Parent));
+			});
+		}
+
 		// The banner cell leaving its list stops the movement, coming back starts it, and a call
 		// that changes neither starts no second movement: the carousel moves one banner a step.
 		[Fact]

@@ -22,7 +22,7 @@ namespace VellaTix.Sdk.Portable.Repositories.LiveData
                 Codename = tile.Id,
                 Type = tile.Type,
                 Title = tile.Title,
-                TitleWithSubtitle = string.IsNullOrEmpty(tile.Subtitle) ? tile.Title : tile.Title + ", " + tile.Subtitle,
+                TitleWithSubtitle = string.IsNullOrEmpty(tile.Subtitle) || tile.StartTime != null ? tile.Title : tile.Title + ", " + tile.Subtitle,
                 GenreWithSeasonEpisode = tile.Genre,
                 Description = tile.Description,
                 NewImagePhotoUrl = tile.ImageUrl,
