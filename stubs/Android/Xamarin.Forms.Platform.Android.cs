@@ -79,6 +79,8 @@ namespace Xamarin.Forms.Platform.Android
 				if (e.PropertyName == nameof(Application.MainPage))
 				{
 					CreateRenderers(application.MainPage);
+					if (application.MainPage is MultiPage<Page> multiPage)
+						multiPage.CurrentPageChanged += (s, args) => ShowPageLater();
 					ShowPageLater();
 				}
 			};

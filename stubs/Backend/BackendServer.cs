@@ -44,6 +44,7 @@ namespace Backend
 			Accounts.Map(app, state);
 			Settings.Map(app, state);
 			Purchases.Map(app, state);
+			Content.Map(app, state);
 			app.Start();
 			return new BackendServer(app, state);
 		}

@@ -1,6 +1,6 @@
 // Stand-in for the user's touches on the device (part of the host program): a line of the host's
 // input names what to touch on the page shown, by the text it shows:
-//   tap TEXT            taps the button, toolbar item, label or row showing TEXT
+//   tap TEXT            taps the button, toolbar item, tab, label or row showing TEXT
 //   type FIELD = TEXT   types TEXT into the field whose placeholder is FIELD
 //   back                presses the back button
 // While a dialog is shown, a tap presses its button with that text and typing fills its field.
@@ -49,8 +49,11 @@ namespace Host
 			{
 				case "tap":
 					var item = page.ToolbarItems.FirstOrDefault(i => i.Text == argument);
+					var tab = (application.MainPage as TabbedPage)?.Children.FirstOrDefault(child => child.Title == argument);
 					if (item != null)
 						item.Command?.Execute(item.CommandParameter);
+					else if (tab != null)
+						((TabbedPage)application.MainPage).CurrentPage = tab;
 					else
 						Tap(Find<View>(page, view => Shows(view, argument), argument), argument);
 					break;
@@ -127,7 +130,7 @@ namespace Host
 			{
 				if (element is View tappable && tappable.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
 				{
-					if (!tappable.IsEnabled)
+					if (!((View)element).IsEnabled)
 						throw new InvalidOperationException("It is disabled.");
 					foreach (var tap in tappable.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
 						SendTapped.Invoke(tap, new object[] { tappable });

@@ -36,7 +36,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void LoginChecksThePasswordAndReturnsToTheMainPageLoggedIn()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				var login = OpenLogin();
 				var model = ((LoginController)login.BindingContext).Model;
@@ -62,7 +62,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void PasswordResetSendsTheMessageToAKnownEmailOnly()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				OpenLogin();
 				TestApp.Tap("sdk.forgotPassword");
@@ -89,7 +89,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void BillingDataAfterLoginPicksACountryAndFinishesTheLogin()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("ben@example.com", "ben-pass-1");
 				var page = TestApp.WaitFor<PostalDataPage>();
@@ -120,7 +120,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void BillingDataFromSettingsShowsTheProfileAndGoesBackAfterSaving()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
 				TestApp.Until(() => Shows("anna@example.com"), "logged in");
@@ -146,7 +146,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void RegisterFollowsTheRuleAndCreatesTheUserWithConsentsAndAddress()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				OpenLogin();
 				TestApp.Tap("sdk.joinUs");
@@ -186,7 +186,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void AgreementsShowTheConsentsAndSaveTheTappedOnes()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
 				TestApp.Until(() => Shows("anna@example.com"), "logged in");

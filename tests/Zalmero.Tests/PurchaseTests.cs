@@ -169,7 +169,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void AfterRegistrationThePriceListIsTheNextStepAndAPaidPlanClosesIt()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				TestApp.Until(() => TestApp.Find<Label>(label => label.Text == "sdk.logIn") != null, "the Account row of a guest");
 				TestApp.Tap("sdk.logIn");

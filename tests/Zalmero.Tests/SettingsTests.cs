@@ -50,7 +50,7 @@ namespace Zalmero.Tests
 			AndroidPlatformServices.AppIdiom = idiom;
 			try
 			{
-				TestApp.Run((application, shown) => test(application));
+				TestApp.Run("sdk.settings", (application, shown) => test(application));
 			}
 			finally
 			{
@@ -62,7 +62,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void RowsFollowTheUserAndMembershipShowsTheProfileAndTheCmsPage()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				TestApp.Until(() => Shows("sdk.logIn") && Shows("Why join Wellalix"), "a guest's rows");
 				Assert.True(Shows("sdk.subscriptionManagement"));
@@ -82,7 +82,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void ProductsRowListsTheRenewableSubscriptionsAndOpensThemAsPurchased()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
 				TestApp.Until(() => Shows("Wellalix member plan"), "the user's products");
@@ -112,7 +112,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void AgreementsAskForTheParentalPinWhichTheServerChecks()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
 				TestApp.Tap("sdk.agreements");
@@ -131,7 +131,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void PasswordChangeChecksTheOldPasswordAndTheNewOneLogsIn()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
 				TestApp.Tap("sdk.passwordSection");
@@ -160,7 +160,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void PinChangeTakesDigitsAndChecksTheOldPin()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
 				TestApp.Tap("sdk.pinChangePageTitle");
@@ -185,7 +185,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void DeleteAccountTakesTheCredentialsAndLeavesAGuestOnTheMainPage()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
 				TestApp.Tap("sdk.deleteUserAccount");
@@ -212,7 +212,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void TvLoginCodeLinksTheWaitingTvOnce()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				using var http = new HttpClient { BaseAddress = new Uri(TestApp.Backend.Url) };
 				var answer = http.PostAsync("api/tv/codes", new StringContent("{\"tv\":\"Kitchen TV\"}", null, "application/json")).Result;
@@ -241,7 +241,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void SignOutMakesAGuestInTheAppAndOnTheServer()
 		{
-			TestApp.Run((application, shown) =>
+			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
 				var token = SingletonUtil.Resolve<BackendClient>().Token;

@@ -26,7 +26,34 @@ namespace Zalmero.Tests
 		// What the app printed (toasts, the launcher, dialogs) since it started.
 		public static StringWriter Printed { get; private set; }
 
-		public static Page Shown => Touch.ShownPage(Application);
+		// The tab that the user goes to whenever the main page shows another, or null.
+		static string userTab;
+
+		// The page on top, once the user has gone to their tab.
+		public static Page Shown
+		{
+			get
+			{
+				if (Application.MainPage is TabbedPage tabbedPage && tabbedPage.CurrentPage?.Title != userTab
+					&& tabbedPage.Children.FirstOrDefault(tab => tab.Title == userTab) is Page tab)
+					tabbedPage.CurrentPage = tab;
+				return Touch.ShownPage(Application);
+			}
+		}
+
+		// As Run, for a user who keeps to the tab with this title.
+		public static void Run(string tab, Action<Application, List<Page>> test)
+		{
+			userTab = tab;
+			try
+			{
+				Run(test);
+			}
+			finally
+			{
+				userTab = null;
+			}
+		}
 
 		// Starts the server and the app on a thread of its own, which becomes the app's main thread
 		// as in a new process, and runs the test there once the app has left its loading page.
@@ -77,9 +104,17 @@ namespace Zalmero.Tests
 		public static T Find<T>(Func<T, bool> match) where T : Element
 			=> Touch.Descendants(Shown).OfType<T>().FirstOrDefault(match);
 
-		public static void Tap(string text) => Touch.Run(Application, "tap " + text);
+		public static void Tap(string text)
+		{
+			_ = Shown;
+			Touch.Run(Application, "tap " + text);
+		}
 
-		public static void Type(string field, string text) => Touch.Run(Application, $"type {field} = {text}");
+		public static void Type(string field, string text)
+		{
+			_ = Shown;
+			Touch.Run(Application, $"type {field} = {text}");
+		}
 
 		public static bool Showed(string text) => Printed.ToString().Contains(text);
 	}

@@ -50,6 +50,8 @@ namespace Zalmero.XF.Services
                 typesMap["PriceList"] = (typeof(PriceListPage), new BaseViewParameters("PriceList"));
                 typesMap["ChangeSubscriptionPlan"] = (typeof(ChangeSubscriptionPlanPage), new BaseViewParameters("ChangeSubscriptionPlan"));
                 typesMap["PpvPurchaseSummary"] = (typeof(PpvPurchaseSummaryPage), new BaseViewParameters("PpvPurchaseSummary"));
+                typesMap["SearchConcreteGroupVods"] = (typeof(SearchConcreteGroupVodsPage), new BaseViewParameters("SearchConcreteGroupVods"));
+                typesMap["SearchConcreteGroupPrograms"] = (typeof(SearchConcreteGroupVodsPage), new BaseViewParameters("SearchConcreteGroupPrograms"));
 
             }
             return typesMap;

@@ -66,6 +66,10 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
     {
     }
 
+    public class LiveDataDb : ILiveDataDb
+    {
+    }
+
     /// <summary>
     /// The agreements from the platform's server: its definitions, and the user's consents.
     /// </summary>
@@ -164,10 +168,6 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
     }
 
     public class PaymentServiceNameHandler<T> : IPaymentServiceNameHandler<T>
-    {
-    }
-
-    public class LiveDataDb : ILiveDataDb
     {
     }
 }
