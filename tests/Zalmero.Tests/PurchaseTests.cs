@@ -40,10 +40,12 @@ namespace Zalmero.Tests
 
 		static INavigationService Navigation => SingletonUtil.Resolve<INavigationService>();
 
-		// The price list as the settings' subscription row opens it.
+		// The price list, from the settings' subscription row.
 		static ZalmeroPriceListPageController OpenPriceList()
 		{
-			Navigation.NavigationPages.NavigateToAsync("PriceList", false);
+			TestApp.Tap("sdk.settings");
+			TestApp.Until(() => TestApp.Find<Label>(label => label.Text == "sdk.subscriptionManagement") != null, "the settings rows");
+			TestApp.Tap("sdk.subscriptionManagement");
 			return Loaded(TestApp.WaitFor<PriceListPage>());
 		}
 
