@@ -152,7 +152,8 @@ namespace Zalmero.Tests
 				TestApp.Tap("sdk.joinUs");
 				var page = TestApp.WaitFor<RegisterPage>();
 				var controller = (ZalmeroRegisterController)page.BindingContext;
-				TestApp.Until(() => controller.Model.AgreementsList.Count == 3 && controller.SelectedCountry.CountryCode == "DE", "the agreements and the location's country");
+				TestApp.Until(() => controller.Model.AgreementsList.Count == 3 && controller.SelectedCountry.CountryCode == "DE"
+					&& TestApp.Find<Entry>(entry => entry.Placeholder == "sdk.addZipCode") != null, "the agreements and the location's country");
 				TestApp.Type("sdk.email", "ben@example.com");
 				TestApp.Type("sdk.passwordInputLabel", "secret-1");
 				var checkboxes = Touch.Descendants(page).OfType<ZalmeroAgreementsControl>().Select(control => (View)control.Children[0]).ToList();

@@ -179,7 +179,8 @@ namespace Zalmero.Tests
 				TestApp.Tap("sdk.joinUs");
 				var register = TestApp.WaitFor<RegisterPage>();
 				var registerController = (ZalmeroRegisterController)register.BindingContext;
-				TestApp.Until(() => registerController.Model.AgreementsList.Count == 3 && registerController.SelectedCountry.CountryCode == "DE", "the agreements and the country");
+				TestApp.Until(() => registerController.Model.AgreementsList.Count == 3 && registerController.SelectedCountry.CountryCode == "DE"
+					&& TestApp.Find<Entry>(entry => entry.Placeholder == "sdk.addZipCode") != null, "the agreements and the country");
 				TestApp.Type("sdk.email", "eve@example.com");
 				TestApp.Type("sdk.passwordInputLabel", "secret-1");
 				TestApp.Type("sdk.addZipCode", "10115");
