@@ -93,7 +93,10 @@ namespace Android.App
 
 		// Android moves the activity into the small window and then tells it so.
 		public virtual void EnterPictureInPictureMode()
-			=> OnPictureInPictureModeChanged(true, new Android.Content.Res.Configuration());
+		{
+			Console.WriteLine("Activity: picture-in-picture");
+			OnPictureInPictureModeChanged(true, new Android.Content.Res.Configuration());
+		}
 	}
 
 	// A window over the activity it was built for. Nothing is drawn: it shows until it is dismissed.
@@ -162,5 +165,8 @@ namespace Android.App
 		public virtual void CallActivityOnStart(Activity activity) => activity.OnStart();
 
 		public virtual void CallActivityOnResume(Activity activity) => activity.OnResume();
+
+		// The user leaves the app (the home button): the activity hears of it first.
+		public virtual void CallActivityOnUserLeaving(Activity activity) => activity.OnUserLeaveHint();
 	}
 }

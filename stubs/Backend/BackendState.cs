@@ -287,6 +287,16 @@ namespace Backend
 		public DateTime? StartTime { get; set; }
 
 		public List<Season> Seasons { get; set; }
+
+		// The codename that the content rights know the asset by; its id when it has none.
+		public string Codename { get; set; }
+
+		public string OriginalTitle { get; set; }
+
+		public DateTime? Released { get; set; }
+
+		// The cast and crew, e.g. "Ida Berg (director)".
+		public List<string> People { get; set; } = new List<string>();
 	}
 
 	public sealed class Season

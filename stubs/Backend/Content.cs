@@ -1,6 +1,6 @@
 // Stand-in for the streaming platform's server: the content routes (the CMS's pages of sections, a
-// section's tiles by page, assets, search by phrase in all groups or in one by page, and the user's
-// favourites).
+// section's tiles by page, assets with their episodes by page and playback source, search by phrase
+// in all groups or in one by page, and the user's favourites).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,7 +47,66 @@ namespace Backend
 					var asset = state.Assets.FirstOrDefault(a => a.Id == id);
 					if (asset == null)
 						return Answers.Error(StatusCodes.Status404NotFound, "No such asset.");
-					return Results.Json(new { tile = TileOf(state, new Tile { AssetId = id }, state.UserOf(request)), seasons = asset.Seasons }, BackendServer.Json);
+					var user = state.UserOf(request);
+					return Results.Json(new
+					{
+						tile = TileOf(state, new Tile { AssetId = id }, user),
+						originalTitle = asset.OriginalTitle,
+						released = asset.Released,
+						people = asset.People,
+						recommended = state.Assets.Where(a => a.Type == asset.Type && a.Id != id).Take(FirstTiles).Select(a => TileOf(state, new Tile { AssetId = a.Id }, user)),
+						seasons = asset.Seasons?.Select(season => new { number = season.Number, episodes = season.Episodes.Count }),
+						// The offers a guest sees on the asset's tile.
+						purchaseOptions = state.ContentProducts.TryGetValue(CodenameOf(asset), out var selling)
+							? new[] { new { platformCodename = "android", products = state.Products.Where(p => p.IsForSale && selling.Contains(p.Codename)) } }
+							: null
+					}, BackendServer.Json);
+				}
+			});
+
+			app.MapGet("/api/assets/{id}/seasons/{number}", (string id, int number, int page = 0, int size = FirstTiles) =>
+			{
+				lock (state.Lock)
+				{
+					var series = state.Assets.FirstOrDefault(a => a.Id == id);
+					var season = series?.Seasons?.FirstOrDefault(s => s.Number == number);
+					if (season == null)
+						return Answers.Error(StatusCodes.Status404NotFound, "No such season.");
+					if (page < 0 || size < 1)
+						return Answers.Error(StatusCodes.Status400BadRequest, "Bad page.");
+					return Results.Json(new
+					{
+						total = season.Episodes.Count,
+						tiles = season.Episodes.Skip(page * size).Take(size).Select(episode => new
+						{
+							id = episode.Id,
+							type = "episode",
+							title = episode.Title,
+							subtitle = $"S{number} E{episode.Number}",
+							genre = series.Genre,
+							description = $"{series.Title}, season {number}, episode {episode.Number}.",
+							imageUrl = $"https://images.example.com/{episode.Id}.jpg"
+						})
+					}, BackendServer.Json);
+				}
+			});
+
+			// Where the player gets the asset (or episode) from, for a user who may play it: an asset
+			// that content rights sell needs one of their products.
+			app.MapGet("/api/assets/{id}/playback", (HttpRequest request, string id) =>
+			{
+				lock (state.Lock)
+				{
+					var user = state.UserOf(request);
+					if (user == null)
+						return Answers.Unauthorized();
+					var asset = state.Assets.FirstOrDefault(a => a.Id == id || a.Seasons?.Any(s => s.Episodes.Any(e => e.Id == id)) == true);
+					if (asset == null)
+						return Answers.Error(StatusCodes.Status404NotFound, "No such asset.");
+					var codename = CodenameOf(asset);
+					if (state.ContentProducts.ContainsKey(codename) && !Purchases.CanPlay(state, user, codename))
+						return Answers.Error(StatusCodes.Status403Forbidden, "No right to play this asset.");
+					return Results.Json(new { url = $"https://media.example.com/{id}/manifest.m3u8" }, BackendServer.Json);
 				}
 			});
 
@@ -142,6 +201,7 @@ namespace Backend
 			{
 				id = asset?.Id,
 				type = asset?.Type,
+				codename = asset == null ? null : CodenameOf(asset),
 				title = asset?.Title ?? tile.Banner?.Title,
 				subtitle = asset?.Subtitle,
 				genre = asset?.Genre,
@@ -152,6 +212,8 @@ namespace Backend
 				banner = tile.Banner
 			};
 		}
+
+		static string CodenameOf(Asset asset) => asset.Codename ?? asset.Id;
 
 		// The assets of the search group whose title or subtitle holds the phrase; none for an empty
 		// phrase.

@@ -17,6 +17,12 @@ namespace Backend
 		// waits for that plan's renewal.
 		public sealed record Receipt(string ProductId, string PurchaseToken, string AssetCodename, string ReplacedProductCodename, bool Deferred);
 
+		// Whether the user owns a product, still valid, that gives the right to the content.
+		public static bool CanPlay(BackendState state, User user, string codename)
+			=> user.Products.Any(p => state.ContentProducts[codename].Contains(p.ProductCodename)
+				&& (p.AssetCodename == null || p.AssetCodename == codename)
+				&& (p.DateTo == null || p.DateTo > DateTime.UtcNow));
+
 		public static void Map(WebApplication app, BackendState state)
 		{
 			app.MapGet("/api/products", () =>
@@ -38,12 +44,11 @@ namespace Backend
 					var user = state.UserOf(request);
 					if (user == null)
 						return Answers.Unauthorized();
+					// Content that no product sells plays for every user.
 					if (!state.ContentProducts.TryGetValue(codename, out var productCodenames))
-						return Answers.Error(StatusCodes.Status404NotFound, "No such content.");
+						return Results.Json(new { canBuy = false, canPlay = true }, BackendServer.Json);
 					var products = state.Products.Where(p => p.IsForSale && productCodenames.Contains(p.Codename)).ToList();
-					var canPlay = user.Products.Any(p => productCodenames.Contains(p.ProductCodename)
-						&& (p.AssetCodename == null || p.AssetCodename == codename)
-						&& (p.DateTo == null || p.DateTo > DateTime.UtcNow));
+					var canPlay = CanPlay(state, user, codename);
 					return Results.Json(new
 					{
 						canBuy = products.Count > 0,

@@ -88,7 +88,7 @@ namespace Host
 			if (!string.IsNullOrEmpty(item.Text))
 				return $"\"{item.Text}\"";
 			return item.IconImageSource is FontImageSource icon
-				? "icon " + string.Join(" ", icon.Glyph.Select(c => $"U+{(int)c:X4}"))
+				? "icon " + Touch.Glyphs(icon.Glyph)
 				: "icon";
 		}
 
@@ -100,6 +100,9 @@ namespace Host
 				return;
 			switch (element)
 			{
+				case Label label when Touch.IsIcon(label):
+					Console.WriteLine($"{indent}icon {Touch.Glyphs(label.Text)}");
+					break;
 				case Label label when !string.IsNullOrEmpty(label.Text ?? label.FormattedText?.ToString()):
 					Console.WriteLine($"{indent}label \"{label.Text ?? label.FormattedText.ToString()}\"");
 					break;

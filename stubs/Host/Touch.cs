@@ -1,8 +1,10 @@
 // Stand-in for the user's touches on the device (part of the host program): a line of the host's
 // input names what to touch on the page shown, by the text it shows:
-//   tap TEXT            taps the button, toolbar item, tab, label or row showing TEXT
+//   tap TEXT            taps the button, toolbar item, tab, label or row showing TEXT (an icon by
+//                       its code points, e.g. U+E9CA)
 //   type FIELD = TEXT   types TEXT into the field whose placeholder is FIELD
 //   back                presses the back button
+//   leave               leaves the app (the home button)
 // While a dialog is shown, a tap presses its button with that text and typing fills its field.
 // Then it runs the main thread's queue until the app has done its work.
 using System;
@@ -69,8 +71,11 @@ namespace Host
 					else if (application.MainPage.Navigation.ModalStack.Count > 0)
 						application.MainPage.Navigation.PopModalAsync();
 					break;
+				case "leave":
+					new Android.App.Instrumentation().CallActivityOnUserLeaving((Activity)Platform.CurrentActivity);
+					break;
 				default:
-					throw new InvalidOperationException($"Unknown touch \"{verb}\": tap, type or back.");
+					throw new InvalidOperationException($"Unknown touch \"{verb}\": tap, type, back or leave.");
 			}
 		}
 
@@ -145,9 +150,14 @@ namespace Host
 		static bool Shows(View view, string text) => view switch
 		{
 			Button button => button.Text == text,
-			Label label => label.Text == text || label.FormattedText?.ToString() == text || label.FormattedText?.Spans.Any(span => span.Text == text) == true,
+			Label label => label.Text == text || IsIcon(label) && Glyphs(label.Text) == text || label.FormattedText?.ToString() == text || label.FormattedText?.Spans.Any(span => span.Text == text) == true,
 			_ => false,
 		};
+
+		// A label that shows a glyph of an icon font (the Unicode private use area).
+		public static bool IsIcon(Label label) => !string.IsNullOrEmpty(label.Text) && label.Text.All(c => c >= '\uE000' && c <= '\uF8FF');
+
+		public static string Glyphs(string text) => string.Join(" ", text.Select(c => $"U+{(int)c:X4}"));
 
 		public static T Find<T>(Element root, Func<T, bool> match, string what) where T : Element
 			=> Descendants(root).OfType<T>().FirstOrDefault(match)

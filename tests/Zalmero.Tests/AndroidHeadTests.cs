@@ -5,11 +5,13 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using AndroidX.Core.Content.Resources;
 using Google.Android.Material.TextField;
+using VellaTix.Sdk.Abstractions.LiveData;
 using VellaTix.Sdk.Abstractions.Services;
 using VellaTix.Sdk.Portable.Utils;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using VellaTix.Sdk.XF.Droid.Services.Implementations;
 using Zalmero.App.XF.Droid.Renderers;
 using Zalmero.XF.Controls;
 using Zalmero.XF.Pages;
@@ -143,6 +145,28 @@ namespace Zalmero.Tests
 					Assert.Equal(endIconMode, layout.EndIconMode);
 					Assert.Equal(label.Placeholder, layout.FindViewById<TextInputEditText>(TextInputEditTextId).Hint);
 				}
+			});
+		}
+
+		[Fact]
+		public void LeavingTheAppWhileThePlayerPlaysStartsPictureInPicture()
+		{
+			TestApp.Run((application, shown) =>
+			{
+				var pictureInPicture = Assert.IsType<PlayerDroidPictureInPictureService>(SingletonUtil.Resolve<IPictureInPictureService>());
+				Host.Touch.Run(application, "leave");
+				Assert.False(pictureInPicture.IsInPictureInPictureMode);
+
+				var login = SingletonUtil.Resolve<IUserManager>().AuthenticateAsync("anna@example.com", "anna-pass-1", null, true);
+				TestApp.Until(() => login.IsCompleted, "logged in");
+				SingletonUtil.Resolve<VellaTix.Sdk.XF.Services.INavigationService>().NavigationPages.NavigateToAsync("Asset", "vod-1");
+				TestApp.Until(() => TestApp.Find<ZalmeroPlaySectionControl>(view => view.IsVisible) != null, "the asset page");
+				var play = TestApp.Find<ZalmeroPlaySectionControl>(view => true);
+				Host.Touch.Tap(Host.Touch.Descendants(play).OfType<VellaTix.Sdk.XF.Controls.IconFont>().Single(icon => icon.TapCommand != null));
+				TestApp.Until(() => ((AssetLiveData)play.BindingContext).IsBeingWatched, "the asset playing");
+				Host.Touch.Run(application, "leave");
+				Assert.True(pictureInPicture.IsInPictureInPictureMode);
+				Assert.True(TestApp.Showed("Activity: picture-in-picture"));
 			});
 		}
 

@@ -23,10 +23,8 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				// The asset page's base, BasePlayerAssetPage, comes with the player of a later issue.
 				var types = typeof(ZalmeroStyle).Assembly.GetTypes()
 					.Where(type => type.IsPublic && !type.IsAbstract && (typeof(Element).IsAssignableFrom(type) || typeof(ControlTemplate).IsAssignableFrom(type)))
-					.Where(type => type != typeof(NewAssetLandscapePage))
 					.ToList();
 				Assert.NotEmpty(types);
 				var failures = types.Select(Build).Where(error => error != null).ToList();
@@ -34,14 +32,14 @@ namespace Zalmero.Tests
 			});
 		}
 
-		// Builds the type through its shortest public constructor (a template, its content); the
-		// error, or null when it builds.
+		// Builds the type through its shortest public constructor (a template, its content; a text
+		// argument is an asset id that the server holds); the error, or null when it builds.
 		static string Build(Type type)
 		{
 			try
 			{
 				var constructor = type.GetConstructors().OrderBy(c => c.GetParameters().Length).First();
-				var arguments = constructor.GetParameters().Select(p => p.HasDefaultValue ? p.DefaultValue
+				var arguments = constructor.GetParameters().Select(p => p.HasDefaultValue ? p.DefaultValue : p.ParameterType == typeof(string) ? "vod-1"
 					: p.ParameterType.IsValueType || p.ParameterType.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(p.ParameterType) : null).ToArray();
 				var built = constructor.Invoke(arguments);
 				(built as ControlTemplate)?.CreateContent();

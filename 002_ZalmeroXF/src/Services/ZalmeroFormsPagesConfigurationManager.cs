@@ -52,6 +52,7 @@ namespace Zalmero.XF.Services
                 typesMap["PpvPurchaseSummary"] = (typeof(PpvPurchaseSummaryPage), new BaseViewParameters("PpvPurchaseSummary"));
                 typesMap["SearchConcreteGroupVods"] = (typeof(SearchConcreteGroupVodsPage), new BaseViewParameters("SearchConcreteGroupVods"));
                 typesMap["SearchConcreteGroupPrograms"] = (typeof(SearchConcreteGroupVodsPage), new BaseViewParameters("SearchConcreteGroupPrograms"));
+                typesMap["Asset"] = (typeof(NewAssetLandscapePage), new BaseViewParameters("Asset"));
 
             }
             return typesMap;

@@ -168,5 +168,17 @@ namespace VellaTix.Sdk.Abstractions.Services
         /// The results of one group: the page (from 0) of pageSize tiles, and their total.
         /// </summary>
         Task<SectionResult> SearchGroupAsync(string groupCodename, string phrase, int page, int pageSize);
+
+        Task<AssetResult> GetAssetAsync(string assetId);
+
+        /// <summary>
+        /// The episodes of the series' season: the page (from 0) of pageSize episodes, and their total.
+        /// </summary>
+        Task<SectionResult> GetEpisodesAsync(string seriesId, int season, int page, int pageSize);
+
+        /// <summary>
+        /// Where the asset plays from, for a user who may play it.
+        /// </summary>
+        Task<PlaybackSourceResult> GetPlaybackSourceAsync(string assetId);
     }
 }

@@ -44,6 +44,9 @@ namespace VellaTix.Sdk.XF.AppStart
             // The SDK's views for the slots that the pages and cells leave to the XAML injector.
             builder.RegisterType<PlayableControl>().Keyed<View>(XamlInjectorKeys.PlayableControl);
             builder.RegisterType<PlayableControl>().Keyed<View>(XamlInjectorKeys.AssetCellPlayableControl);
+            builder.Register(AssetPageSlots.Legacy).Keyed<View>(XamlInjectorKeys.Legacy);
+            builder.Register(AssetPageSlots.Details).Keyed<View>(XamlInjectorKeys.Details);
+            builder.Register(context => context.ResolveKeyed<View>(XamlInjectorKeys.AssetSeasonLayout)).Keyed<View>(XamlInjectorKeys.Section);
             builder.RegisterSource(new AnyConcreteTypeNotAlreadyRegisteredSource(type => typeof(BaseController).IsAssignableFrom(type)));
         }
     }

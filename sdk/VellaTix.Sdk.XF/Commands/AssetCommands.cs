@@ -12,22 +12,62 @@ using VellaTix.Sdk.XF.Services;
 
 namespace VellaTix.Sdk.XF.Commands
 {
-    // Commands of the tiles; the play commands come with the player of a later issue.
-
     /// <summary>
-    /// Plays the tile's asset.
+    /// Plays the tile's asset: a guest is sent to log in; the server gives the player the asset's
+    /// source unless the user has no right to it, and then nothing plays.
     /// </summary>
     public class PlayAssetCommand : AsyncCommand<AssetLiveData>
     {
-        public override Task ExecuteAsync(AssetLiveData parameter) => throw new NotImplementedException();
+        private readonly INavigationService navigationService;
+        private readonly IUserManager userManager;
+        private readonly IPageApiService pageApiService;
+        private readonly IVideoPlayer videoPlayer;
+
+        public PlayAssetCommand(INavigationService navigationService, IUserManager userManager, IPageApiService pageApiService, IVideoPlayer videoPlayer)
+        {
+            this.navigationService = navigationService;
+            this.userManager = userManager;
+            this.pageApiService = pageApiService;
+            this.videoPlayer = videoPlayer;
+        }
+
+        public override async Task ExecuteAsync(AssetLiveData parameter)
+        {
+            if (!userManager.IsLoggedIn)
+            {
+                await navigationService.NavigationPages.NavigateToAsync("Login");
+                return;
+            }
+
+            parameter.IsPlayClicked = true;
+            try
+            {
+                var source = await pageApiService.GetPlaybackSourceAsync(parameter.Id);
+                if (videoPlayer.Asset != null)
+                    videoPlayer.Asset.IsBeingWatched = false;
+                videoPlayer.Play(parameter, source.Url);
+                parameter.IsBeingWatched = videoPlayer.IsPlaying;
+            }
+            catch (BackendException e) when (e.StatusCode == 403)
+            {
+                // No right to the asset: its buy button stays.
+            }
+            finally
+            {
+                parameter.IsPlayClicked = false;
+            }
+        }
     }
 
     /// <summary>
     /// Plays the tapped episode of a series.
     /// </summary>
-    public class PlayEpisodeCommand : AsyncCommand<AssetLiveData>
+    public class PlayEpisodeCommand : PlayAssetCommand
     {
-        public override Task ExecuteAsync(AssetLiveData parameter) => throw new NotImplementedException();
+        public PlayEpisodeCommand(INavigationService navigationService, IUserManager userManager, IPageApiService pageApiService, IVideoPlayer videoPlayer)
+            : base(navigationService, userManager, pageApiService, videoPlayer)
+        {
+        }
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using VellaTix.Sdk.XF.Pages;
 using Xamarin.Forms;
 
 namespace VellaTix.Sdk.XF.Controls
@@ -20,6 +21,20 @@ namespace VellaTix.Sdk.XF.Controls
         /// </summary>
         public static readonly BindableProperty TapAreaSizeProperty = BindableProperty.Create(
             nameof(TapAreaSize), typeof(double), typeof(PlayableControl), -1d);
+
+        public PlayableControl()
+        {
+            var tap = new TapGestureRecognizer();
+            tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(PlayCommand), source: this));
+            tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding(nameof(BindingContext), source: this));
+            GestureRecognizers.Add(tap);
+            // A subclass draws its own icons.
+            if (GetType() != typeof(PlayableControl))
+                return;
+            var icon = new Image { Source = PageResources.GetFontImageSource("FontIconPlay", 24, Color.White), HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
+            icon.SetBinding(HeightRequestProperty, new Binding(nameof(IconSize), source: this));
+            Children.Add(icon);
+        }
 
         public ICommand PlayCommand
         {

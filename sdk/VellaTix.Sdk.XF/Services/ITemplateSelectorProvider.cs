@@ -1,3 +1,5 @@
+using VellaTix.Sdk.XF.Models;
+
 namespace VellaTix.Sdk.XF.Services
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace VellaTix.Sdk.XF.Services
     /// </summary>
     public interface ITemplateSelectorProvider
     {
+        TemplateSelectorData GetTemplateSelectorDataForEpgAsset();
+
+        TemplateSelectorData GetTemplateSelectorDataForVodAsset(AssetPageModel model);
+
+        TemplateSelectorData GetTemplateSelectorDataForSeriesAsset();
     }
 }

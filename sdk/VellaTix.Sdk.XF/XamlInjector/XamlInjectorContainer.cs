@@ -19,6 +19,12 @@ namespace VellaTix.Sdk.XF.XamlInjector
         public static readonly BindableProperty ControlStyleProperty = BindableProperty.Create(
             nameof(ControlStyle), typeof(Style), typeof(XamlInjectorContainer), propertyChanged: (b, o, n) => ((XamlInjectorContainer)b).ApplyStyle());
 
+        /// <summary>
+        /// The lifetime scope of the page being built, which its slots resolve their views in (one
+        /// view per page); the root container when no page set one.
+        /// </summary>
+        public static ILifetimeScope PageScope { get; set; }
+
         public XamlInjectorKeys Key
         {
             get => (XamlInjectorKeys)GetValue(KeyProperty);
@@ -34,7 +40,7 @@ namespace VellaTix.Sdk.XF.XamlInjector
         private static void OnKeyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var container = (XamlInjectorContainer)bindable;
-            container.Content = SingletonUtil.Container.ResolveKeyed<View>(newValue);
+            container.Content = (PageScope ?? SingletonUtil.Container).ResolveKeyed<View>(newValue);
             container.ApplyStyle();
         }
 

@@ -32,6 +32,8 @@ namespace VellaTix.Sdk.Abstractions.Contracts.Messages
 
         public string Type { get; set; }
 
+        public string Codename { get; set; }
+
         public string Title { get; set; }
 
         public string Subtitle { get; set; }

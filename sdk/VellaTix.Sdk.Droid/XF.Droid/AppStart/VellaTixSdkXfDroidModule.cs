@@ -6,7 +6,7 @@ using VellaTix.Sdk.XF.Droid.Services.Implementations;
 namespace VellaTix.Sdk.XF.Droid.AppStart
 {
     /// <summary>
-    /// 	Registers the SDK's Android services of the Forms app: alerts and picture-in-picture.
+    /// 	Registers the SDK's Android services of the Forms app: alerts, the video player and picture-in-picture.
     /// </summary>
     public class VellaTixSdkXfDroidModule : StartupModule
     {
@@ -17,6 +17,7 @@ namespace VellaTix.Sdk.XF.Droid.AppStart
             base.RegisterServices(builder);
 
             // One service for the whole app.
+            builder.RegisterType<Player.StandInPlayer>().As<IVideoPlayer>().SingleInstance();
             builder.RegisterType<PlayerDroidPictureInPictureService>().As<IPictureInPictureService>().SingleInstance();
             builder.RegisterType<DroidAlertService>().As<IAlertService>().InstancePerLifetimeScope();
         }

@@ -1,4 +1,5 @@
 using VellaTix.Sdk.Abstractions.Contracts.Messages;
+using VellaTix.Sdk.Abstractions.Data;
 using VellaTix.Sdk.Abstractions.LiveData;
 
 namespace VellaTix.Sdk.Portable.Repositories.LiveData
@@ -9,18 +10,26 @@ namespace VellaTix.Sdk.Portable.Repositories.LiveData
         /// The live state of the tile that the server gave.
         /// </summary>
         AssetLiveData GetAssetLiveData(TileResult tile);
+
+        /// <summary>
+        /// The same, as the live data type asked for (e.g. an asset page's asset).
+        /// </summary>
+        T GetAssetLiveData<T>(TileResult tile) where T : AssetLiveData, new();
     }
 
     public class LiveDataRepository : ILiveDataRepository
     {
-        public AssetLiveData GetAssetLiveData(TileResult tile)
+        public AssetLiveData GetAssetLiveData(TileResult tile) => GetAssetLiveData<AssetLiveData>(tile);
+
+        public T GetAssetLiveData<T>(TileResult tile) where T : AssetLiveData, new()
         {
             var banner = tile.Banner;
-            return new AssetLiveData
+            return new T
             {
                 Id = tile.Id,
-                Codename = tile.Id,
+                Codename = tile.Codename,
                 Type = tile.Type,
+                AssetType = tile.Type == "chn" ? AssetType.Channel : tile.Type == "prg" ? AssetType.Live : AssetType.Vod,
                 Title = tile.Title,
                 TitleWithSubtitle = string.IsNullOrEmpty(tile.Subtitle) || tile.StartTime != null ? tile.Title : tile.Title + ", " + tile.Subtitle,
                 GenreWithSeasonEpisode = tile.Genre,

@@ -282,6 +282,21 @@ namespace VellaTix.Sdk.Portable.Services.Implementations
         {
             return backendClient.GetAsync<SectionResult>($"api/search/{Uri.EscapeDataString(groupCodename)}?phrase={Uri.EscapeDataString(phrase ?? "")}&page={page}&size={pageSize}");
         }
+
+        public Task<AssetResult> GetAssetAsync(string assetId)
+        {
+            return backendClient.GetAsync<AssetResult>("api/assets/" + Uri.EscapeDataString(assetId));
+        }
+
+        public Task<SectionResult> GetEpisodesAsync(string seriesId, int season, int page, int pageSize)
+        {
+            return backendClient.GetAsync<SectionResult>($"api/assets/{Uri.EscapeDataString(seriesId)}/seasons/{season}?page={page}&size={pageSize}");
+        }
+
+        public Task<PlaybackSourceResult> GetPlaybackSourceAsync(string assetId)
+        {
+            return backendClient.GetAsync<PlaybackSourceResult>($"api/assets/{Uri.EscapeDataString(assetId)}/playback");
+        }
     }
 
     /// <summary>

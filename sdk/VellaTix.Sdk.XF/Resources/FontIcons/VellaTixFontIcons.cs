@@ -26,6 +26,7 @@ namespace VellaTix.Sdk.XF.Resources.FontIcons
                 { "ExpandLess", new Icon("\ue5ce") },
                 { "OpenInNew", new Icon("\ue89e") },
                 { "Person", new Icon("\ue7fd") },
+                { "Play", new Icon("\ue037") },
                 { "Settings", new Icon("\ue8b8") }
             };
     }

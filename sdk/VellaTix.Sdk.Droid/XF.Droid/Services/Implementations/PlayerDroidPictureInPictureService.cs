@@ -10,11 +10,19 @@ namespace VellaTix.Sdk.XF.Droid.Services.Implementations
     /// </summary>
     public class PlayerDroidPictureInPictureService : IPictureInPictureService
     {
+        private readonly IVideoPlayer videoPlayer;
+
+        public PlayerDroidPictureInPictureService(IVideoPlayer videoPlayer)
+        {
+            this.videoPlayer = videoPlayer;
+        }
+
         /// <summary>
-        /// The player that is playing, set by the player while it plays; the video player is not in
-        /// this tree, so it stays unset and picture-in-picture is never available.
+        /// The player while it plays, else null.
         /// </summary>
-        public object Player { get; set; }
+        public object Player => videoPlayer.IsPlaying ? videoPlayer : null;
+
+        public bool IsInPictureInPictureMode { get; private set; }
 
         public bool IsAvailable() => Player != null && Platform.CurrentActivity != null;
 
@@ -29,10 +37,11 @@ namespace VellaTix.Sdk.XF.Droid.Services.Implementations
         }
 
         /// <summary>
-        /// The activity entered or left the small window; the service keeps no state of its own.
+        /// The activity entered or left the small window.
         /// </summary>
         public void OnPictureInPictureModeChanged(bool isInPictureInPictureMode)
         {
+            IsInPictureInPictureMode = isInPictureInPictureMode;
         }
     }
 }
