@@ -169,6 +169,9 @@ namespace VellaTix.Sdk.Abstractions.Services
         /// </summary>
         Task<SectionResult> SearchGroupAsync(string groupCodename, string phrase, int page, int pageSize);
 
+        /// <summary>
+        /// The asset with what its page shows: cast and crew, recommended assets, a series' seasons.
+        /// </summary>
         Task<AssetResult> GetAssetAsync(string assetId);
 
         /// <summary>
