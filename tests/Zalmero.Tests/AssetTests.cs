@@ -144,6 +144,9 @@ namespace Zalmero.Tests
 				Assert.Equal("final-match", TestApp.Backend.State.Users.Single(u => u.Email == "ben@example.com").Products.Single().AssetCodename);
 				TestApp.Until(() => !((BaseAssetViewModel)page.BindingContext).Model.IsBuyButtonVisible, "the buy button hidden");
 				Assert.Null(BuyButton());
+				var play = TestApp.Find<ZalmeroPlaySectionControl>(view => true);
+				Touch.Tap(Touch.Descendants(play).OfType<IconFont>().Single(icon => icon.TapCommand != null));
+				TestApp.Until(() => TestApp.Showed("Player: playing Final Match from https://media.example.com/vod-13/manifest.m3u8"), "the bought asset played");
 			});
 		}
 	}
