@@ -1,19 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
-using Autofac;
 using Backend;
 using Host;
 using VellaTix.Sdk.Abstractions.Services;
-using VellaTix.Sdk.Portable.Data;
 using VellaTix.Sdk.Portable.Utils;
-using VellaTix.Sdk.XF.Abstractions;
 using VellaTix.Sdk.XF.Controls;
 using VellaTix.Sdk.XF.Pages;
-using VellaTix.Sdk.XF.Services;
 using VellaTix.Sdk.XF.Tiles;
 using VellaTix.Sdk.XF.Tiles.RealmViewCells;
+using VellaTix.Sdk.XF.ViewModels;
 using Xamarin.Forms;
 using Xunit;
 using Zalmero.XF.Pages;
@@ -88,19 +84,14 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				// The asset page comes with content part 2: the asset key's navigation is recorded.
-				var assetKey = SingletonUtil.Resolve<IConfigurationContainer<IgoSdkConfiguration>>().Configuration.DefaultAssetPageKey;
-				var opened = new List<object>();
-				var navigation = SingletonUtil.Resolve<INavigationService>();
-				SingletonUtil.Container = SingletonUtil.Container.BeginLifetimeScope(builder =>
-					builder.RegisterInstance(new AssetNavigation(navigation, assetKey, opened)).As<INavigationService>());
 				var home = Tab(application, 0);
-				home.PushAsync(new SectionsPage("home"));
-				var featured = LoadedRows(TestApp.WaitFor<SectionsPage>(), 5)[0];
+				var featured = LoadedRows(home.RootPage, 5)[0];
 
 				Touch.Tap(Touch.Find<Label>(featured, label => label.Text == "River Tales", "River Tales"));
-				TestApp.Until(() => opened.Count == 1, "the asset opened");
-				Assert.Equal("series-1", opened[0]);
+				var asset = TestApp.WaitFor<NewAssetLandscapePage>();
+				TestApp.Until(() => (asset.BindingContext as SeriesAssetViewModel)?.Model.CurrentAsset?.Title == "River Tales", "the series' page");
+				home.PopAsync();
+				TestApp.WaitFor<SectionsPage>();
 
 				Touch.Tap(Touch.Find<Label>(featured, label => label.Text == "New films", "New films"));
 				var grid = TestApp.WaitFor<SectionContentPage>();
@@ -244,49 +235,6 @@ namespace Zalmero.Tests
 		{
 			var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().Single(recognizer => recognizer.Command != null);
 			tap.Command.Execute(tap.CommandParameter);
-		}
-
-		// The app's navigation, except that opening the asset page records the asset id instead.
-		sealed class AssetNavigation : INavigationService, INavigationPages
-		{
-			readonly INavigationService navigation;
-			readonly string assetKey;
-			readonly List<object> opened;
-
-			public AssetNavigation(INavigationService navigation, string assetKey, List<object> opened)
-			{
-				this.navigation = navigation;
-				this.assetKey = assetKey;
-				this.opened = opened;
-			}
-
-			public INavigationPages NavigationPages => this;
-
-			public INavigationModals NavigationModals => navigation.NavigationModals;
-
-			public INavigationPopups NavigationPopups => navigation.NavigationPopups;
-
-			public Page CurrentPage => navigation.CurrentPage;
-
-			public object CurrentController => navigation.CurrentController;
-
-			public Task NavigateToAsync(string key, object parameter = null)
-			{
-				if (key != assetKey)
-					return navigation.NavigationPages.NavigateToAsync(key, parameter);
-				opened.Add(parameter);
-				return Task.CompletedTask;
-			}
-
-			public Task NavigateToAsync<TPage>() where TPage : Page => navigation.NavigationPages.NavigateToAsync<TPage>();
-
-			public void RemovePageFromNavigationStack<TPage>() where TPage : Page => navigation.NavigationPages.RemovePageFromNavigationStack<TPage>();
-
-			public Task GoBackAsync() => navigation.GoBackAsync();
-
-			public Task CloseAllPagesAsync() => navigation.CloseAllPagesAsync();
-
-			public T GetPage<T>() where T : Page => navigation.GetPage<T>();
 		}
 	}
 }
