@@ -95,7 +95,7 @@ namespace Zalmero.Tests
 				var page = TestApp.WaitFor<PostalDataPage>();
 				var controller = (ZalmeroPostalDataController)page.BindingContext;
 				Assert.IsType<NavigationPage>(application.MainPage);
-				TestApp.Until(() => controller.SelectedCountry.CountryCode == "DE" && !controller.IsBusy, "the location's country");
+				TestApp.Until(() => controller.SelectedCountry.CountryCode == "DE" && !controller.IsBusy && Shows("Germany"), "the location's country");
 
 				TestApp.Tap("Germany");
 				var picker = TestApp.WaitFor<CountryListAndroidPage>();
@@ -126,7 +126,7 @@ namespace Zalmero.Tests
 				TestApp.Until(() => Shows("anna@example.com"), "logged in");
 				TestApp.Tap("sdk.changePostalData");
 				var controller = (ZalmeroPostalDataController)TestApp.WaitFor<PostalDataPage>().BindingContext;
-				TestApp.Until(() => controller.SelectedCountry.CountryCode == "PL" && controller.ZipCode == "00-950" && !controller.IsBusy, "the profile's address");
+				TestApp.Until(() => controller.SelectedCountry.CountryCode == "PL" && controller.ZipCode == "00-950" && !controller.IsBusy && Shows("Poland"), "the profile's address");
 
 				TestApp.Tap("Poland");
 				TestApp.WaitFor<CountryListAndroidPage>();
