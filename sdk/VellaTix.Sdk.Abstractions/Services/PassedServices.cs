@@ -5,7 +5,8 @@ using VellaTix.Sdk.Abstractions.Models;
 
 namespace VellaTix.Sdk.Abstractions.Services
 {
-    // Services that the app's files only hand on to the SDK's base classes.
+    // Services that the app's files hand on to the SDK's base classes; those with members serve
+    // the SDK's pages and controllers.
 
     public interface IResponseHandler
     {

@@ -17,8 +17,8 @@ using Xamarin.Forms;
 
 namespace VellaTix.Sdk.Portable.Services.Implementations
 {
-    // The services that call the platform's server (BackendClient), and the ones whose work the
-    // later issues write.
+    // The services that call the platform's server (BackendClient), and the app's local services
+    // beside them.
 
     /// <summary>
     /// The user's session on the platform's server: logging in or registering gives the client
