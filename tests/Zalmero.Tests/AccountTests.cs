@@ -31,8 +31,6 @@ namespace Zalmero.Tests
 			TestApp.Tap("sdk.login");
 		}
 
-		static bool Shows(string text) => TestApp.Find<Label>(label => label.Text == text) != null;
-
 		[Fact]
 		public void LoginChecksThePasswordAndReturnsToTheMainPageLoggedIn()
 		{
@@ -54,7 +52,7 @@ namespace Zalmero.Tests
 				TestApp.Type("sdk.passwordInputHeader", "anna-pass-1");
 				TestApp.Tap("sdk.login");
 				TestApp.WaitFor<SettingsAndroidPage>();
-				TestApp.Until(() => Shows("anna@example.com"), "the e-mail in the Account row");
+				TestApp.Until(() => TestApp.Shows("anna@example.com"), "the e-mail in the Account row");
 				Assert.True(TestApp.Showed("Toast: sdk.loginSuccessToast"));
 			});
 		}
@@ -95,11 +93,11 @@ namespace Zalmero.Tests
 				var page = TestApp.WaitFor<PostalDataPage>();
 				var controller = (ZalmeroPostalDataController)page.BindingContext;
 				Assert.IsType<NavigationPage>(application.MainPage);
-				TestApp.Until(() => controller.SelectedCountry.CountryCode == "DE" && !controller.IsBusy && Shows("Germany"), "the location's country");
+				TestApp.Until(() => controller.SelectedCountry.CountryCode == "DE" && !controller.IsBusy && TestApp.Shows("Germany"), "the location's country");
 
 				TestApp.Tap("Germany");
 				var picker = TestApp.WaitFor<CountryListAndroidPage>();
-				TestApp.Until(() => Shows("Poland"), "the server's countries");
+				TestApp.Until(() => TestApp.Shows("Poland"), "the server's countries");
 				var countries = ((ZalmeroCountryListController)picker.BindingContext).Countries;
 				Assert.Equal("Germany", countries.Single(country => country.IsSelected).Name);
 				TestApp.Tap("Poland");
@@ -113,7 +111,7 @@ namespace Zalmero.Tests
 				TestApp.WaitFor<SettingsAndroidPage>();
 				var address = TestApp.Backend.State.FindUser("ben@example.com").BillingAddress;
 				Assert.Equal(("PL", "00-001"), (address.CountryCode, address.PostalCode));
-				TestApp.Until(() => Shows("ben@example.com"), "the e-mail in the Account row");
+				TestApp.Until(() => TestApp.Shows("ben@example.com"), "the e-mail in the Account row");
 			});
 		}
 
@@ -123,14 +121,14 @@ namespace Zalmero.Tests
 			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
-				TestApp.Until(() => Shows("anna@example.com"), "logged in");
+				TestApp.Until(() => TestApp.Shows("anna@example.com"), "logged in");
 				TestApp.Tap("sdk.changePostalData");
 				var controller = (ZalmeroPostalDataController)TestApp.WaitFor<PostalDataPage>().BindingContext;
-				TestApp.Until(() => controller.SelectedCountry.CountryCode == "PL" && controller.ZipCode == "00-950" && !controller.IsBusy && Shows("Poland"), "the profile's address");
+				TestApp.Until(() => controller.SelectedCountry.CountryCode == "PL" && controller.ZipCode == "00-950" && !controller.IsBusy && TestApp.Shows("Poland"), "the profile's address");
 
 				TestApp.Tap("Poland");
 				TestApp.WaitFor<CountryListAndroidPage>();
-				TestApp.Until(() => Shows("Ireland"), "the server's countries");
+				TestApp.Until(() => TestApp.Shows("Ireland"), "the server's countries");
 				TestApp.Tap("Ireland");
 				((ZalmeroCountryListController)TestApp.Shown.BindingContext).CancelButtonAsyncCommand.Execute(null);
 				TestApp.WaitFor<PostalDataPage>();
@@ -190,7 +188,7 @@ namespace Zalmero.Tests
 			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
-				TestApp.Until(() => Shows("anna@example.com"), "logged in");
+				TestApp.Until(() => TestApp.Shows("anna@example.com"), "logged in");
 				bool? catchup = null;
 				MessagingCenter.Subscribe<AgreementsController, bool>(this, "CatchupAgreementChanged", (sender, value) => catchup = value);
 				try

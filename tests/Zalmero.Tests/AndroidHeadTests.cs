@@ -33,7 +33,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void AnAlertShowsTheAppsTitleAndMessageViewsAndCompletesWhenClosed()
 		{
-			AppStartTests.RunApp((application, shown) =>
+			TestApp.Run((application, shown) =>
 			{
 				var activity = Xamarin.Essentials.Platform.CurrentActivity;
 				var metrics = activity.Resources.DisplayMetrics;
@@ -65,7 +65,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void APromptAnswersTheTextTypedIntoTheAppsFieldAndNothingOnCancel()
 		{
-			AppStartTests.RunApp((application, shown) =>
+			TestApp.Run((application, shown) =>
 			{
 				var activity = Xamarin.Essentials.Platform.CurrentActivity;
 				var alertService = SingletonUtil.Resolve<IAlertService>();
@@ -91,7 +91,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void ZalmeroEntriesOfTheLoginPageGetTheirRoundedBackgroundAndHorizontalPaddingInPixels()
 		{
-			AppStartTests.RunApp((application, shown) =>
+			TestApp.Run((application, shown) =>
 			{
 				var density = Xamarin.Essentials.Platform.CurrentActivity.Resources.DisplayMetrics.Density;
 				var page = new LoginPage();
@@ -121,7 +121,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void APlainEntryKeepsTheDefaultBackground()
 		{
-			AppStartTests.RunApp((application, shown) =>
+			TestApp.Run((application, shown) =>
 			{
 				var entry = new Entry();
 				Push(application, new ContentPage { Content = entry });
@@ -133,7 +133,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void AFloatingLabelIsTheAppsTextInputLayoutWithThePasswordToggleOnlyWhenEnabled()
 		{
-			AppStartTests.RunApp((application, shown) =>
+			TestApp.Run((application, shown) =>
 			{
 				var password = new ZalmeroFloatingLabel { Placeholder = "Password", IsPasswordVisibilityButtonEnabled = true };
 				var name = new ZalmeroFloatingLabel { Placeholder = "Name" };
@@ -157,8 +157,7 @@ namespace Zalmero.Tests
 				Host.Touch.Run(application, "leave");
 				Assert.False(pictureInPicture.IsInPictureInPictureMode);
 
-				var login = SingletonUtil.Resolve<IUserManager>().AuthenticateAsync("anna@example.com", "anna-pass-1", null, true);
-				TestApp.Until(() => login.IsCompleted, "logged in");
+				TestApp.LogIn("anna@example.com", "anna-pass-1");
 				SingletonUtil.Resolve<VellaTix.Sdk.XF.Services.INavigationService>().NavigationPages.NavigateToAsync("Asset", "vod-1");
 				TestApp.Until(() => TestApp.Find<ZalmeroPlaySectionControl>(view => view.IsVisible) != null, "the asset page");
 				var play = TestApp.Find<ZalmeroPlaySectionControl>(view => true);

@@ -20,7 +20,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void StartReplacesTheLoadingPageWithATabPerViewOfTheConfiguration()
 		{
-			RunApp((application, shown) =>
+			TestApp.Run((application, shown) =>
 			{
 				Assert.IsType<LoadingAndroidPage>(shown[0]);
 				var tabbedPage = Assert.IsType<TabbedPage>(Assert.Single(shown.Skip(1)));
@@ -35,7 +35,7 @@ namespace Zalmero.Tests
 		[Fact]
 		public void SettingsToolbarItemOpensTheAndroidSettingsPage()
 		{
-			RunApp((application, shown) =>
+			TestApp.Run((application, shown) =>
 			{
 				var tab = (NavigationPage)((TabbedPage)application.MainPage).CurrentPage;
 				tab.RootPage.ToolbarItems.Single().Command.Execute(null);
@@ -48,12 +48,10 @@ namespace Zalmero.Tests
 		[Fact]
 		public void LaterModuleRegistrationsWin()
 		{
-			RunApp((application, shown) => Assert.IsType<ZalmeroDroidAlertService>(SingletonUtil.Resolve<IAlertService>()));
+			TestApp.Run((application, shown) => Assert.IsType<ZalmeroDroidAlertService>(SingletonUtil.Resolve<IAlertService>()));
 		}
 
 		static bool IsSettingsItem(ToolbarItem item)
 			=> item.IconImageSource is FontImageSource icon && icon.Glyph == Application.Current.Resources["setting-icon"].ToString();
-
-		internal static void RunApp(Action<Application, List<Page>> test) => TestApp.Run(test);
 	}
 }

@@ -16,13 +16,6 @@ namespace Zalmero.Tests
 {
 	public class AssetTests
 	{
-		static void LogIn(string email, string password)
-		{
-			var login = SingletonUtil.Resolve<IUserManager>().AuthenticateAsync(email, password, null, true);
-			TestApp.Until(() => login.IsCompleted, "logged in");
-			Assert.False(login.Result.ApiError);
-		}
-
 		// The asset page opened, once its buy button has been set.
 		static NewAssetLandscapePage Opened(string title)
 		{
@@ -66,7 +59,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("anna@example.com", "anna-pass-1");
+				TestApp.LogIn("anna@example.com", "anna-pass-1");
 				Open("series-1");
 				var page = Opened("River Tales");
 				var model = ((SeriesAssetViewModel)page.BindingContext).Model;
@@ -104,7 +97,7 @@ namespace Zalmero.Tests
 				Touch.Tap(BuyButton());
 				TestApp.WaitFor<LoginPage>();
 
-				LogIn("anna@example.com", "anna-pass-1");
+				TestApp.LogIn("anna@example.com", "anna-pass-1");
 				Open("vod-1");
 				var page = Opened("The River Keeper");
 				var asset = ((BaseAssetViewModel)page.BindingContext).Model.CurrentAsset;
@@ -132,7 +125,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("ben@example.com", "ben-pass-1");
+				TestApp.LogIn("ben@example.com", "ben-pass-1");
 				Open("vod-13");
 				var page = Opened("Final Match");
 				Touch.Tap(BuyButton());

@@ -65,9 +65,7 @@ namespace Zalmero.Tests
 				home.PopAsync();
 				TestApp.WaitFor<SectionsPage>();
 
-				var users = SingletonUtil.Resolve<IUserManager>();
-				var login = users.AuthenticateAsync("anna@example.com", "anna-pass-1", null, false);
-				TestApp.Until(() => login.IsCompleted && users.IsLoggedIn, "log in");
+				TestApp.LogIn("anna@example.com", "anna-pass-1");
 				var anna = TestApp.Backend.State.FindUser("anna@example.com");
 				Run(bookmark);
 				TestApp.Until(() => bookmark.IsVisible, "the bookmark shown");

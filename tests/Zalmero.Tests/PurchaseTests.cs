@@ -31,13 +31,6 @@ namespace Zalmero.Tests
 	// only where a test calls PayNextPurchase.
 	public class PurchaseTests
 	{
-		static void LogIn(string email, string password)
-		{
-			var login = SingletonUtil.Resolve<IUserManager>().AuthenticateAsync(email, password, null, true);
-			TestApp.Until(() => login.IsCompleted, "logged in");
-			Assert.False(login.Result.ApiError);
-		}
-
 		static INavigationService Navigation => SingletonUtil.Resolve<INavigationService>();
 
 		// The price list, from the settings' subscription row.
@@ -68,7 +61,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("carl@example.com", "carl-pass-1");
+				TestApp.LogIn("carl@example.com", "carl-pass-1");
 				var controller = OpenPriceList();
 
 				Assert.Equal("sdk.priceListPageTitle", TestApp.Shown.Title);
@@ -94,7 +87,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("anna@example.com", "anna-pass-1");
+				TestApp.LogIn("anna@example.com", "anna-pass-1");
 				var controller = OpenPriceList();
 				Assert.Equal("sdk.manageForWellalixMemberInfo", controller.WellalixModel.Description);
 				Assert.Equal("https://portal.example.com/account", controller.WellalixModel.Url);
@@ -103,7 +96,7 @@ namespace Zalmero.Tests
 				Navigation.GoBackAsync();
 				TestApp.Until(() => !(TestApp.Shown is PriceListPage), "back");
 
-				LogIn("dora@example.com", "dora-pass-1");
+				TestApp.LogIn("dora@example.com", "dora-pass-1");
 				controller = OpenPriceList();
 				Assert.Equal("sdk.productManagmentTitleWELLALIX", controller.WellalixModel.Title);
 				Assert.Equal("https://portal.example.com/contact", controller.WellalixModel.Url);
@@ -118,7 +111,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("ben@example.com", "ben-pass-1");
+				TestApp.LogIn("ben@example.com", "ben-pass-1");
 				var controller = OpenPriceList();
 				Assert.Equal("Basic", controller.SelectedProduct.Name);
 
@@ -138,7 +131,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("ben@example.com", "ben-pass-1");
+				TestApp.LogIn("ben@example.com", "ben-pass-1");
 				var controller = OpenPriceList();
 				TapTile("Premium");
 				TestApp.Until(() => controller.SelectedProduct?.Name == "Premium", "Premium selected");
@@ -205,7 +198,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("carl@example.com", "carl-pass-1");
+				TestApp.LogIn("carl@example.com", "carl-pass-1");
 				OpenPriceList();
 				Touch.Tap(Touch.Descendants(Tile("Basic")).OfType<Button>().Single(button => button.Text == "sdk.moreInfoButtonText"));
 				var details = TestApp.WaitFor<ProductDetailsPage>();
@@ -238,7 +231,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("dora@example.com", "dora-pass-1");
+				TestApp.LogIn("dora@example.com", "dora-pass-1");
 				var priceList = OpenPriceList();
 				// Dora's list shows her membership info; the tile's details open as from a tile.
 				OpenDetails(priceList, "Premium");
@@ -264,7 +257,7 @@ namespace Zalmero.Tests
 				Navigation.GoBackAsync();
 				TestApp.Until(() => !(TestApp.Shown is PriceListPage), "back");
 
-				LogIn("ben@example.com", "ben-pass-1");
+				TestApp.LogIn("ben@example.com", "ben-pass-1");
 				priceList = OpenPriceList();
 				var model = OpenDetails(priceList, "Basic");
 				Assert.Equal(PurchaseButtonType.AddOrExtending, model.PurchaseButtonType);
@@ -295,7 +288,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("carl@example.com", "carl-pass-1");
+				TestApp.LogIn("carl@example.com", "carl-pass-1");
 				var controller = OpenPriceList();
 				TapTile("Premium");
 				TestApp.Until(() => controller.PurchaseButtonType == PurchaseButtonType.ChangeSubscription, "the plan change offered");
@@ -325,7 +318,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run((application, shown) =>
 			{
-				LogIn("carl@example.com", "carl-pass-1");
+				TestApp.LogIn("carl@example.com", "carl-pass-1");
 				var controller = OpenPriceList();
 				TestApp.Tap("sdk.monthlyLabel");
 				TestApp.Tap("sdk.changePlanLabel");
@@ -371,7 +364,7 @@ namespace Zalmero.Tests
 				Navigation.GoBackAsync();
 				TestApp.Until(() => !(TestApp.Shown is LoginPage), "back");
 
-				LogIn("ben@example.com", "ben-pass-1");
+				TestApp.LogIn("ben@example.com", "ben-pass-1");
 				Update();
 				Assert.True(asset.IsBuyButtonVisible);
 				command.Execute(asset);

@@ -20,15 +20,12 @@ namespace Zalmero.Tests
 	// The settings page's jobs, from the settings tab of the started app, against the server stand-in.
 	public class SettingsTests
 	{
-		static bool Shows(string text) => TestApp.Find<Label>(label => label.Text == text) != null;
-
 		// Logs the user in and shows the main page again, whose settings tab then lists the user's rows.
 		static void LogIn(string email, string password)
 		{
-			var login = SingletonUtil.Resolve<IUserManager>().AuthenticateAsync(email, password, null, false);
-			TestApp.Until(() => login.IsCompleted, "the login");
+			TestApp.LogIn(email, password);
 			SingletonUtil.Resolve<IStartActions>().ResetNavigationAsync();
-			TestApp.Until(() => Shows("sdk.logOut"), "the user's rows");
+			TestApp.Until(() => TestApp.Shows("sdk.logOut"), "the user's rows");
 		}
 
 		static void OpenSettings(Application application)
@@ -64,16 +61,16 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run("sdk.settings", (application, shown) =>
 			{
-				TestApp.Until(() => Shows("sdk.logIn") && Shows("Why join Wellalix"), "a guest's rows");
-				Assert.True(Shows("sdk.subscriptionManagement"));
-				Assert.False(Shows("sdk.passwordSection") || Shows("sdk.logOut"));
+				TestApp.Until(() => TestApp.Shows("sdk.logIn") && TestApp.Shows("Why join Wellalix"), "a guest's rows");
+				Assert.True(TestApp.Shows("sdk.subscriptionManagement"));
+				Assert.False(TestApp.Shows("sdk.passwordSection") || TestApp.Shows("sdk.logOut"));
 
 				lock (TestApp.Backend.State.Lock)
 					User("anna@example.com").Wellalix.WellalixIsConfirmed = false;
 				LogIn("anna@example.com", "anna-pass-1");
-				Assert.All(new[] { "sdk.passwordSection", "sdk.pinChangePageTitle", "sdk.agreements", "sdk.loginOnTV", "sdk.deleteUserAccount" }, text => Assert.True(Shows(text), text));
-				TestApp.Until(() => Shows("Why join Wellalix"), "the CMS page's header");
-				Assert.True(Shows("sdk.activePDGAmemberPendingShort"));
+				Assert.All(new[] { "sdk.passwordSection", "sdk.pinChangePageTitle", "sdk.agreements", "sdk.loginOnTV", "sdk.deleteUserAccount" }, text => Assert.True(TestApp.Shows(text), text));
+				TestApp.Until(() => TestApp.Shows("Why join Wellalix"), "the CMS page's header");
+				Assert.True(TestApp.Shows("sdk.activePDGAmemberPendingShort"));
 				TestApp.Tap("sdk.becomePDGAmember");
 				TestApp.Until(() => TestApp.Showed("Launcher: open https://wellalix.example.com/join"), "the join page opened");
 			});
@@ -85,10 +82,10 @@ namespace Zalmero.Tests
 			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
-				TestApp.Until(() => Shows("Wellalix member plan"), "the user's products");
-				Assert.False(Shows("Cup final"));
-				Assert.True(Shows("sdk.activeLabel"));
-				Assert.False(Shows("sdk.becomePDGAmember"));
+				TestApp.Until(() => TestApp.Shows("Wellalix member plan"), "the user's products");
+				Assert.False(TestApp.Shows("Cup final"));
+				Assert.True(TestApp.Shows("sdk.activeLabel"));
+				Assert.False(TestApp.Shows("sdk.becomePDGAmember"));
 
 				// How the page opens; its own data (the purchases' part) is left out.
 				(string, bool, bool)? opened = null;
@@ -202,7 +199,7 @@ namespace Zalmero.Tests
 
 				TestApp.Type("sdk.passwordInputHeader", "anna-pass-1");
 				TestApp.Tap("sdk.deleteUserAccountVerify");
-				TestApp.Until(() => Shows("sdk.logIn"), "a guest on the main page");
+				TestApp.Until(() => TestApp.Shows("sdk.logIn"), "a guest on the main page");
 				Assert.Null(User("anna@example.com"));
 				Assert.False(SingletonUtil.Resolve<IUserManager>().IsLoggedIn);
 				Assert.IsType<SettingsAndroidPage>(TestApp.Shown);
@@ -246,8 +243,8 @@ namespace Zalmero.Tests
 				LogIn("anna@example.com", "anna-pass-1");
 				var token = SingletonUtil.Resolve<BackendClient>().Token;
 				TestApp.Tap("sdk.logOut");
-				TestApp.Until(() => Shows("sdk.logIn"), "a guest's rows");
-				Assert.False(Shows("sdk.logOut"));
+				TestApp.Until(() => TestApp.Shows("sdk.logIn"), "a guest's rows");
+				Assert.False(TestApp.Shows("sdk.logOut"));
 				Assert.Null(SingletonUtil.Resolve<BackendClient>().Token);
 				using var http = new HttpClient { BaseAddress = new Uri(TestApp.Backend.Url) };
 				http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
@@ -263,7 +260,7 @@ namespace Zalmero.Tests
 				LogIn("anna@example.com", "anna-pass-1");
 				OpenSettings(application);
 				TestApp.WaitFor<SettingsIosPortraitPage>();
-				TestApp.Until(() => Shows("sdk.changePostalData"), "the rows");
+				TestApp.Until(() => TestApp.Shows("sdk.changePostalData"), "the rows");
 				TestApp.Tap("sdk.changePostalData");
 				var controller = (ZalmeroPostalDataController)TestApp.WaitFor<PostalDataPage>().BindingContext;
 				TestApp.Until(() => controller.SelectedCountry?.CountryCode == "PL" && !controller.IsBusy, "the profile's country");
@@ -282,7 +279,7 @@ namespace Zalmero.Tests
 				OpenSettings(application);
 				var page = TestApp.WaitFor<SettingsMasterDetailIosPage>();
 				Assert.IsType<SettingsIosLandscapePage>(page.Master);
-				TestApp.Until(() => Shows("sdk.agreements"), "the rows");
+				TestApp.Until(() => TestApp.Shows("sdk.agreements"), "the rows");
 				TestApp.Tap("sdk.agreements");
 				TestApp.Until(() => page.Detail is AgreementsIosPage, "the agreements in the detail pane");
 			});

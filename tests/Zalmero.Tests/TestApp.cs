@@ -8,6 +8,8 @@ using System.Threading;
 using Android.OS;
 using Backend;
 using Host;
+using VellaTix.Sdk.Abstractions.Services;
+using VellaTix.Sdk.Portable.Utils;
 using Xamarin.Forms;
 using Xunit;
 
@@ -114,6 +116,17 @@ namespace Zalmero.Tests
 		{
 			_ = Shown;
 			Touch.Run(Application, $"type {field} = {text}");
+		}
+
+		// A label of the page shown has the text.
+		public static bool Shows(string text) => Find<Label>(label => label.Text == text) != null;
+
+		// Logs the user in through the app's user manager, without its login page.
+		public static void LogIn(string email, string password)
+		{
+			var login = SingletonUtil.Resolve<IUserManager>().AuthenticateAsync(email, password, null, true);
+			Until(() => login.IsCompleted, "logged in");
+			Assert.False(login.Result.ApiError);
 		}
 
 		public static bool Showed(string text) => Printed.ToString().Contains(text);
