@@ -135,8 +135,7 @@ namespace Zalmero.Tests
 				TestApp.Tap("sdk.buyButtonShort");
 				TestApp.Until(() => TestApp.Shown == page, "back on the asset");
 				Assert.Equal("final-match", TestApp.Backend.State.Users.Single(u => u.Email == "ben@example.com").Products.Single().AssetCodename);
-				TestApp.Until(() => !((BaseAssetViewModel)page.BindingContext).Model.IsBuyButtonVisible, "the buy button hidden");
-				Assert.Null(BuyButton());
+				TestApp.Until(() => !((BaseAssetViewModel)page.BindingContext).Model.IsBuyButtonVisible && BuyButton() == null, "the buy button hidden");
 				var play = TestApp.Find<ZalmeroPlaySectionControl>(view => true);
 				Touch.Tap(Touch.Descendants(play).OfType<IconFont>().Single(icon => icon.TapCommand != null));
 				TestApp.Until(() => TestApp.Showed("Player: playing Final Match from https://media.example.com/vod-13/manifest.m3u8"), "the bought asset played");

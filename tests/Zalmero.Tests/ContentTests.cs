@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Backend;
 using Host;
 using VellaTix.Sdk.Abstractions.Services;
@@ -107,7 +108,8 @@ namespace Zalmero.Tests
 				var row = LoadedRows(Tab(application, 0).RootPage, 5)[3];
 				Touch.Tap(Touch.Find<Button>(row, button => button.Text == "sdk.showAll", "show all"));
 				var grid = TestApp.WaitFor<SectionContentPage>();
-				TestApp.Until(() => Tiles(grid).Count == 9, "the first page of tiles");
+				// A scroll to the end asks for the next page only once the load of the first has ended.
+				TestApp.Until(() => Tiles(grid).Count == 9 && !IsLoadingPage((SectionContentViewModel)grid.BindingContext), "the first page of tiles");
 				Assert.Equal("New films", grid.Title);
 				Assert.Equal(titles.Take(9), Tiles(grid).Select(TileTitle));
 
@@ -213,6 +215,9 @@ namespace Zalmero.Tests
 			TestApp.Until(() => Rows(page).Count == count, count + " sections");
 			return Rows(page);
 		}
+
+		static bool IsLoadingPage(SectionContentViewModel viewModel)
+			=> (bool)typeof(SectionContentViewModel).GetField("isLoadingPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(viewModel);
 
 		static string Header(SectionRowView row) => ((Label)((StackLayout)row.Children[0]).Children[0]).Text;
 
