@@ -18,7 +18,7 @@ namespace Zalmero.Tests
 	{
 		static LoginPage OpenLogin()
 		{
-			TestApp.Until(() => TestApp.Find<Label>(label => label.Text == "sdk.logIn") != null, "the Account row of a guest");
+			TestApp.Until(() => TestApp.Shows("sdk.logIn") && TestApp.SettingsLoaded(), "the Account row of a guest");
 			TestApp.Tap("sdk.logIn");
 			return TestApp.WaitFor<LoginPage>();
 		}
@@ -121,7 +121,7 @@ namespace Zalmero.Tests
 			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
-				TestApp.Until(() => TestApp.Shows("anna@example.com"), "logged in");
+				TestApp.Until(() => TestApp.Shows("anna@example.com") && TestApp.SettingsLoaded(), "logged in");
 				TestApp.Tap("sdk.changePostalData");
 				var controller = (ZalmeroPostalDataController)TestApp.WaitFor<PostalDataPage>().BindingContext;
 				TestApp.Until(() => controller.SelectedCountry.CountryCode == "PL" && controller.ZipCode == "00-950" && !controller.IsBusy && TestApp.Shows("Poland"), "the profile's address");
@@ -188,7 +188,7 @@ namespace Zalmero.Tests
 			TestApp.Run("sdk.settings", (application, shown) =>
 			{
 				LogIn("anna@example.com", "anna-pass-1");
-				TestApp.Until(() => TestApp.Shows("anna@example.com"), "logged in");
+				TestApp.Until(() => TestApp.Shows("anna@example.com") && TestApp.SettingsLoaded(), "logged in");
 				bool? catchup = null;
 				MessagingCenter.Subscribe<AgreementsController, bool>(this, "CatchupAgreementChanged", (sender, value) => catchup = value);
 				try

@@ -159,7 +159,7 @@ namespace Zalmero.Tests
 
 				TestApp.LogIn("anna@example.com", "anna-pass-1");
 				SingletonUtil.Resolve<VellaTix.Sdk.XF.Services.INavigationService>().NavigationPages.NavigateToAsync("Asset", "vod-1");
-				TestApp.Until(() => TestApp.Find<ZalmeroPlaySectionControl>(view => view.IsVisible) != null, "the asset page");
+				AssetTests.Opened("The River Keeper");
 				var play = TestApp.Find<ZalmeroPlaySectionControl>(view => true);
 				Host.Touch.Tap(Host.Touch.Descendants(play).OfType<VellaTix.Sdk.XF.Controls.IconFont>().Single(icon => icon.TapCommand != null));
 				TestApp.Until(() => ((AssetLiveData)play.BindingContext).IsBeingWatched, "the asset playing");

@@ -16,13 +16,14 @@ namespace Zalmero.Tests
 {
 	public class AssetTests
 	{
-		// The asset page opened, once its buy button has been set.
-		static NewAssetLandscapePage Opened(string title)
+		// The asset page opened, once its buy button has been set: the header shows its button only
+		// when the page binds the view model again after that.
+		internal static NewAssetLandscapePage Opened(string title)
 		{
 			var page = TestApp.WaitFor<NewAssetLandscapePage>();
 			var viewModel = (BaseAssetViewModel)page.BindingContext;
-			TestApp.Until(() => viewModel.Model.CurrentAsset?.Title == title && !viewModel.IsLoadingIndicatorVisible && page.BindingContext == viewModel, title + " loaded");
-			Touch.Settle();
+			TestApp.Until(() => viewModel.Model.CurrentAsset?.Title == title && !viewModel.IsLoadingIndicatorVisible
+				&& Touch.Descendants(page).OfType<ZalmeroButton>().Any(button => button.Parent?.Parent is ZalmeroAssetHeader), title + " loaded");
 			return page;
 		}
 

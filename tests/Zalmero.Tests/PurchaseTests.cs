@@ -37,7 +37,7 @@ namespace Zalmero.Tests
 		static ZalmeroPriceListPageController OpenPriceList()
 		{
 			TestApp.Tap("sdk.settings");
-			TestApp.Until(() => TestApp.Find<Label>(label => label.Text == "sdk.subscriptionManagement") != null, "the settings rows");
+			TestApp.Until(() => TestApp.Shows("sdk.subscriptionManagement") && TestApp.SettingsLoaded(), "the settings rows");
 			TestApp.Tap("sdk.subscriptionManagement");
 			return Loaded(TestApp.WaitFor<PriceListPage>());
 		}
@@ -166,7 +166,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run("sdk.settings", (application, shown) =>
 			{
-				TestApp.Until(() => TestApp.Find<Label>(label => label.Text == "sdk.logIn") != null, "the Account row of a guest");
+				TestApp.Until(() => TestApp.Shows("sdk.logIn") && TestApp.SettingsLoaded(), "the Account row of a guest");
 				TestApp.Tap("sdk.logIn");
 				TestApp.WaitFor<LoginPage>();
 				TestApp.Tap("sdk.joinUs");
@@ -199,7 +199,7 @@ namespace Zalmero.Tests
 			TestApp.Run((application, shown) =>
 			{
 				TestApp.LogIn("carl@example.com", "carl-pass-1");
-				OpenPriceList();
+				var controller = OpenPriceList();
 				Touch.Tap(Touch.Descendants(Tile("Basic")).OfType<Button>().Single(button => button.Text == "sdk.moreInfoButtonText"));
 				var details = TestApp.WaitFor<ProductDetailsPage>();
 				var model = ((ZalmeroProductDetailsController)details.BindingContext).Model;
@@ -210,9 +210,12 @@ namespace Zalmero.Tests
 				Assert.Equal("sdk.paymentDate: " + new DateTime(2027, 2, 1).ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern), model.PaymentDateText);
 				Assert.Equal(new[] { "Basic includes", "•   Films and series in HD", "•   One screen at a time" },
 					Touch.Descendants(details).OfType<BulletListControl>().Single().Children.OfType<Label>().Select(label => label.Text ?? label.FormattedText.ToString()));
+				var firstLoad = controller.Model.Products;
 				Navigation.GoBackAsync();
 
 				var priceList = TestApp.WaitFor<PriceListPage>();
+				// The price list loads its plans again each time it appears.
+				TestApp.Until(() => controller.Model.Products != firstLoad, "the plans loaded again");
 				Touch.Tap(Touch.Descendants(Tile("Premium")).OfType<Button>().Single(button => button.Text == "sdk.moreInfoButtonText"));
 				details = TestApp.WaitFor<ProductDetailsPage>();
 				model = ((ZalmeroProductDetailsController)details.BindingContext).Model;
@@ -255,14 +258,15 @@ namespace Zalmero.Tests
 				Assert.Equal(("Premium", 399.00m.ToString("N2", CultureInfo.CurrentCulture) + " PLN"), (ownedModel.ProductName, ownedModel.PriceText));
 				Assert.Null(TestApp.Find<Button>(button => button.Text == "sdk.selectPlan"));
 				Navigation.GoBackAsync();
-				TestApp.Until(() => !(TestApp.Shown is PriceListPage), "back");
+				TestApp.Until(() => !(TestApp.Shown is ProductDetailsPage), "back");
 
 				TestApp.LogIn("ben@example.com", "ben-pass-1");
 				priceList = OpenPriceList();
 				var model = OpenDetails(priceList, "Basic");
 				Assert.Equal(PurchaseButtonType.AddOrExtending, model.PurchaseButtonType);
 				TestApp.Tap("sdk.selectPlan");
-				Touch.Settle();
+				// The price list under the details hears of the purchase's start and end.
+				TestApp.Until(() => !priceList.IsProcessingTransaction, "the purchase cancelled");
 				Assert.Empty(ProductsOf("ben@example.com"));
 				CrossInAppBilling.Current.PayNextPurchase();
 				TestApp.Tap("sdk.selectPlan");

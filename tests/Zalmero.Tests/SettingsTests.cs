@@ -25,7 +25,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.LogIn(email, password);
 			SingletonUtil.Resolve<IStartActions>().ResetNavigationAsync();
-			TestApp.Until(() => TestApp.Shows("sdk.logOut"), "the user's rows");
+			TestApp.Until(() => TestApp.Shows("sdk.logOut") && TestApp.SettingsLoaded(), "the user's rows");
 		}
 
 		static void OpenSettings(Application application)
@@ -225,6 +225,7 @@ namespace Zalmero.Tests
 				TestApp.WaitFor<SettingsAndroidPage>();
 				lock (TestApp.Backend.State.Lock)
 					Assert.Equal("anna@example.com", TestApp.Backend.State.TvCodes.Single(c => c.Code == code).UserEmail);
+				TestApp.Until(TestApp.SettingsLoaded, "the settings loaded again");
 
 				TestApp.Tap("sdk.loginOnTV");
 				TestApp.WaitFor<AtvLoginCodePage>();
@@ -260,10 +261,10 @@ namespace Zalmero.Tests
 				LogIn("anna@example.com", "anna-pass-1");
 				OpenSettings(application);
 				TestApp.WaitFor<SettingsIosPortraitPage>();
-				TestApp.Until(() => TestApp.Shows("sdk.changePostalData"), "the rows");
+				TestApp.Until(() => TestApp.Shows("sdk.changePostalData") && TestApp.SettingsLoaded(), "the rows");
 				TestApp.Tap("sdk.changePostalData");
 				var controller = (ZalmeroPostalDataController)TestApp.WaitFor<PostalDataPage>().BindingContext;
-				TestApp.Until(() => controller.SelectedCountry?.CountryCode == "PL" && !controller.IsBusy, "the profile's country");
+				TestApp.Until(() => controller.SelectedCountry?.CountryCode == "PL" && !controller.IsBusy && TestApp.Shows("Poland"), "the profile's country");
 				TestApp.Tap("Poland");
 				Assert.Same(TestApp.WaitFor<CountryListIosPage>(), application.MainPage.Navigation.ModalStack.Last());
 			});
@@ -279,7 +280,7 @@ namespace Zalmero.Tests
 				OpenSettings(application);
 				var page = TestApp.WaitFor<SettingsMasterDetailIosPage>();
 				Assert.IsType<SettingsIosLandscapePage>(page.Master);
-				TestApp.Until(() => TestApp.Shows("sdk.agreements"), "the rows");
+				TestApp.Until(() => TestApp.Shows("sdk.agreements") && TestApp.SettingsLoaded(), "the rows");
 				TestApp.Tap("sdk.agreements");
 				TestApp.Until(() => page.Detail is AgreementsIosPage, "the agreements in the detail pane");
 			});

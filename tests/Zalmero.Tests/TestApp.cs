@@ -121,6 +121,10 @@ namespace Zalmero.Tests
 		// A label of the page shown has the text.
 		public static bool Shows(string text) => Find<Label>(label => label.Text == text) != null;
 
+		// The settings page shown has finished loading: the membership row's text from the server's
+		// CMS page is the last that its load sets.
+		public static bool SettingsLoaded() => Shows("Why join Wellalix");
+
 		// Logs the user in through the app's user manager, without its login page.
 		public static void LogIn(string email, string password)
 		{
