@@ -183,6 +183,36 @@ namespace Zalmero.Tests
 		}
 
 		[Fact]
+		public void CountryListLoadsTheCountriesItIsNotGivenAndListsThemWithoutALocationCountry()
+		{
+			TestApp.Run("sdk.settings", (application, shown) =>
+			{
+				lock (TestApp.Backend.State.Lock)
+					TestApp.Backend.State.LocationCountry = null;
+				OpenLogin();
+				TestApp.Tap("sdk.joinUs");
+				var controller = (ZalmeroRegisterController)TestApp.WaitFor<RegisterPage>().BindingContext;
+				// Tapped before the register page has loaded its countries.
+				TestApp.Tap("sdk.selectCountry");
+				TestApp.WaitFor<CountryListAndroidPage>();
+				TestApp.Until(() => TestApp.Shows("Poland"), "the server's countries");
+				TestApp.Tap("Poland");
+				TestApp.Tap("sdk.save");
+				TestApp.WaitFor<RegisterPage>();
+				Assert.Equal("PL", controller.SelectedCountry.CountryCode);
+
+				// Opened with no countries and no country of its caller's.
+				SingletonUtil.Resolve<VellaTix.Sdk.XF.Services.INavigationService>().NavigationPopups.OpenPopupAsync("CountryList");
+				var picker = TestApp.WaitFor<CountryListAndroidPage>();
+				TestApp.Until(() => TestApp.Shows("Poland"), "the server's countries");
+				var countries = (ZalmeroCountryListController)picker.BindingContext;
+				Assert.DoesNotContain(countries.Countries, country => country.IsSelected);
+				countries.CancelButtonAsyncCommand.Execute(null);
+				TestApp.WaitFor<RegisterPage>();
+			});
+		}
+
+		[Fact]
 		public void AgreementsShowTheConsentsAndSaveTheTappedOnes()
 		{
 			TestApp.Run("sdk.settings", (application, shown) =>

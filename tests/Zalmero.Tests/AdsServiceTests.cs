@@ -77,6 +77,8 @@ namespace Zalmero.Tests
 		public void LoaderIsKeptUntilReleaseAndBuiltAnewAfterIt()
 		{
 			using var adsService = new DroidAdsService();
+			var player = StubExoPlayer.Create();
+			adsService.SetPlayer(player);
 
 			var first = LoaderOf(adsService.SetupMediaSourceFactory(new DefaultMediaSourceFactory(null), "en"));
 			var beforeRelease = LoaderOf(adsService.SetupMediaSourceFactory(new DefaultMediaSourceFactory(null), "en"));
@@ -85,6 +87,20 @@ namespace Zalmero.Tests
 
 			Assert.Same(first, beforeRelease);
 			Assert.NotSame(first, afterRelease);
+			Assert.Same(player, first.Player);
+			Assert.Same(player, afterRelease.Player);
+		}
+
+		[Fact]
+		public void DisposingReleasesTheLoaderSoItRaisesNoMoreEvents()
+		{
+			var adsService = new DroidAdsService();
+			var loader = LoaderOf(adsService.SetupMediaSourceFactory(new DefaultMediaSourceFactory(null), "en"));
+
+			adsService.Dispose();
+			var raised = Record.Exception(() => loader.RaiseAdEvent(AdEventOf(AdEventAdEventType.Started)));
+
+			Assert.Null(raised);
 		}
 	}
 }

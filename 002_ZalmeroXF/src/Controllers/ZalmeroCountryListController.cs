@@ -147,13 +147,11 @@ namespace Zalmero.XF.Controllers
                 {
                     var defaultCountry = await countryService.GetDefaultCountryByLocationAsync().ConfigureAwait(false);
 
-                    if (defaultCountry == null)
+                    // Without a location-based default the list is filled with nothing selected.
+                    if (defaultCountry != null)
                     {
-                        // Without a location-based default the method returns before filling the
-                        // list, so the list stays empty.
-                        return;
+                        countries.ForEach(country => country.IsSelected = country.Name == defaultCountry.CountryName);
                     }
-                    countries.ForEach(country => country.IsSelected = country.Name == defaultCountry.CountryName);
                 }
 
                 // The work above may resume off the UI thread because of ConfigureAwait(false), so

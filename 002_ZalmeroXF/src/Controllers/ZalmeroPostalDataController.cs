@@ -120,7 +120,7 @@ namespace Zalmero.XF.Controllers
                 await navigationService.NavigationPopups
                     .OpenPopupAsync("CountryList", new ZalmeroCountryParameterModel()
                     {
-                        Countries = countries.ToList(),
+                        Countries = countries?.ToList(),
                         CurrentCountry = SelectedCountry,
                     })
                     .ConfigureAwait(false);
@@ -130,7 +130,7 @@ namespace Zalmero.XF.Controllers
                 await navigationService.NavigationModals
                     .OpenModalAsync("CountryList", new ZalmeroCountryParameterModel()
                     {
-                        Countries = countries.ToList(),
+                        Countries = countries?.ToList(),
                         CurrentCountry = SelectedCountry
                     })
                     .ConfigureAwait(false);

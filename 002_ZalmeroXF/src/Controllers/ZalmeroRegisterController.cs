@@ -153,19 +153,19 @@ namespace Zalmero.XF.Controllers
         private async Task OpenSelectCountryAsync()
         {
             // Android shows the country list as a popup, other platforms as a modal; both receive
-            // the same list and the current selection.
+            // the same list, or none before it has loaded, and the current selection.
             if (Device.RuntimePlatform == Device.Android)
             {
                 await navigationService.NavigationPopups.OpenPopupAsync("CountryList", new ZalmeroCountryParameterModel
                 {
-                    Countries = countries.ToList(),
+                    Countries = countries?.ToList(),
                     CurrentCountry = SelectedCountry
                 }).ConfigureAwait(false);
                 return;
             }
             await navigationService.NavigationModals.OpenModalAsync("CountryList", new ZalmeroCountryParameterModel
             {
-                Countries = countries.ToList(),
+                Countries = countries?.ToList(),
                 CurrentCountry = SelectedCountry
             }).ConfigureAwait(false);
         }

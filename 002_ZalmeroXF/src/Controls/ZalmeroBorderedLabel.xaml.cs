@@ -16,8 +16,6 @@ namespace Zalmero.XF.Controls
         private static void TextPropertyChanged(BindableObject bindable, object oldvalue, object newvalue)
         {
             var text = (newvalue ?? string.Empty).ToString();
-            if (string.IsNullOrEmpty(text))
-                return;
 
             // Label exists only after InitializeComponent has run in the constructor.
             var view = (ZalmeroBorderedLabel)bindable;

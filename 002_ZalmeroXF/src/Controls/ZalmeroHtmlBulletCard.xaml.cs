@@ -31,7 +31,7 @@ namespace Zalmero.XF.Controls
         public static readonly BindableProperty HtmlProperty = BindableProperty.Create(
             nameof(Html),
             typeof(string),
-            typeof(ZalmeroButton),
+            typeof(ZalmeroHtmlBulletCard),
             string.Empty,
             BindingMode.TwoWay,
             propertyChanged: HtmlPropertyChanged);

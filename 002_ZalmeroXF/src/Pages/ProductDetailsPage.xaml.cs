@@ -11,7 +11,7 @@ namespace Zalmero.XF.Pages
         public ProductDetailsPage(ZalmeroProductDetailsParameterModel parameter)
             : base("ProductDetails")
         {
-            AnalyticsPageName = "Price list screen";
+            AnalyticsPageName = "Product details screen";
             var controller = GetDependency<Controllers.ZalmeroProductDetailsController>();
             controller.SetParameter(parameter);
             // The controller gets its parameter before becoming the binding context, so bindings

@@ -1,6 +1,6 @@
 // Stand-in for ExoPlayer's IMA extension (com.google.android.exoplayer2.ext.ima.ImaAdsLoader): a
 // loader built with an ad event listener and IMA settings, which hands the ad events it is given to
-// that listener. It loads and plays no ads itself.
+// that listener until it is released. It keeps the player it is given but loads and plays no ads.
 using System;
 using Com.Google.Ads.Interactivemedia.V3.Api;
 using Com.Google.Android.Exoplayer2.Source.Ads;
@@ -11,7 +11,7 @@ namespace Com.Google.Android.Exoplayer2.Ext.Ima
 {
 	public sealed class ImaAdsLoader : Java.Lang.Object, global::Com.Google.Android.Exoplayer2.Source.Ads.IAdsLoader
 	{
-		readonly IAdEventAdEventListener adEventListener;
+		IAdEventAdEventListener adEventListener;
 
 		ImaAdsLoader(IAdEventAdEventListener adEventListener, IImaSdkSettings imaSdkSettings)
 		{
@@ -27,13 +27,18 @@ namespace Com.Google.Android.Exoplayer2.Ext.Ima
 			adEventListener?.OnAdEvent(adEvent);
 		}
 
-		// No ads are played here, so the player is not needed and nothing is held to release.
+		// The player that the ads would play in.
+		public IPlayer Player { get; private set; }
+
 		public void SetPlayer(IPlayer player)
 		{
+			Player = player;
 		}
 
+		// A released loader raises no more ad events.
 		public void Release()
 		{
+			adEventListener = null;
 		}
 
 		public void Start(AdsMediaSource adsMediaSource, DataSpec adTagDataSpec, Java.Lang.Object adsId, IAdViewProvider adViewProvider, IAdsLoaderEventListener eventListener)

@@ -573,7 +573,7 @@ namespace Zalmero.XF.Tiles.RealmViewCells
         /// </summary>
         public static readonly BindableProperty GradientHeightProperty =
             BindableProperty.Create(
-                nameof(GradientHeightProperty),
+                nameof(GradientHeight),
                 typeof(double),
                 typeof(AssetCellControl),
                 50.0d);
@@ -583,7 +583,7 @@ namespace Zalmero.XF.Tiles.RealmViewCells
         /// </summary>
         public static readonly BindableProperty ChannelIconOpacityProperty =
             BindableProperty.Create(
-                nameof(ChannelIconOpacityProperty),
+                nameof(ChannelIconOpacity),
                 typeof(double),
                 typeof(AssetCellControl),
                 1.0d);

@@ -77,6 +77,9 @@ namespace Dordenor.Player.Plugins.Ads.Droid.Services.Implementations
 				              .SetImaSdkSettings(imaSettings);
 
 				adsLoader = builder.Build();
+				// A player attached before the loader existed is handed to it now.
+				if (exoplayer != null)
+					adsLoader.SetPlayer(exoplayer);
 			}
 
 			// A null or non-PlayerView argument yields a provider whose ad view group is null.
@@ -131,8 +134,8 @@ namespace Dordenor.Player.Plugins.Ads.Droid.Services.Implementations
 			if (iExoplayer == null)
 				throw new ArgumentException("Invalid argument passed to DroidAdsService.SetPlayer(IExoplayer player).");
 
-			// If no loader exists yet, only the player reference is stored; a loader built later
-			// is not given this player here.
+			// If no loader exists yet, only the player reference is stored; SetupMediaSourceFactory
+			// hands it to the loader it builds.
 			adsLoader?.SetPlayer(iExoplayer);
 			exoplayer = iExoplayer;
 		}
@@ -164,9 +167,10 @@ namespace Dordenor.Player.Plugins.Ads.Droid.Services.Implementations
 				if (disposing)
 				{
 					onAdvertEvent?.Dispose();
-					// Later OnAdEvent calls would then fail on the null subject, so the loader
-					// must not deliver events after disposal.
+					// Later OnAdEvent calls would then fail on the null subject, so the loader is
+					// released first and delivers no events after disposal.
 					onAdvertEvent = null;
+					adsLoader?.Release();
 					adsLoader?.Dispose();
 					adsLoader = null;
 				}
