@@ -205,9 +205,9 @@ namespace Zalmero.Tests
 				SingletonUtil.Resolve<VellaTix.Sdk.XF.Services.INavigationService>().NavigationPopups.OpenPopupAsync("CountryList");
 				var picker = TestApp.WaitFor<CountryListAndroidPage>();
 				TestApp.Until(() => TestApp.Shows("Poland"), "the server's countries");
-				var countries = (ZalmeroCountryListController)picker.BindingContext;
-				Assert.DoesNotContain(countries.Countries, country => country.IsSelected);
-				countries.CancelButtonAsyncCommand.Execute(null);
+				var listController = (ZalmeroCountryListController)picker.BindingContext;
+				Assert.DoesNotContain(listController.Countries, country => country.IsSelected);
+				listController.CancelButtonAsyncCommand.Execute(null);
 				TestApp.WaitFor<RegisterPage>();
 			});
 		}
