@@ -224,7 +224,7 @@ namespace Zalmero.XF.Controllers
 
         protected override void Dispose(bool disposing)
         {
-            MessagingCenter.Unsubscribe<ZalmeroCountryListController>(this, "UpdateCountry");
+            MessagingCenter.Unsubscribe<ZalmeroCountryListController, ZalmeroCountryParameterModel>(this, "UpdateCountry");
 
             base.Dispose(disposing);
         }
