@@ -16,7 +16,7 @@ namespace Zalmero.Tests
 	// The account jobs, from the settings tab of the started app, against the server stand-in.
 	public class AccountTests
 	{
-		static LoginPage OpenLogin()
+		internal static LoginPage OpenLogin()
 		{
 			TestApp.Until(() => TestApp.Shows("sdk.logIn") && TestApp.SettingsLoaded(), "the Account row of a guest");
 			TestApp.Tap("sdk.logIn");

@@ -166,9 +166,7 @@ namespace Zalmero.Tests
 		{
 			TestApp.Run("sdk.settings", (application, shown) =>
 			{
-				TestApp.Until(() => TestApp.Shows("sdk.logIn") && TestApp.SettingsLoaded(), "the Account row of a guest");
-				TestApp.Tap("sdk.logIn");
-				TestApp.WaitFor<LoginPage>();
+				AccountTests.OpenLogin();
 				TestApp.Tap("sdk.joinUs");
 				var register = TestApp.WaitFor<RegisterPage>();
 				var registerController = (ZalmeroRegisterController)register.BindingContext;
