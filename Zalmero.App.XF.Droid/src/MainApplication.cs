@@ -19,7 +19,7 @@ namespace Zalmero.App.XF.Droid
         /// </summary>
         public string CastAppId { get; } = new VellaTixAppSettings().CastAppId;
 
-        public MainApplication(IntPtr handle, JniHandleOwnership transer) : base(handle, transer, new VellaTixAppSettings())
+        public MainApplication(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer, new VellaTixAppSettings())
         {
         }
     }
