@@ -32,7 +32,7 @@ namespace Zalmero.App.XF.Droid
             base.OnCreate(bundle);
             global::Xamarin.Forms.Forms.Init(this, bundle);
             SetPhoneTabletOrientation();
-            LoadApplication((Xamarin.Forms.Application) new ZalmeroApp());
+            LoadApplication(new ZalmeroApp());
             // Switches from the splash theme to the main theme only after the application has
             // loaded.
             SetTheme(Resource.Style.MainTheme);

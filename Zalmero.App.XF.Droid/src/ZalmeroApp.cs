@@ -29,7 +29,7 @@ namespace Zalmero.App.XF.Droid
         {
             // Below Android 12 (API 31) the shared loading page is shown; from Android 12 the
             // brand's own page is used, with the same background and foreground colour.
-            MainPage = Build.VERSION.SdkInt < BuildVersionCodes.S ? (Page)new LoadingAndroidPage(Color.FromHex("#00111B"), Color.FromHex("#00111B")) : new Zalmero.XF.Pages.LoadingAndroidPage(Color.FromHex("#00111B"), Color.FromHex("#00111B"));
+            MainPage = Build.VERSION.SdkInt < BuildVersionCodes.S ? new LoadingAndroidPage(Color.FromHex("#00111B"), Color.FromHex("#00111B")) : new Zalmero.XF.Pages.LoadingAndroidPage(Color.FromHex("#00111B"), Color.FromHex("#00111B"));
         }
 
         protected override async Task<IBootstrapXF> LoadBootstrapAsync()
@@ -37,8 +37,8 @@ namespace Zalmero.App.XF.Droid
             IBootstrapXF bootstrap = new BootstrapXF(this);
             // Modules are passed in layered order: shared SDK portable, Android and Forms modules
             // first, then the brand's modules, so brand registrations come after the SDK ones.
-            await bootstrap.ConfigureEngineAsync(new VellaTixAppSettings(), (IStartupModule) new VellaTixSdkPortableModule(), (IStartupModule) new VellaTixSdkLibDroidModule(), (IStartupModule) new VellaTixSdkXfModule(), (IStartupModule) new VellaTixSdkXfDroidModule(), (IStartupModule) new ZalmeroPortableModule(), (IStartupModule) new Zalmero.XF.AppStart.ZalmeroXfModule(), (IStartupModule) new ZalmeroXfDroidModule());
-            return (IBootstrapXF) bootstrap;
+            await bootstrap.ConfigureEngineAsync(new VellaTixAppSettings(), new VellaTixSdkPortableModule(), new VellaTixSdkLibDroidModule(), new VellaTixSdkXfModule(), new VellaTixSdkXfDroidModule(), new ZalmeroPortableModule(), new Zalmero.XF.AppStart.ZalmeroXfModule(), new ZalmeroXfDroidModule());
+            return bootstrap;
         }
 
         public override void LoadResources()

@@ -27,8 +27,8 @@ namespace Zalmero.App.XF.Droid.Renderers
                 // Shows the password toggle only when the element enables it, and otherwise no end
                 // icon.
                 textInputLayout.EndIconMode = Element.IsPasswordVisibilityButtonEnabled
-                    ? (int)TextInputLayout.EndIconPasswordToggle
-                    : (int)TextInputLayout.EndIconNone;
+                    ? TextInputLayout.EndIconPasswordToggle
+                    : TextInputLayout.EndIconNone;
 
                 // The edit text is looked up by resource ID; if it is missing, the placeholder is
                 // not applied.
