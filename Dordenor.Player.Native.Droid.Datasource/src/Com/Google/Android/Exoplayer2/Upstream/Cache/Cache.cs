@@ -2,7 +2,6 @@ using Android.Runtime;
 using Java.IO;
 using System;
 
-using MonoDroidType = System.Collections.Generic.ICollection<string>;
 using NavigableSet = Java.Util.INavigableSet;
 
 namespace Com.Google.Android.Exoplayer2.Upstream.Cache {
@@ -34,11 +33,10 @@ namespace Com.Google.Android.Exoplayer2.Upstream.Cache {
 		/// <java-name>
 		/// getKeys ()Ljava/util/Set;
 		/// </java-name>
-		MonoDroidType Keys {
-			// The Java getter returns java.util.Set. It is exposed through the MonoDroidType alias
-			// as a collection of strings, so the C# type does not carry the set's no-duplicate
-			// rule. If the alias changes, the binding layer must still be able to marshal a Java
-			// Set into the new type.
+		global::System.Collections.Generic.ICollection<string> Keys {
+			// The Java getter returns java.util.Set. It is exposed as a collection of strings, so
+			// the C# type does not carry the set's no-duplicate rule. If this type changes, the
+			// binding layer must still be able to marshal a Java Set into the new type.
 			[global::Android.Runtime.Register("getKeys", "()Ljava/util/Set;", "GetGetKeysHandler:Com.Google.Android.Exoplayer2.Upstream.Cache.ICacheInvoker, Dordenor.Player.Native.Droid.Datasource")] get;
 		}
 
