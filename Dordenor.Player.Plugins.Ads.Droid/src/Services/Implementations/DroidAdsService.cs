@@ -145,7 +145,7 @@ namespace Dordenor.Player.Plugins.Ads.Droid.Services.Implementations
 			// Event types missing from the map are dropped without notice.
 			if (adEventsMap.TryGetValue(adEvent.Type, out var advertEventType))
 			{
-				var contentInfo = new AdvertEventData
+				var advertEventData = new AdvertEventData
 				{
 					AdPosition   = adEvent.Ad?.AdPodInfo?.AdPosition,
 					Description  = adEvent.Ad?.Description,
@@ -156,7 +156,7 @@ namespace Dordenor.Player.Plugins.Ads.Droid.Services.Implementations
 					AdPlaybackInfo = Equals(adEvent.Type, AdEventAdEventType.AdProgress) ? GetAdPlaybackInfo() : null,
 				};
 
-				onAdvertEvent.OnNext(contentInfo);
+				onAdvertEvent.OnNext(advertEventData);
 			}
 		}
 
