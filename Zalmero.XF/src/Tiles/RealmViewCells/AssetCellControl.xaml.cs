@@ -478,7 +478,7 @@ namespace Zalmero.XF.Tiles.RealmViewCells
         {
             var serviceProvider = new XamlServiceProvider();
             serviceProvider.Add(typeof(IProvideValueTarget), new SimpleValueTargetProvider(objectAndParents, targetProperty, null));
-            return ((IMarkupExtension<BindingBase>)new CommandBindingExtension { Path = path }).ProvideValue(serviceProvider);
+            return new CommandBindingExtension { Path = path }.ProvideValue(serviceProvider);
         }
 
         #region Bindable Properties

@@ -193,7 +193,7 @@ namespace Zalmero.XF.Tiles.RealmViewCells
             nowLabel.Margin = new Thickness(0, 0, 6, 0);
             nowLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsCurrent"));
             var nowTranslation = new Translation { Key = "sdk.now" };
-            nowLabel.Text = (string)((IMarkupExtension)nowTranslation).ProvideValue(CreateServiceProvider(nameScope, ZalmeroBorderedLabel.TextProperty, nowLabel, headerGrid, infoStack, rootGrid, bannerFrame, this));
+            nowLabel.Text = (string)nowTranslation.ProvideValue(CreateServiceProvider(nameScope, ZalmeroBorderedLabel.TextProperty, nowLabel, headerGrid, infoStack, rootGrid, bannerFrame, this));
             headerGrid.Children.Add(nowLabel);
 
             Grid.SetColumn(dateLabel, 0);
@@ -294,7 +294,7 @@ namespace Zalmero.XF.Tiles.RealmViewCells
 
         private static BindingBase CommandBinding(string path, INameScope nameScope, BindableProperty targetProperty, params object[] objectAndParents) {
             var extension = new CommandBindingExtension { Path = path };
-            return ((IMarkupExtension<BindingBase>)extension).ProvideValue(CreateServiceProvider(nameScope, targetProperty, objectAndParents));
+            return extension.ProvideValue(CreateServiceProvider(nameScope, targetProperty, objectAndParents));
         }
 
         /// <summary>
