@@ -25,10 +25,10 @@ namespace Zalmero.XF.Tiles.RealmViewCells
 
             // Without the strings service the watch button keeps its previous text, so a recycled
             // cell can show the label of an earlier item.
-            if (BindingContext is AssetLiveData vm && stringsService is not null)
+            if (BindingContext is AssetLiveData assetLiveData && stringsService is not null)
             {
                 // Visibility is set by the XAML trigger; only the label changes here.
-                WatchButton.Text = stringsService.Format(vm.IsCurrent ? "sdk.watchLive" : "sdk.watchVOD");
+                WatchButton.Text = stringsService.Format(assetLiveData.IsCurrent ? "sdk.watchLive" : "sdk.watchVOD");
             }
         }
     }

@@ -24,11 +24,11 @@ namespace Zalmero.XF.Tiles.RealmViewCells
 
             // Only an AssetLiveData context sets the label. Any other context leaves the text from
             // the previous binding, and cells can be reused.
-            if (BindingContext is AssetLiveData live)
+            if (BindingContext is AssetLiveData assetLiveData)
             {
                 // The key depends on whether the programme is airing now. Visibility is left to
                 // the XAML trigger.
-                WatchButton.Text = stringsService.Format (live.IsCurrent? "sdk.watchLive" : "sdk.watchVOD");
+                WatchButton.Text = stringsService.Format (assetLiveData.IsCurrent? "sdk.watchLive" : "sdk.watchVOD");
             }
         }
     }

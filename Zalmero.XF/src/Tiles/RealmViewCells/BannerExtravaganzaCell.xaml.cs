@@ -143,11 +143,11 @@ namespace Zalmero.XF.Tiles.RealmViewCells
         {
             base.OnBindingContextChanged();
 
-            if (BindingContext is AssetLiveData info)
+            if (BindingContext is AssetLiveData assetLiveData)
             {
                 // Cells are recycled, so the label is reset on every binding change. Any context
                 // other than AssetLiveData, including null, leaves the previous label in place.
-                WatchButton.Text = stringsService.Format(info.IsCurrent ? "sdk.watchLive" : "sdk.watchVOD");
+                WatchButton.Text = stringsService.Format(assetLiveData.IsCurrent ? "sdk.watchLive" : "sdk.watchVOD");
             }
         }
     }

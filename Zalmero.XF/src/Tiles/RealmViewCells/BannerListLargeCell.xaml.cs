@@ -59,10 +59,10 @@ namespace Zalmero.XF.Tiles.RealmViewCells
             // Only an AssetLiveData context sets the label; any other context, including null,
             // leaves the button text as it was, so a recycled cell can keep the previous asset's
             // label.
-            if (this.BindingContext is AssetLiveData abstractLiveAsset)
+            if (this.BindingContext is AssetLiveData assetLiveData)
             {
                 // IsCurrent picks the live key, otherwise the on-demand key.
-                this.WatchButton.Text = stringsService.Format(abstractLiveAsset.IsCurrent ? "sdk.watchLive" : "sdk.watchVOD");
+                this.WatchButton.Text = stringsService.Format(assetLiveData.IsCurrent ? "sdk.watchLive" : "sdk.watchVOD");
             }
         }
 

@@ -34,11 +34,11 @@ namespace Zalmero.XF.Tiles.RealmViewCells
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
-            if (BindingContext is AssetLiveData data)
+            if (BindingContext is AssetLiveData assetLiveData)
             {
                 // Runs on every context change, so the button text follows the current item; any
                 // other context type leaves the previous text in place.
-                WatchButton.Text = stringsService.Format(data.IsCurrent ? "sdk.watchLive" : "sdk.watchVOD");
+                WatchButton.Text = stringsService.Format(assetLiveData.IsCurrent ? "sdk.watchLive" : "sdk.watchVOD");
             }
         }
 
