@@ -46,7 +46,7 @@ namespace Zalmero.XF.Controllers
         /// Set by SetupMembershipSetting; OnAppearingAsync only updates it when it is a
         /// WellalixSettingsCellModel.
         /// </summary>
-        private SettingsCellModel model;
+        private SettingsCellModel wellalixCellModel;
 
         public ZalmeroSettingsController(IAppDataContainer<VellaTixSdkAppData> vellaTixAppDataContainer, IAnalyticsService analyticsService, IPlaylistDtoRepository playlistDtoRepository, IAlertService alertService,
             IToastService toastService, IInAppBillingService inAppBilling, IConfigurationContainer<IgoSdkConfiguration> configurationContainer, Autofac.ILifetimeScope scope, INavigationService navigationService,
@@ -68,37 +68,37 @@ namespace Zalmero.XF.Controllers
 
         #region Commands
 
-        private ICommand bpl;
+        private ICommand becomeMemberCommand;
 
         public ICommand BecomeMemberCommand
         {
-            get => bpl;
+            get => becomeMemberCommand;
             private set
             {
                 // Skips the property-changed event when the same command is assigned again.
-                if (Equals(bpl, value))
+                if (Equals(becomeMemberCommand, value))
                 {
                     return;
                 }
 
-                bpl = value;
+                becomeMemberCommand = value;
                 OnPropertyChanged(nameof(BecomeMemberCommand));
             }
         }
 
-        private ICommand bpm;
+        private ICommand openChangePostalDataPageCommand;
 
         public ICommand OpenChangePostalDataPageCommand
         {
-            get => bpm;
+            get => openChangePostalDataPageCommand;
             private set
             {
-                if (Equals(bpm, value))
+                if (Equals(openChangePostalDataPageCommand, value))
                 {
                     return;
                 }
 
-                bpm = value;
+                openChangePostalDataPageCommand = value;
                 OnPropertyChanged(nameof(OpenChangePostalDataPageCommand));
             }
         }
@@ -110,7 +110,7 @@ namespace Zalmero.XF.Controllers
         {
             await base.OnAppearingAsync();
             // Runs after the base appearing logic, so the cells built in FillSettingsCells already
-            // exist when model is read.
+            // exist when wellalixCellModel is read.
             ApiResponseWrapper<GetPageContentResult> getCmsContentResult = await cmsApiService.GetContentAsync(
                 new GetContentArgs
                 {
@@ -121,16 +121,16 @@ namespace Zalmero.XF.Controllers
             // shows the join section.
             var isMember = userManager.UserProfile.Wellalix is {IsActive: true, WellalixIsConfirmed: true};
 
-            if (model is WellalixSettingsCellModel liveModel)
+            if (wellalixCellModel is WellalixSettingsCellModel wellalixCell)
             {
                 // On a failed or empty CMS response the cell keeps its previous text and
                 // visibility.
                 if (getCmsContentResult?.ApiResponse?.Content != null)
                 {
-                    liveModel.FriendlyName = getCmsContentResult.ApiResponse.Content.FriendlyName;
-                    liveModel.Text = getCmsContentResult.ApiResponse.Content.Text;
-                    liveModel.Title = getCmsContentResult.ApiResponse.Content.Title;
-                    liveModel.IsBecomeWellalixMemberSectionVisible = !isMember;
+                    wellalixCell.FriendlyName = getCmsContentResult.ApiResponse.Content.FriendlyName;
+                    wellalixCell.Text = getCmsContentResult.ApiResponse.Content.Text;
+                    wellalixCell.Title = getCmsContentResult.ApiResponse.Content.Title;
+                    wellalixCell.IsBecomeWellalixMemberSectionVisible = !isMember;
                 }
             }
         }
@@ -189,12 +189,12 @@ namespace Zalmero.XF.Controllers
                 FirstLineText = stringsService.Format("sdk.membershipHeader")
             };
 
-            var getMemberState = settingsCells[SettingsCellName.Membership];
+            var membershipCell = settingsCells[SettingsCellName.Membership];
 
             var wellalix = userManager.UserProfile.Wellalix;
             // Status text: active and confirmed gives the active label, active but unconfirmed
             // gives the pending label, anything else, including no data, gives not a member.
-            model = settingsCells[SettingsCellName.Wellalix] = new WellalixSettingsCellModel(SettingsCellName.Wellalix)
+            wellalixCellModel = settingsCells[SettingsCellName.Wellalix] = new WellalixSettingsCellModel(SettingsCellName.Wellalix)
             {
                 FirstLineText = stringsService.Format("sdk.membershipStatus"),
                 SecondLineText = wellalix?.IsActive == true
@@ -213,8 +213,8 @@ namespace Zalmero.XF.Controllers
             // from adding duplicate rows.
             if (membershipCellIndex == null)
             {
-                Model.SettingsItems.Insert(packagesSectionIndex + 1, getMemberState);
-                Model.SettingsItems.Insert(packagesSectionIndex + 2, model);
+                Model.SettingsItems.Insert(packagesSectionIndex + 1, membershipCell);
+                Model.SettingsItems.Insert(packagesSectionIndex + 2, wellalixCellModel);
             }
         }
 
@@ -247,10 +247,10 @@ namespace Zalmero.XF.Controllers
 
         protected override void SetDetailPage(BaseContentPage detailPage)
         {
-            var tmpPage = navigationService.GetPage<SettingsMasterDetailIosPage>();
+            var masterDetailPage = navigationService.GetPage<SettingsMasterDetailIosPage>();
             // Without the iOS master-detail page the new detail page is neither stored nor
             // disposed here.
-            if (detailPage == null || tmpPage == null)
+            if (detailPage == null || masterDetailPage == null)
             {
                 return;
             }
@@ -259,13 +259,13 @@ namespace Zalmero.XF.Controllers
             this.detailPage?.Dispose();
             this.detailPage = detailPage;
 
-            if (tmpPage != null)
+            if (masterDetailPage != null)
             {
                 // Page assignment has to happen on the UI thread; callers may arrive after
                 // ConfigureAwait(false).
                 MainThread.BeginInvokeOnMainThread(() =>
                 {
-                    tmpPage.Detail = this.detailPage;
+                    masterDetailPage.Detail = this.detailPage;
                 });
             }            
         }
