@@ -32,7 +32,7 @@ namespace Zalmero.XF.Commands
             };
 
             // Any controller other than the price list counts as not registering.
-            if ((navigationService.CurrentController as ZalmeroPriceListPageController) is {IsRegistrationStep: true})
+            if (navigationService.CurrentController is ZalmeroPriceListPageController {IsRegistrationStep: true})
             {
                 // The details page is told it is part of registration.
                 parameter.IsRegistrationProcess = true;

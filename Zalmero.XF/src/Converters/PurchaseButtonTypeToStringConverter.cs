@@ -18,9 +18,8 @@ namespace Zalmero.XF.Converters
 			// Types outside the three cases leave the key empty, and that empty key is still
 			// passed to Format.
 			string translateContent = string.Empty;
-			if (value is PurchaseButtonType)
+			if (value is PurchaseButtonType type)
 			{
-				var type = (PurchaseButtonType)value;
 				switch (type)
 				{
 					case PurchaseButtonType.NewPlan:

@@ -20,9 +20,8 @@ namespace Zalmero.XF.Converters
 		/// <inheritdoc />
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			if (value is SubscriptionPeriod)
+			if (value is SubscriptionPeriod period)
 			{
-				var period = (SubscriptionPeriod)value;
 				// Only Monthly and Yearly have labels. Any other period, or a value that is not a
 				// SubscriptionPeriod, gives an empty string.
 				switch (period)

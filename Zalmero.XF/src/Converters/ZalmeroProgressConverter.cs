@@ -14,10 +14,9 @@ namespace Zalmero.XF.Converters
 		{
 			// Turns a percentage into a fraction, e.g. 45.0 becomes 0.45. Only boxed doubles are
 			// scaled; an int such as 45 gives 0.
-			if (value is double)
+			if (value is double percentage)
 			{
-				double doubleResult = (double)value;
-				return doubleResult / 100;
+				return percentage / 100;
 			}
 
 			return 0;
