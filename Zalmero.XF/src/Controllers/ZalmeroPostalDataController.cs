@@ -191,8 +191,7 @@ namespace Zalmero.XF.Controllers
             // Countries are fetched once per controller instance and reused on later appearances.
             if (countries == null)
             {
-                var cs = await countryService.RetrieveCountriesAsync().ConfigureAwait(false);
-                countries = cs;
+                countries = await countryService.RetrieveCountriesAsync().ConfigureAwait(false);
             }
             
             await userManager.GetUserProfileAsync().ConfigureAwait(false);

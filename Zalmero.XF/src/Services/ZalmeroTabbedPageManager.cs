@@ -52,7 +52,7 @@ namespace Zalmero.XF.Services
 		{
 			get
 			{
-				var settingsToolbarItem = new ToolbarItem
+				return new ToolbarItem
 				{
 					Order = ToolbarItemOrder.Primary,
 					IconImageSource = GetFontImageSource("setting-icon"),
@@ -79,8 +79,6 @@ namespace Zalmero.XF.Services
 						}
 					}),
 				};
-
-				return settingsToolbarItem;
 			}
 		}
 	}
