@@ -165,7 +165,7 @@ namespace Zalmero.XF.Controllers
 
         private async Task CloseCurrentPageAsync()
         {
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 await navigationService.NavigationPopups.ClosePopupAsync().ConfigureAwait(false);
             }

@@ -115,7 +115,7 @@ namespace Zalmero.XF.Controllers
         private async Task OpenSelectCountryAsync()
         {
             IsBusy = true;
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 await navigationService.NavigationPopups
                     .OpenPopupAsync("CountryList", new ZalmeroCountryParameterModel()
