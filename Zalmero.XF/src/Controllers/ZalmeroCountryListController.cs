@@ -102,9 +102,9 @@ namespace Zalmero.XF.Controllers
                 }
 
                 // Clears every flag first so exactly one country, or none, ends up selected.
-                foreach (var m in Countries)
+                foreach (var country in Countries)
                 {
-                    m.IsSelected = false;
+                    country.IsSelected = false;
                 }
                 // Matching is by name, not by code or reference, because the tapped item may come
                 // from the bound list.

@@ -15,7 +15,7 @@ namespace Zalmero.XF.Converters
 		{
 			// True only for live assets. Any other asset type, null, or a non-AssetType value
 			// gives false.
-			return value is AssetType st && st == AssetType.Live;
+			return value is AssetType assetType && assetType == AssetType.Live;
 		}
 
 		/// <inheritdoc />

@@ -23,10 +23,10 @@ namespace Zalmero.XF.Converters
 				canPlay = assetLiveData.CanPlay;
 			}
 
-			var authService = SingletonUtil.Resolve<IUserManager>();
+			var userManager = SingletonUtil.Resolve<IUserManager>();
 			// A logged-in user always sees the section; otherwise the asset's CanPlay decides. A
 			// missing user manager counts as logged out.
-			return (authService != null && authService.IsLoggedIn) || canPlay;
+			return (userManager != null && userManager.IsLoggedIn) || canPlay;
 		}
 
 		/// <inheritdoc />
