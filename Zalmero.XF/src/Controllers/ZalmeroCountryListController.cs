@@ -102,9 +102,9 @@ namespace Zalmero.XF.Controllers
                 }
 
                 // Clears every flag first so exactly one country, or none, ends up selected.
-                foreach (var m in Countries)
+                foreach (var country in Countries)
                 {
-                    m.IsSelected = false;
+                    country.IsSelected = false;
                 }
                 // Matching is by name, not by code or reference, because the tapped item may come
                 // from the bound list.
@@ -165,7 +165,7 @@ namespace Zalmero.XF.Controllers
 
         private async Task CloseCurrentPageAsync()
         {
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 await navigationService.NavigationPopups.ClosePopupAsync().ConfigureAwait(false);
             }

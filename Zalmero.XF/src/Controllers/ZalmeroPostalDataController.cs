@@ -115,7 +115,7 @@ namespace Zalmero.XF.Controllers
         private async Task OpenSelectCountryAsync()
         {
             IsBusy = true;
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 await navigationService.NavigationPopups
                     .OpenPopupAsync("CountryList", new ZalmeroCountryParameterModel()
@@ -191,8 +191,7 @@ namespace Zalmero.XF.Controllers
             // Countries are fetched once per controller instance and reused on later appearances.
             if (countries == null)
             {
-                var cs = await countryService.RetrieveCountriesAsync().ConfigureAwait(false);
-                countries = cs;
+                countries = await countryService.RetrieveCountriesAsync().ConfigureAwait(false);
             }
             
             await userManager.GetUserProfileAsync().ConfigureAwait(false);
