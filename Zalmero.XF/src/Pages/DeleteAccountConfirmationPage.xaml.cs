@@ -31,8 +31,7 @@ namespace Zalmero.XF.Pages
 
 			// The controller is the binding source for all XAML bindings, matching the page's
 			// declared data type.
-			var controller = GetDependency<DeleteAccountConfirmationController>();
-			BindingContext = controller;
+			BindingContext = GetDependency<DeleteAccountConfirmationController>();
 
 			// Safe-area insets are turned off on iOS, so the top margin set in
 			// OnLayoutPropertyChanged is what keeps content below the navigation bar and notch.

@@ -15,11 +15,9 @@ namespace Zalmero.XF.Pages
         {
             InitializeComponent();
 
-            DeleteAccountController c = GetDependency<DeleteAccountController>();
-
             // Must be a DeleteAccountController; the XAML's x:DataType compiles the Model and
             // DeleteAccountCommand bindings against it.
-            BindingContext = c;
+            BindingContext = GetDependency<DeleteAccountController>();
             // iOS only: content can extend under the status bar.
             On<iOS>().SetUseSafeArea(false);
         }

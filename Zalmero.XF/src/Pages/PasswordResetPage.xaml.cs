@@ -10,10 +10,8 @@ namespace Zalmero.XF.Pages
     {
         public PasswordResetPage()
         {
-            var controller = GetDependency<PasswordResetController>();
-
             // XAML bindings like PasswordResetCommand resolve against this controller.
-            BindingContext = controller;
+            BindingContext = GetDependency<PasswordResetController>();
             
             InitializeComponent();
 
