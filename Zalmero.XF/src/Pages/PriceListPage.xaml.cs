@@ -69,8 +69,8 @@ namespace Zalmero.XF.Pages
             global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(PriceListPage));
             // FindByName returns null when the XAML holds no element with this name, leaving the
             // field null.
-            this.WellalixLinkSection = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.Grid>((global::Xamarin.Forms.Element)this, "WellalixLinkSection");
-            this.ProductsList = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.CollectionView>((global::Xamarin.Forms.Element)this, "ProductsList");
+            this.WellalixLinkSection = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.Grid>(this, "WellalixLinkSection");
+            this.ProductsList = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.CollectionView>(this, "ProductsList");
         }
 #nullable restore
     }
