@@ -17,7 +17,7 @@ namespace Zalmero.XF.Pages {
         }
 
         public SettingsMasterDetailIosPage( ) {
-            IconImageSource = GetFontImageSource("FontIconSettings");
+            IconImageSource = GetFontImageSource(AppSdkTexts.FontIconSettings);
             Title = SingletonUtil.Resolve<IStringsService>().Format("sdk.settings");
             var bgColor = new Color();
             // If the theme has no ColorIosSubheaderBg entry, bgColor stays default(Color), so the
