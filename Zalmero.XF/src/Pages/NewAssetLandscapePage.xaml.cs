@@ -15,7 +15,7 @@ namespace Zalmero.XF.Pages
         {
             InitializeComponent();
 
-            InitalizeScrollToTop(LeftPaneScrollView);
+            InitializeScrollToTop(LeftPaneScrollView);
 
             AnalyticsPageName = "Asset screen";
             

@@ -41,7 +41,7 @@ namespace VellaTix.Sdk.XF.Pages
             BindingContext = viewModel;
         }
 
-        protected void InitalizeScrollToTop(ScrollView scrollView)
+        protected void InitializeScrollToTop(ScrollView scrollView)
         {
             ((BaseAssetViewModel)BindingContext).Model.PropertyChanged += (sender, e) =>
             {
